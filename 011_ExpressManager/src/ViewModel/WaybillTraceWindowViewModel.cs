@@ -1,0 +1,18 @@
+namespace ExpressManager.ViewModel
+{
+    /// <summary>
+    /// Constructing this opens the trace dialog and returns only once it has closed.
+    /// </summary>
+    public class WaybillTraceWindowViewModel
+    {
+        public WaybillTraceWindowViewModel()
+        {
+            WaybillTraceViewModel model = new WaybillTraceViewModel();
+        }
+
+
+
+
+
+    }
+}

@@ -1,0 +1,4 @@
+namespace Service
+{
+    public delegate void BindAction(string name, object value);
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Service
+{
+    public interface IService
+    {
+        String GetName();
+    }
+}

@@ -1,0 +1,56 @@
+namespace Service
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Threading;
+
+    [Serializable]
+    class MyQueue<T>
+    {
+        Queue<T> queue = new Queue<T>();
+        AutoResetEvent queueEvent = new AutoResetEvent(false);
+
+        object lockObj = new object();
+        public T Receive()
+        {
+            return Receive(-1);
+        }
+
+        /// <summary>
+        /// -1 waits indefinitely. On a timeout the result is default(T). One AutoResetEvent signal
+        /// can stand for several Sends, and the fast path can empty the queue after the signal, so
+        /// the queue is checked again after waking.
+        /// </summary>
+        public T Receive(int millisecondsTimeout)
+        {
+            lock (lockObj)
+            {
+                if (queue.Count > 0)
+                {
+                    return queue.Dequeue();
+                }
+            }
+            if (!queueEvent.WaitOne(millisecondsTimeout))
+            {
+                return default(T);
+            }
+            lock (lockObj)
+            {
+                if (queue.Count == 0)
+                {
+                    return default(T);
+                }
+                return queue.Dequeue();
+            }
+        }
+
+        public void Send(T info)
+        {
+            lock (lockObj)
+            {
+                queue.Enqueue(info);
+                queueEvent.Set();
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace RollBackInterfaceService
+{
+    /// <summary>
+    /// Plain data holder for one transfer: sizes in bytes, completion and error state, and the
+    /// expected MD5 text.
+    /// </summary>
+    class FileInfo
+    {                
+        private long _fileSize;
+        private long _recvSize;
+        private bool _isRecvComplete;
+        private string _fileName;
+        private string _storePath;
+        private string _downloadFrom;
+        private bool _isRecvErro;
+        private string _errMsg;
+        private string _md5Str;
+        public long fileSize { get { return _fileSize; } set { _fileSize = value; } }
+        public long recvSize { get { return _recvSize; } set { _recvSize = value; } }
+        public bool isRecvComplete { get { return _isRecvComplete; } set { _isRecvComplete = value; } }
+        public string fileName { get { return _fileName; } set { _fileName = value; } }
+        public string storePath { get { return _storePath; } set { _storePath = value; } }
+        public string downloadFrom { get { return _downloadFrom; } set { _downloadFrom = value; } }
+        public bool isRecvErro { get { return _isRecvErro; } set { _isRecvErro = value; } }
+        public string errMsg { get { return _errMsg; } set { _errMsg = value; } }
+        public string md5Str { get { return _md5Str; } set { _md5Str = value; } }        
+    }
+}

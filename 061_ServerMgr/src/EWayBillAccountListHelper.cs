@@ -1,0 +1,49 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Net.Sockets;
+
+namespace ServerMgr
+{
+    /// <summary>
+    /// Writes and reads a list of EWayBillAccount as a count followed by that many elements.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
+    public sealed class EWayBillAccountListHelper
+    {
+        public static void write(IceInternal.BasicStream os__, System.Collections.Generic.List<PriteLio.DbModel.EWayBillAccount> v__)
+        {
+            // A null list is written as count 0, so the receiver gets an empty list, not null.
+            if(v__ == null)
+            {
+                os__.writeSize(0);
+            }
+            else
+            {
+                os__.writeSize(v__.Count);
+                IEnumerator<PriteLio.DbModel.EWayBillAccount> e__ = v__.GetEnumerator();
+                while(e__.MoveNext())
+                {
+                    EWayBillAccountHelper.write(os__, e__.Current);
+                }
+            }
+        }
+        
+        public static System.Collections.Generic.List<PriteLio.DbModel.EWayBillAccount> read(IceInternal.BasicStream is__)
+        {
+            System.Collections.Generic.List<PriteLio.DbModel.EWayBillAccount> v__;
+            // The count is checked against the remaining bytes, at one byte per element at least,
+            // before any element is read.
+            int szx__ = is__.readAndCheckSeqSize(1);
+            v__ = new System.Collections.Generic.List<PriteLio.DbModel.EWayBillAccount>();
+            for(int ix__ = 0; ix__ < szx__; ++ix__)
+            {
+                PriteLio.DbModel.EWayBillAccount iv_;
+                // Elements are read back in the order they were written.
+                iv_ = EWayBillAccountHelper.read(is__);
+                v__.Add(iv_);
+            }
+            return v__;
+        }
+    }
+}

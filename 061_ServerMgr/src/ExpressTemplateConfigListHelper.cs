@@ -1,0 +1,50 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Net.Sockets;
+
+namespace ServerMgr
+{
+    /// <summary>
+    /// Writes and reads a list of ExpressTemplateConfig as a count followed by that many elements.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
+    public sealed class ExpressTemplateConfigListHelper
+    {
+        public static void write(IceInternal.BasicStream os__, System.Collections.Generic.List<PriteLio.Service.Express.ExpressTemplateConfig> v__)
+        {
+            // A null list is written as count 0, so after a round trip the receiver holds an empty
+            // list rather than null.
+            if(v__ == null)
+            {
+                os__.writeSize(0);
+            }
+            else
+            {
+                os__.writeSize(v__.Count);
+                IEnumerator<PriteLio.Service.Express.ExpressTemplateConfig> e__ = v__.GetEnumerator();
+                while(e__.MoveNext())
+                {
+                    ExpressTemplateConfigHelper.write(os__, e__.Current);
+                }
+            }
+        }
+        
+        public static System.Collections.Generic.List<PriteLio.Service.Express.ExpressTemplateConfig> read(IceInternal.BasicStream is__)
+        {
+            System.Collections.Generic.List<PriteLio.Service.Express.ExpressTemplateConfig> v__;
+            // The count is validated against the remaining bytes, at one byte per element at
+            // least. An oversized count fails before the loop.
+            int szx__ = is__.readAndCheckSeqSize(1);
+            v__ = new System.Collections.Generic.List<PriteLio.Service.Express.ExpressTemplateConfig>();
+            for(int ix__ = 0; ix__ < szx__; ++ix__)
+            {
+                PriteLio.Service.Express.ExpressTemplateConfig iv_;
+                // Elements are read back in the order they were written.
+                iv_ = ExpressTemplateConfigHelper.read(is__);
+                v__.Add(iv_);
+            }
+            return v__;
+        }
+    }
+}

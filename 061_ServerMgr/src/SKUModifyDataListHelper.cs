@@ -1,0 +1,39 @@
+namespace ServerMgr
+{
+    using System.Collections;
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
+    public sealed class SKUModifyDataListHelper
+    {
+        public static void write(IceInternal.BasicStream os__, System.Collections.Generic.List<PriteLio.Service.Commodity.SKUModifyData> v__)
+        {
+            if(v__ == null)
+            {
+                os__.writeSize(0);
+            }
+            else
+            {
+                os__.writeSize(v__.Count);
+                System.Collections.Generic.IEnumerator<PriteLio.Service.Commodity.SKUModifyData> e__ = v__.GetEnumerator();
+                while(e__.MoveNext())
+                {
+                    SKUModifyDataHelper.write(os__, e__.Current);
+                }
+            }
+        }
+
+        public static System.Collections.Generic.List<PriteLio.Service.Commodity.SKUModifyData> read(IceInternal.BasicStream is__)
+        {
+            System.Collections.Generic.List<PriteLio.Service.Commodity.SKUModifyData> v__;
+            int szx__ = is__.readAndCheckSeqSize(1);
+            v__ = new System.Collections.Generic.List<PriteLio.Service.Commodity.SKUModifyData>();
+            for(int ix__ = 0; ix__ < szx__; ++ix__)
+            {
+                PriteLio.Service.Commodity.SKUModifyData val;
+                val = SKUModifyDataHelper.read(is__);
+                v__.Add(val);
+            }
+            return v__;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System.Windows;
+using System.Windows.Controls;
+using DormeRo;
+
+namespace StoreManager.View
+{
+    /// <summary>
+    /// StoreGroupWindow.xaml 的交互逻辑
+    /// </summary>
+    public partial class StoreGroupWindow : DevExpress.Xpf.Core.DXWindow
+    {
+        /// <summary>
+        /// Code-behind only loads the markup holding the two side-by-side list boxes.
+        /// </summary>
+        public StoreGroupWindow()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using System;
+using Access = IDao;
+using Srv = Service;
+using CommonModule;
+
+namespace SystemMaintS
+{
+    public sealed class IBossIDMgrSI : ServerMgr.IBossIDMgrSDisp_
+    {
+        public override int GetBossIDIdx(long bossID, Ice.Current current__)
+        {
+            try
+            {
+                Access.IBossDBIndexDao bossDao = Srv.ServiceMgr.Instance.GetDAOService(
+                    "IBossDBIndexDao") as Access.IBossDBIndexDao;
+
+                // The DAO is looked up on every call rather than cached, so a replaced
+                // registration takes effect without restarting this servant.
+                return bossDao.GetBossIDIdx(bossID);
+            }
+            catch (Exception ex)
+            {
+                // Every failure leaves as the exception ServerUtil builds, so Ice clients see that
+                // type rather than the raw error.
+                throw ServerUtil.Instance.ConvertException(ex);
+            }
+        }
+    }
+}
