@@ -1,6 +1,5 @@
 namespace ServerMgr
 {
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class EWayBillApplyRequestHelper

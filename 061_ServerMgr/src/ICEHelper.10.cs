@@ -1,6 +1,5 @@
 namespace ServerMgr{
 using  PriteLio;
-using  PriteLio.Express;
 using  PriteLio.DbModel;
     public partial class ICEHelper
     {

@@ -9,7 +9,7 @@ using Service;
 /// <summary>
 /// ICE数据封装帮助类
 /// </summary>
-public class ICEHelper
+public partial class ICEHelper
 {
     public const byte TYPE_NULL = 0;
     

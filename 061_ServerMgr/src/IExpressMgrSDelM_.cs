@@ -32,8 +32,8 @@ namespace ServerMgr
                     // because the server reads them back positionally with no names on the wire.
                     // env is always the first argument in every operation of this class.
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.DbModel.EWayBillAccountHelper.write(os__, data);
+                    EnvironmentHelper.write(os__, env);
+                    EWayBillAccountHelper.write(os__, data);
                     // endWriteParams closes the request encapsulation. It has to run before
                     // invoke, or the request would go out with an unfinished parameter block.
                     outAsync__.endWriteParams();
@@ -120,8 +120,8 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.Adpater.Express.EWayBillApplyRequestHelper.write(os__, info);
+                    EnvironmentHelper.write(os__, env);
+                    EWayBillApplyRequestHelper.write(os__, info);
                     // The company id travels as an 8-byte long after the request structure.
                     // Swapping this write with the previous one would make the server decode both
                     // from the wrong bytes.
@@ -182,9 +182,9 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.DbModel.EWayBillBModeListHelper.write(os__, entityList);
-                    global::PriteLio.Service.Express.RecycleEWayBillCodeParamHelper.write(os__, recycleParam);
+                    EnvironmentHelper.write(os__, env);
+                    EWayBillBModeListHelper.write(os__, entityList);
+                    RecycleEWayBillCodeParamHelper.write(os__, recycleParam);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -238,8 +238,8 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.Service.Express.RecycleEWayBillCodeParamListHelper.write(os__, CancelCodeFullInfoList);
+                    EnvironmentHelper.write(os__, env);
+                    RecycleEWayBillCodeParamListHelper.write(os__, CancelCodeFullInfoList);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -272,7 +272,7 @@ namespace ServerMgr
                     // as trades and fail, or produce garbage.
                     result = global::ServerMgr.stringstringDictionaryHelper.read(is__);
                     System.Collections.Generic.List<PriteLio.DbModel.TradeFullInfo> ret__;
-                    ret__ = global::PriteLio.DbModel.TradeFullInfoListHelper.read(is__);
+                    ret__ = TradeFullInfoListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -301,9 +301,9 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.DbModel.EWayBillBModeHelper.write(os__, entity);
-                    global::PriteLio.Service.Express.RecycleEWayBillCodeParamHelper.write(os__, expressInfo);
+                    EnvironmentHelper.write(os__, env);
+                    EWayBillBModeHelper.write(os__, entity);
+                    RecycleEWayBillCodeParamHelper.write(os__, expressInfo);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -332,7 +332,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     PriteLio.Adpater.Express.EWaybillYtoModeBCancelResponse ret__;
-                    ret__ = PriteLio.Adpater.Express.EWaybillYtoModeBCancelResponseHelper.read(is__);
+                    ret__ = EWaybillYtoModeBCancelResponseHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -361,8 +361,8 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.Service.Express.ExpressArrivalCheckCondListHelper.write(os__, list);
+                    EnvironmentHelper.write(os__, env);
+                    ExpressArrivalCheckCondListHelper.write(os__, list);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -391,7 +391,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     System.Collections.Generic.List<PriteLio.Service.Express.ExpressArrivalCheckResult> ret__;
-                    ret__ = global::PriteLio.Service.Express.ExpressArrivalCheckResultListHelper.read(is__);
+                    ret__ = ExpressArrivalCheckResultListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -420,7 +420,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     global::ServerMgr.longListHelper.write(os__, idList);
                     outAsync__.endWriteParams();
                 }
@@ -475,13 +475,13 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     // expressCompanyID is written before sourceType. The int below follows the
                     // 8-byte long directly.
                     os__.writeLong(expressCompanyID);
                     os__.writeInt(sourceType);
                     global::ServerMgr.longListHelper.write(os__, tradeIdList);
-                    global::PriteLio.Service.TradeExpressInfoHelper.write(os__, expressInfo);
+                    TradeExpressInfoHelper.write(os__, expressInfo);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -538,9 +538,9 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.DbModel.TradeFullInfoListHelper.write(os__, tradeFullList);
-                    global::PriteLio.Service.TradeExpressInfoHelper.write(os__, expressInfo);
+                    EnvironmentHelper.write(os__, env);
+                    TradeFullInfoListHelper.write(os__, tradeFullList);
+                    TradeExpressInfoHelper.write(os__, expressInfo);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -598,9 +598,9 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.Service.TradeExpressInfoHelper.write(os__, expressInfo);
-                    global::PriteLio.Service.Express.TaoBaoWayBillDistributeListHelper.write(os__, tradeDic);
+                    EnvironmentHelper.write(os__, env);
+                    TradeExpressInfoHelper.write(os__, expressInfo);
+                    TaoBaoWayBillDistributeListHelper.write(os__, tradeDic);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -630,9 +630,9 @@ namespace ServerMgr
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     // taobaoWayBillOut comes before the return list in the reply, so this read
                     // must stay ahead of the TaobaoWayBillGetReturn read.
-                    taobaoWayBillOut = global::Model.Adapter.Taobao.TaobaoWayBillGetListHelper.read(is__);
+                    taobaoWayBillOut = TaobaoWayBillGetListHelper.read(is__);
                     System.Collections.Generic.List<Model.Adapter.Taobao.TaobaoWayBillGetReturn> ret__;
-                    ret__ = global::Model.Adapter.Taobao.TaobaoWayBillGetReturnListHelper.read(is__);
+                    ret__ = TaobaoWayBillGetReturnListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -660,9 +660,9 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.Adpater.Express.EWaybillYtoModeBApplyRequestHelper.write(os__, ytoRequest);
-                    global::PriteLio.Service.TradeExpressInfoHelper.write(os__, expressInfo);
+                    EnvironmentHelper.write(os__, env);
+                    EWaybillYtoModeBApplyRequestHelper.write(os__, ytoRequest);
+                    TradeExpressInfoHelper.write(os__, expressInfo);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -691,7 +691,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     PriteLio.Adpater.Express.EWaybillYtoModeBApplyResponse ret__;
-                    ret__ = PriteLio.Adpater.Express.EWaybillYtoModeBApplyResponseHelper.read(is__);
+                    ret__ = EWaybillYtoModeBApplyResponseHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -719,7 +719,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -748,7 +748,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     System.Collections.Generic.List<PriteLio.DbModel.EWayBillAccount> ret__;
-                    ret__ = PriteLio.DbModel.EWayBillAccountListHelper.read(is__);
+                    ret__ = EWayBillAccountListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -776,10 +776,10 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     os__.writeLong(expressId);
-                    global::Service.DateTimeHelper.write(os__, startTime);
-                    global::Service.DateTimeHelper.write(os__, endTime);
+                    DateTimeHelper.write(os__, startTime);
+                    DateTimeHelper.write(os__, endTime);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -808,7 +808,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     System.Collections.Generic.List<PriteLio.Service.Express.EWayBillCodeData> ret__;
-                    ret__ = global::PriteLio.Service.Express.EWayBillCodeDataListHelper.read(is__);
+                    ret__ = EWayBillCodeDataListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -836,7 +836,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -865,7 +865,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     System.Collections.Generic.List<PriteLio.Service.Express.ExpressEnableInfo> ret__;
-                    ret__ = global::PriteLio.Service.Express.ExpressEnableInfoListHelper.read(is__);
+                    ret__ = ExpressEnableInfoListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -892,7 +892,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -921,7 +921,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     System.Collections.Generic.List<PriteLio.DbModel.ExpressInfo> ret__;
-                    ret__ = PriteLio.DbModel.ExpressInfoListHelper.read(is__);
+                    ret__ = ExpressInfoListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -949,7 +949,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -978,7 +978,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     System.Collections.Generic.List<PriteLio.Service.Express.PrinterSimpleInfo> ret__;
-                    ret__ = global::PriteLio.Service.Express.PrinterSimpleInfoListHelper.read(is__);
+                    ret__ = PrinterSimpleInfoListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -1006,8 +1006,8 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.Service.Express.DefExpressQueryCondListHelper.write(os__, list);
+                    EnvironmentHelper.write(os__, env);
+                    DefExpressQueryCondListHelper.write(os__, list);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -1036,7 +1036,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     System.Collections.Generic.List<PriteLio.Service.Express.DefExpressQueryResult> ret__;
-                    ret__ = global::PriteLio.Service.Express.DefExpressQueryResultListHelper.read(is__);
+                    ret__ = DefExpressQueryResultListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -1064,7 +1064,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     os__.writeInt(type);
                     outAsync__.endWriteParams();
                 }
@@ -1094,7 +1094,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     System.Collections.Generic.List<PriteLio.Service.Express.DefTemplateSimpleInfo> ret__;
-                    ret__ = global::PriteLio.Service.Express.DefTemplateSimpleInfoListHelper.read(is__);
+                    ret__ = DefTemplateSimpleInfoListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -1122,8 +1122,8 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.Adpater.Express.YtoDestinationCenterRequestHelper.write(os__, request);
+                    EnvironmentHelper.write(os__, env);
+                    YtoDestinationCenterRequestHelper.write(os__, request);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -1152,7 +1152,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     PriteLio.Adpater.Express.YtoDestinationCenterResponse ret__;
-                    ret__ = PriteLio.Adpater.Express.YtoDestinationCenterResponseHelper.read(is__);
+                    ret__ = YtoDestinationCenterResponseHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -1180,7 +1180,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     os__.writeLong(expressID);
                     outAsync__.endWriteParams();
                 }
@@ -1210,7 +1210,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     PriteLio.Service.Express.ExpressAppKey ret__;
-                    ret__ = global::PriteLio.Service.Express.ExpressAppKeyHelper.read(is__);
+                    ret__ = ExpressAppKeyHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -1237,7 +1237,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     os__.writeLong(expressID);
                     outAsync__.endWriteParams();
                 }
@@ -1295,7 +1295,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     os__.writeString(AssistCode);
                     outAsync__.endWriteParams();
                 }
@@ -1352,7 +1352,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     os__.writeLong(expressID);
                     outAsync__.endWriteParams();
                 }
@@ -1382,7 +1382,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     PriteLio.DbModel.ExpressInfo ret__;
-                    ret__ = PriteLio.DbModel.ExpressInfoHelper.read(is__);
+                    ret__ = ExpressInfoHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -1410,7 +1410,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     os__.writeInt(type);
                     outAsync__.endWriteParams();
                 }
@@ -1443,7 +1443,7 @@ namespace ServerMgr
                     // the list would shift all decoding by eight bytes.
                     printerID = is__.readLong();
                     System.Collections.Generic.List<PriteLio.Service.Express.ExpressTemplateConfig> ret__;
-                    ret__ = global::PriteLio.Service.Express.ExpressTemplateConfigListHelper.read(is__);
+                    ret__ = ExpressTemplateConfigListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -1471,7 +1471,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     // partnerID must stay first, because the server reads the two strings by
                     // position only.
                     os__.writeString(partnerID);
@@ -1532,7 +1532,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -1561,7 +1561,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     System.Collections.Generic.List<PriteLio.DbModel.StoreDefExpress> ret__;
-                    ret__ = PriteLio.DbModel.StoreDefExpressListHelper.read(is__);
+                    ret__ = StoreDefExpressListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -1589,8 +1589,8 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.Service.Express.EWaybillRecycleParamListHelper.write(os__, dataList);
+                    EnvironmentHelper.write(os__, env);
+                    EWaybillRecycleParamListHelper.write(os__, dataList);
                     // The flag must come after the list, because the server reads the list first
                     // and then the one-byte bool.
                     os__.writeBool(forceRecycle);
@@ -1622,7 +1622,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     System.Collections.Generic.List<PriteLio.Service.Express.EWaybillRecycleResult> ret__;
-                    ret__ = global::PriteLio.Service.Express.EWaybillRecycleResultListHelper.read(is__);
+                    ret__ = EWaybillRecycleResultListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -1650,8 +1650,8 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.Service.Express.EWaybillRecycleParamHelper.write(os__, param);
+                    EnvironmentHelper.write(os__, env);
+                    EWaybillRecycleParamHelper.write(os__, param);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -1680,7 +1680,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     PriteLio.Service.Express.EWaybillRecycleResult ret__;
-                    ret__ = PriteLio.Service.Express.EWaybillRecycleResultHelper.read(is__);
+                    ret__ = EWaybillRecycleResultHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -1708,9 +1708,9 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     os__.writeInt(type);
-                    global::PriteLio.Service.Express.PrinterSimpleInfoHelper.write(os__, printer);
+                    PrinterSimpleInfoHelper.write(os__, printer);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -1767,8 +1767,8 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.DbModel.EWayBillAccountHelper.write(os__, data);
+                    EnvironmentHelper.write(os__, env);
+                    EWayBillAccountHelper.write(os__, data);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -1820,8 +1820,8 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.Service.Express.ExpressDefTemplateListHelper.write(os__, list);
+                    EnvironmentHelper.write(os__, env);
+                    ExpressDefTemplateListHelper.write(os__, list);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -1873,8 +1873,8 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.Service.Express.ExpressEnableInfoListHelper.write(os__, list);
+                    EnvironmentHelper.write(os__, env);
+                    ExpressEnableInfoListHelper.write(os__, list);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -1926,8 +1926,8 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
-                    global::PriteLio.DbModel.StoreDefExpressListHelper.write(os__, list);
+                    EnvironmentHelper.write(os__, env);
+                    StoreDefExpressListHelper.write(os__, list);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -1978,7 +1978,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     os__.writeBool(hasMore);
                     outAsync__.endWriteParams();
                 }
@@ -2036,7 +2036,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -2065,7 +2065,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     System.Collections.Generic.List<PriteLio.DbModel.ExpressInfo> ret__;
-                    ret__ = PriteLio.DbModel.ExpressInfoListHelper.read(is__);
+                    ret__ = ExpressInfoListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }
@@ -2093,7 +2093,7 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    global::Service.EnvironmentHelper.write(os__, env);
+                    EnvironmentHelper.write(os__, env);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -2122,7 +2122,7 @@ namespace ServerMgr
 
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     System.Collections.Generic.List<PriteLio.DbModel.RegionInfo> ret__;
-                    ret__ = PriteLio.DbModel.RegionInfoListHelper.read(is__);
+                    ret__ = RegionInfoListHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }

@@ -355,9 +355,9 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             PriteLio.Adpater.Express.EWayBillApplyRequest info;
-            info = PriteLio.Adpater.Express.EWayBillApplyRequestHelper.read(is__);
+            info = EWayBillApplyRequestHelper.read(is__);
             long expressCompanyID;
             expressCompanyID = is__.readLong();
             inS__.endReadParams();
@@ -381,7 +381,7 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             long expressCompanyID;
             expressCompanyID = is__.readLong();
             int sourceType;
@@ -389,7 +389,7 @@ namespace ServerMgr
             System.Collections.Generic.List<long> tradeIdList;
             tradeIdList = longListHelper.read(is__);
             PriteLio.Service.TradeExpressInfo expressInfo;
-            expressInfo = PriteLio.Service.TradeExpressInfoHelper.read(is__);
+            expressInfo = TradeExpressInfoHelper.read(is__);
             inS__.endReadParams();
             try
             {
@@ -411,7 +411,7 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             System.Collections.Generic.List<PriteLio.Service.Express.EWaybillRecycleParam> dataList;
             dataList = EWaybillRecycleParamListHelper.read(is__);
             bool forceRecycle;
@@ -437,7 +437,7 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             System.Collections.Generic.List<PriteLio.Service.Express.RecycleEWayBillCodeParam> CancelCodeFullInfoList;
             CancelCodeFullInfoList = RecycleEWayBillCodeParamListHelper.read(is__);
             inS__.endReadParams();
@@ -447,7 +447,7 @@ namespace ServerMgr
                 System.Collections.Generic.List<PriteLio.DbModel.TradeFullInfo> ret__ = ((IExpressMgrSOperations_)obj__).CancelTaobaoWayBillCode(env, CancelCodeFullInfoList, out result, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
                 stringstringDictionaryHelper.write(os__, result);
-                PriteLio.DbModel.TradeFullInfoListHelper.write(os__, ret__);
+                TradeFullInfoListHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -463,15 +463,15 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             PriteLio.Service.Express.EWaybillRecycleParam param;
-            param = PriteLio.Service.Express.EWaybillRecycleParamHelper.read(is__);
+            param = EWaybillRecycleParamHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 PriteLio.Service.Express.EWaybillRecycleResult ret__ = ((IExpressMgrSOperations_)obj__).RecycleEWayBillValidate(env, param, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.Service.Express.EWaybillRecycleResultHelper.write(os__, ret__);
+                EWaybillRecycleResultHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -487,19 +487,19 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             PriteLio.Service.TradeExpressInfo expressInfo;
-            expressInfo = PriteLio.Service.TradeExpressInfoHelper.read(is__);
+            expressInfo = TradeExpressInfoHelper.read(is__);
             System.Collections.Generic.List<PriteLio.Service.Express.TaoBaoWayBillDistribute> tradeDic;
-            tradeDic = PriteLio.Service.Express.TaoBaoWayBillDistributeListHelper.read(is__);
+            tradeDic = TaoBaoWayBillDistributeListHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 System.Collections.Generic.List<Model.Adapter.Taobao.TaobaoWayBillGet> taobaoWayBillOut;
                 System.Collections.Generic.List<Model.Adapter.Taobao.TaobaoWayBillGetReturn> ret__ = ((IExpressMgrSOperations_)obj__).DistributeTaoBaoElectronicExpress(env, expressInfo, tradeDic, out taobaoWayBillOut, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Model.Adapter.Taobao.TaobaoWayBillGetListHelper.write(os__, taobaoWayBillOut);
-                Model.Adapter.Taobao.TaobaoWayBillGetReturnListHelper.write(os__, ret__);
+                TaobaoWayBillGetListHelper.write(os__, taobaoWayBillOut);
+                TaobaoWayBillGetReturnListHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -515,17 +515,17 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             PriteLio.Adpater.Express.EWaybillYtoModeBApplyRequest ytoRequest;
-            ytoRequest = PriteLio.Adpater.Express.EWaybillYtoModeBApplyRequestHelper.read(is__);
+            ytoRequest = EWaybillYtoModeBApplyRequestHelper.read(is__);
             PriteLio.Service.TradeExpressInfo expressInfo;
-            expressInfo = PriteLio.Service.TradeExpressInfoHelper.read(is__);
+            expressInfo = TradeExpressInfoHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 PriteLio.Adpater.Express.EWaybillYtoModeBApplyResponse ret__ = ((IExpressMgrSOperations_)obj__).DistributeYTOElectronicExpress(env, ytoRequest, expressInfo, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.Adpater.Express.EWaybillYtoModeBApplyResponseHelper.write(os__, ret__);
+                EWaybillYtoModeBApplyResponseHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -541,17 +541,17 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             PriteLio.DbModel.EWayBillBMode entity;
-            entity = PriteLio.DbModel.EWayBillBModeHelper.read(is__);
+            entity = EWayBillBModeHelper.read(is__);
             PriteLio.Service.Express.RecycleEWayBillCodeParam expressInfo;
-            expressInfo = PriteLio.Service.Express.RecycleEWayBillCodeParamHelper.read(is__);
+            expressInfo = RecycleEWayBillCodeParamHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 PriteLio.Adpater.Express.EWaybillYtoModeBCancelResponse ret__ = ((IExpressMgrSOperations_)obj__).CancelYTOElectronicExpress(env, entity, expressInfo, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.Adpater.Express.EWaybillYtoModeBCancelResponseHelper.write(os__, ret__);
+                EWaybillYtoModeBCancelResponseHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -567,11 +567,11 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             System.Collections.Generic.List<PriteLio.DbModel.TradeFullInfo> tradeFullList;
-            tradeFullList = PriteLio.DbModel.TradeFullInfoListHelper.read(is__);
+            tradeFullList = TradeFullInfoListHelper.read(is__);
             PriteLio.Service.TradeExpressInfo expressInfo;
-            expressInfo = PriteLio.Service.TradeExpressInfoHelper.read(is__);
+            expressInfo = TradeExpressInfoHelper.read(is__);
             inS__.endReadParams();
             try
             {
@@ -593,11 +593,11 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             System.Collections.Generic.List<PriteLio.DbModel.EWayBillBMode> entityList;
-            entityList = PriteLio.DbModel.EWayBillBModeListHelper.read(is__);
+            entityList = EWayBillBModeListHelper.read(is__);
             PriteLio.Service.Express.RecycleEWayBillCodeParam recycleParam;
-            recycleParam = PriteLio.Service.Express.RecycleEWayBillCodeParamHelper.read(is__);
+            recycleParam = RecycleEWayBillCodeParamHelper.read(is__);
             inS__.endReadParams();
             try
             {
@@ -617,7 +617,7 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             string partnerID;
             partnerID = is__.readString();
             string partnerKey;
@@ -643,15 +643,15 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             PriteLio.Adpater.Express.YtoDestinationCenterRequest request;
-            request = PriteLio.Adpater.Express.YtoDestinationCenterRequestHelper.read(is__);
+            request = YtoDestinationCenterRequestHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 PriteLio.Adpater.Express.YtoDestinationCenterResponse ret__ = ((IExpressMgrSOperations_)obj__).GetDestinationCenterInfo(env, request, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.Adpater.Express.YtoDestinationCenterResponseHelper.write(os__, ret__);
+                YtoDestinationCenterResponseHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -667,13 +667,13 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 System.Collections.Generic.List<PriteLio.DbModel.ExpressInfo> ret__ = ((IExpressMgrSOperations_)obj__).GetAllExpressInfo(env, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.DbModel.ExpressInfoListHelper.write(os__, ret__);
+                ExpressInfoListHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -689,13 +689,13 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 System.Collections.Generic.List<PriteLio.Service.Express.ExpressEnableInfo> ret__ = ((IExpressMgrSOperations_)obj__).GetAllEnableExpressInfo(env, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.Service.Express.ExpressEnableInfoListHelper.write(os__, ret__);
+                ExpressEnableInfoListHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -711,9 +711,9 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             System.Collections.Generic.List<PriteLio.Service.Express.ExpressEnableInfo> list;
-            list = PriteLio.Service.Express.ExpressEnableInfoListHelper.read(is__);
+            list = ExpressEnableInfoListHelper.read(is__);
             inS__.endReadParams();
             try
             {
@@ -733,13 +733,13 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 System.Collections.Generic.List<PriteLio.DbModel.StoreDefExpress> ret__ = ((IExpressMgrSOperations_)obj__).GetStoreDefExpress(env, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.DbModel.StoreDefExpressListHelper.write(os__, ret__);
+                StoreDefExpressListHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -755,9 +755,9 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             System.Collections.Generic.List<PriteLio.DbModel.StoreDefExpress> list;
-            list = PriteLio.DbModel.StoreDefExpressListHelper.read(is__);
+            list = StoreDefExpressListHelper.read(is__);
             inS__.endReadParams();
             try
             {
@@ -777,15 +777,15 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             System.Collections.Generic.List<PriteLio.Service.Express.ExpressArrivalCheckCond> list;
-            list = PriteLio.Service.Express.ExpressArrivalCheckCondListHelper.read(is__);
+            list = ExpressArrivalCheckCondListHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 System.Collections.Generic.List<PriteLio.Service.Express.ExpressArrivalCheckResult> ret__ = ((IExpressMgrSOperations_)obj__).CheckExpressArrival(env, list, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.Service.Express.ExpressArrivalCheckResultListHelper.write(os__, ret__);
+                ExpressArrivalCheckResultListHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -801,15 +801,15 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             System.Collections.Generic.List<PriteLio.Service.Express.DefExpressQueryCond> list;
-            list = PriteLio.Service.Express.DefExpressQueryCondListHelper.read(is__);
+            list = DefExpressQueryCondListHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 System.Collections.Generic.List<PriteLio.Service.Express.DefExpressQueryResult> ret__ = ((IExpressMgrSOperations_)obj__).GetDefExpress(env, list, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.Service.Express.DefExpressQueryResultListHelper.write(os__, ret__);
+                DefExpressQueryResultListHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -825,7 +825,7 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             int type;
             type = is__.readInt();
             inS__.endReadParams();
@@ -835,7 +835,7 @@ namespace ServerMgr
                 System.Collections.Generic.List<PriteLio.Service.Express.ExpressTemplateConfig> ret__ = ((IExpressMgrSOperations_)obj__).GetExpressTemplateConfig(env, type, out printerID, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
                 os__.writeLong(printerID);
-                PriteLio.Service.Express.ExpressTemplateConfigListHelper.write(os__, ret__);
+                ExpressTemplateConfigListHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -851,9 +851,9 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             System.Collections.Generic.List<PriteLio.Service.Express.ExpressDefTemplate> list;
-            list = PriteLio.Service.Express.ExpressDefTemplateListHelper.read(is__);
+            list = ExpressDefTemplateListHelper.read(is__);
             inS__.endReadParams();
             try
             {
@@ -873,11 +873,11 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             int type;
             type = is__.readInt();
             PriteLio.Service.Express.PrinterSimpleInfo printer;
-            printer = PriteLio.Service.Express.PrinterSimpleInfoHelper.read(is__);
+            printer = PrinterSimpleInfoHelper.read(is__);
             inS__.endReadParams();
             try
             {
@@ -899,13 +899,13 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 System.Collections.Generic.List<PriteLio.Service.Express.PrinterSimpleInfo> ret__ = ((IExpressMgrSOperations_)obj__).GetAllPrinter(env, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.Service.Express.PrinterSimpleInfoListHelper.write(os__, ret__);
+                PrinterSimpleInfoListHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -921,7 +921,7 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             long expressID;
             expressID = is__.readLong();
             inS__.endReadParams();
@@ -929,7 +929,7 @@ namespace ServerMgr
             {
                 PriteLio.Service.Express.ExpressAppKey ret__ = ((IExpressMgrSOperations_)obj__).GetExpressAccessAccount(env, expressID, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.Service.Express.ExpressAppKeyHelper.write(os__, ret__);
+                ExpressAppKeyHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -945,13 +945,13 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 System.Collections.Generic.List<PriteLio.DbModel.EWayBillAccount> ret__ = ((IExpressMgrSOperations_)obj__).GetAllEWayBillAccount(env, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.DbModel.EWayBillAccountListHelper.write(os__, ret__);
+                EWayBillAccountListHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -967,9 +967,9 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             PriteLio.DbModel.EWayBillAccount data;
-            data = PriteLio.DbModel.EWayBillAccountHelper.read(is__);
+            data = EWayBillAccountHelper.read(is__);
             inS__.endReadParams();
             try
             {
@@ -991,9 +991,9 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             PriteLio.DbModel.EWayBillAccount data;
-            data = PriteLio.DbModel.EWayBillAccountHelper.read(is__);
+            data = EWayBillAccountHelper.read(is__);
             inS__.endReadParams();
             try
             {
@@ -1013,7 +1013,7 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             System.Collections.Generic.List<long> idList;
             idList = longListHelper.read(is__);
             inS__.endReadParams();
@@ -1035,7 +1035,7 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             int type;
             type = is__.readInt();
             inS__.endReadParams();
@@ -1043,7 +1043,7 @@ namespace ServerMgr
             {
                 System.Collections.Generic.List<PriteLio.Service.Express.DefTemplateSimpleInfo> ret__ = ((IExpressMgrSOperations_)obj__).GetDefTemplateSimpleInfo(env, type, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.Service.Express.DefTemplateSimpleInfoListHelper.write(os__, ret__);
+                DefTemplateSimpleInfoListHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -1059,7 +1059,7 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             long expressID;
             expressID = is__.readLong();
             inS__.endReadParams();
@@ -1083,7 +1083,7 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             string AssistCode;
             AssistCode = is__.readString();
             inS__.endReadParams();
@@ -1107,7 +1107,7 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             long expressID;
             expressID = is__.readLong();
             inS__.endReadParams();
@@ -1115,7 +1115,7 @@ namespace ServerMgr
             {
                 PriteLio.DbModel.ExpressInfo ret__ = ((IExpressMgrSOperations_)obj__).GetExpressInfoById(env, expressID, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.DbModel.ExpressInfoHelper.write(os__, ret__);
+                ExpressInfoHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -1131,19 +1131,19 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             long expressId;
             expressId = is__.readLong();
             Service.MyDataTime startTime;
-            startTime = Service.DateTimeHelper.read(is__);
+            startTime = DateTimeHelper.read(is__);
             Service.MyDataTime endTime;
-            endTime = Service.DateTimeHelper.read(is__);
+            endTime = DateTimeHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 System.Collections.Generic.List<PriteLio.Service.Express.EWayBillCodeData> ret__ = ((IExpressMgrSOperations_)obj__).GetAllEWayBillByExpressID(env, expressId, startTime, endTime, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.Service.Express.EWayBillCodeDataListHelper.write(os__, ret__);
+                EWayBillCodeDataListHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -1159,13 +1159,13 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 System.Collections.Generic.List<PriteLio.DbModel.RegionInfo> ret__ = ((IExpressMgrSOperations_)obj__).SynRegionFromTaoBao(env, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.DbModel.RegionInfoListHelper.write(os__, ret__);
+                RegionInfoListHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -1181,13 +1181,13 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             inS__.endReadParams();
             try
             {
                 System.Collections.Generic.List<PriteLio.DbModel.ExpressInfo> ret__ = ((IExpressMgrSOperations_)obj__).SynExpressFromTaoBao(env, current__);
                 IceInternal.BasicStream os__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.DbModel.ExpressInfoListHelper.write(os__, ret__);
+                ExpressInfoListHelper.write(os__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -1203,7 +1203,7 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream is__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(is__);
+            env = EnvironmentHelper.read(is__);
             bool hasMore;
             hasMore = is__.readBool();
             inS__.endReadParams();

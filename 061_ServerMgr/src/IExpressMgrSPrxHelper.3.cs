@@ -515,7 +515,7 @@ namespace ServerMgr
                     {
                         outAsync__.throwUserException__();
                     }
-                    catch(Service.ServiceException)
+                    catch(ServiceException)
                     {
                         // ServiceException is the declared exception for this operation and passes
                         // to the caller unchanged.
@@ -645,7 +645,7 @@ namespace ServerMgr
                     {
                         outAsync__.throwUserException__();
                     }
-                    catch(Service.ServiceException)
+                    catch(ServiceException)
                     {
                         throw;
                     }
@@ -766,7 +766,7 @@ namespace ServerMgr
                     {
                         outAsync__.throwUserException__();
                     }
-                    catch(Service.ServiceException)
+                    catch(ServiceException)
                     {
                         throw;
                     }

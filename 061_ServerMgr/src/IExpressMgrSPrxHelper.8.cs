@@ -42,7 +42,7 @@ namespace ServerMgr
                 // struct, read between startReadParams__ and endReadParams__; endReadParams__ must
                 // close the encapsulation or the stream state is left inconsistent.
                 IceInternal.BasicStream __is = outAsync__.startReadParams__();
-                __ret = global::PriteLio.Service.Express.EWaybillRecycleResultHelper.read(__is);
+                __ret = EWaybillRecycleResultHelper.read(__is);
                 outAsync__.endReadParams__();
                 return __ret;
             }
@@ -86,8 +86,8 @@ namespace ServerMgr
                 IceInternal.BasicStream __os = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
                 // Parameters are marshaled in declaration order, env first then param. The server
                 // reads them in the same order, so reordering these writes breaks the call.
-                Service.EnvironmentHelper.write(__os, env);
-                global::PriteLio.Service.Express.EWaybillRecycleParamHelper.write(__os, param);
+                EnvironmentHelper.write(__os, env);
+                EWaybillRecycleParamHelper.write(__os, param);
                 result__.endWriteParams__();
                 // The true argument lets the send complete synchronously when possible. Any
                 // completion still runs through the callbacks registered above.
@@ -208,11 +208,11 @@ namespace ServerMgr
             {
                 result__.prepare__(__SetDefPrinter_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream __os = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(__os, env);
+                EnvironmentHelper.write(__os, env);
                 // The wire order is env, type as a 32-bit int, then printer. It must match the
                 // server's parameter order exactly.
                 __os.writeInt(type);
-                global::PriteLio.Service.Express.PrinterSimpleInfoHelper.write(__os, printer);
+                PrinterSimpleInfoHelper.write(__os, printer);
                 result__.endWriteParams__();
                 result__.send__(true);
             }
@@ -316,8 +316,8 @@ namespace ServerMgr
             {
                 result__.prepare__(__SetEWayBillAccount_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream __os = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(__os, env);
-                global::PriteLio.DbModel.EWayBillAccountHelper.write(__os, data);
+                EnvironmentHelper.write(__os, env);
+                EWayBillAccountHelper.write(__os, data);
                 result__.endWriteParams__();
                 result__.send__(true);
             }
@@ -423,10 +423,10 @@ namespace ServerMgr
             {
                 result__.prepare__(__SetExpressDefTemplate_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream __os = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(__os, env);
+                EnvironmentHelper.write(__os, env);
                 // A sequence is written as its element count followed by the elements. How a null
                 // list is encoded depends on the helper.
-                global::PriteLio.Service.Express.ExpressDefTemplateListHelper.write(__os, list);
+                ExpressDefTemplateListHelper.write(__os, list);
                 result__.endWriteParams__();
                 result__.send__(true);
             }
@@ -528,8 +528,8 @@ namespace ServerMgr
             {
                 result__.prepare__(__SetExpressEnable_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream __os = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(__os, env);
-                global::PriteLio.Service.Express.ExpressEnableInfoListHelper.write(__os, list);
+                EnvironmentHelper.write(__os, env);
+                ExpressEnableInfoListHelper.write(__os, list);
                 result__.endWriteParams__();
                 result__.send__(true);
             }
@@ -630,8 +630,8 @@ namespace ServerMgr
             {
                 result__.prepare__(__SetStoreDefExpress_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream __os = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(__os, env);
-                global::PriteLio.DbModel.StoreDefExpressListHelper.write(__os, list);
+                EnvironmentHelper.write(__os, env);
+                StoreDefExpressListHelper.write(__os, list);
                 result__.endWriteParams__();
                 result__.send__(true);
             }

@@ -21,7 +21,7 @@ sealed public partial class IExpressMgrSPrxHelper : Ice.ObjectPrxHelperBase, IEx
             IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
             // Parameters must be written in declared order, environment first and then the flag;
             // the server reads them in that order.
-            Service.EnvironmentHelper.write(os__, env);
+            EnvironmentHelper.write(os__, env);
             os__.writeBool(hasMore);
             result__.endWriteParams__();
             // Local failures while marshalling or sending are not thrown to the caller;
@@ -106,7 +106,7 @@ sealed public partial class IExpressMgrSPrxHelper : Ice.ObjectPrxHelperBase, IEx
                     // handle that type.
                     outAsync__.throwUserException__();
                 }
-                catch(Service.ServiceException)
+                catch(ServiceException)
                 {
                     throw;
                 }
@@ -150,7 +150,7 @@ sealed public partial class IExpressMgrSPrxHelper : Ice.ObjectPrxHelperBase, IEx
         {
             result__.prepare__(__SynExpressFromTaoBao_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
             IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-            Service.EnvironmentHelper.write(os__, env);
+            EnvironmentHelper.write(os__, env);
             result__.endWriteParams__();
             result__.send__(true);
         }
@@ -222,7 +222,7 @@ sealed public partial class IExpressMgrSPrxHelper : Ice.ObjectPrxHelperBase, IEx
                 {
                     outAsync__.throwUserException__();
                 }
-                catch(Service.ServiceException)
+                catch(ServiceException)
                 {
                     throw;
                 }
@@ -261,7 +261,7 @@ sealed public partial class IExpressMgrSPrxHelper : Ice.ObjectPrxHelperBase, IEx
         {
             result__.prepare__(__SynRegionFromTaoBao_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
             IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-            Service.EnvironmentHelper.write(os__, env);
+            EnvironmentHelper.write(os__, env);
             result__.endWriteParams__();
             result__.send__(true);
         }

@@ -917,9 +917,9 @@ namespace ServerMgr
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
                 // Parameter order on the wire is env, store, seller. The server reads in this
                 // order.
-                Service.EnvironmentHelper.write(os__, env);
-                PriteLio.DbModel.StoreInfoHelper.write(os__, store);
-                PriteLio.DbModel.SellerInfoHelper.write(os__, seller);
+                EnvironmentHelper.write(os__, env);
+                StoreInfoHelper.write(os__, store);
+                SellerInfoHelper.write(os__, seller);
                 result__.endWriteParams__();
                 // true allows the request to be sent synchronously from this thread when possible.
                 result__.send__(true);
@@ -1016,7 +1016,7 @@ namespace ServerMgr
                 }
                 IceInternal.BasicStream is__ = outAsync__.startReadParams__();
                 global::System.Collections.Generic.List<PriteLio.DbModel.EmployeeStore> ret__;
-                ret__ = PriteLio.DbModel.EmployeeStoreListHelper.read(is__);
+                ret__ = EmployeeStoreListHelper.read(is__);
                 // Fails if reply bytes remain, which would point to a layout mismatch.
                 outAsync__.endReadParams__();
                 return ret__;
@@ -1050,7 +1050,7 @@ namespace ServerMgr
                 result__.prepare__(__GetAllEmployeeStoreConfig_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
                 // Single parameter: env.
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 result__.endWriteParams__();
                 result__.send__(true);
             }
@@ -1136,7 +1136,7 @@ namespace ServerMgr
                 }
                 IceInternal.BasicStream is__ = outAsync__.startReadParams__();
                 global::System.Collections.Generic.List<PriteLio.DbModel.MallInfo> ret__;
-                ret__ = PriteLio.DbModel.MallInfoListHelper.read(is__);
+                ret__ = MallInfoListHelper.read(is__);
                 // Verifies the reply was fully read.
                 outAsync__.endReadParams__();
                 return ret__;
@@ -1168,7 +1168,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__GetAllMallInfo_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 result__.endWriteParams__();
                 result__.send__(true);
             }
@@ -1254,7 +1254,7 @@ namespace ServerMgr
                 }
                 IceInternal.BasicStream is__ = outAsync__.startReadParams__();
                 global::System.Collections.Generic.List<PriteLio.DbModel.StoreInfo> ret__;
-                ret__ = PriteLio.DbModel.StoreInfoListHelper.read(is__);
+                ret__ = StoreInfoListHelper.read(is__);
                 outAsync__.endReadParams__();
                 return ret__;
             }
@@ -1285,7 +1285,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__GetAllOperableStoreInfo_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 // Must follow env; the server reads the bool second.
                 os__.writeBool(isBoss);
                 result__.endWriteParams__();
@@ -1373,7 +1373,7 @@ namespace ServerMgr
                 }
                 IceInternal.BasicStream is__ = outAsync__.startReadParams__();
                 global::System.Collections.Generic.List<PriteLio.DbModel.SellerInfo> ret__;
-                ret__ = PriteLio.DbModel.SellerInfoListHelper.read(is__);
+                ret__ = SellerInfoListHelper.read(is__);
                 outAsync__.endReadParams__();
                 return ret__;
             }
@@ -1404,7 +1404,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__GetAllSellerInfo_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 result__.endWriteParams__();
                 result__.send__(true);
             }
@@ -1490,7 +1490,7 @@ namespace ServerMgr
                 }
                 IceInternal.BasicStream is__ = outAsync__.startReadParams__();
                 global::System.Collections.Generic.List<PriteLio.DbModel.StoreInfo> ret__;
-                ret__ = PriteLio.DbModel.StoreInfoListHelper.read(is__);
+                ret__ = StoreInfoListHelper.read(is__);
                 outAsync__.endReadParams__();
                 return ret__;
             }
@@ -1521,7 +1521,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__GetAllStoreInfo_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 result__.endWriteParams__();
                 result__.send__(true);
             }
@@ -1607,7 +1607,7 @@ namespace ServerMgr
                 }
                 IceInternal.BasicStream is__ = outAsync__.startReadParams__();
                 global::System.Collections.Generic.List<PriteLio.DbModel.StoreType> ret__;
-                ret__ = PriteLio.DbModel.StoreTypeListHelper.read(is__);
+                ret__ = StoreTypeListHelper.read(is__);
                 outAsync__.endReadParams__();
                 return ret__;
             }
@@ -1638,7 +1638,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__GetAllStoreType_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 result__.endWriteParams__();
                 result__.send__(true);
             }
@@ -1724,7 +1724,7 @@ namespace ServerMgr
                 }
                 IceInternal.BasicStream is__ = outAsync__.startReadParams__();
                 global::System.Collections.Generic.List<PriteLio.DbModel.EmployeeStore> ret__;
-                ret__ = PriteLio.DbModel.EmployeeStoreListHelper.read(is__);
+                ret__ = EmployeeStoreListHelper.read(is__);
                 outAsync__.endReadParams__();
                 return ret__;
             }
@@ -1755,7 +1755,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__GetEmployeeStoreConfig_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 // Written as a 64-bit value after env.
                 os__.writeLong(employeeID);
                 result__.endWriteParams__();
@@ -1875,7 +1875,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__GetStoreTerraceType_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 os__.writeLong(storeId);
                 result__.endWriteParams__();
                 result__.send__(true);
@@ -1991,10 +1991,10 @@ namespace ServerMgr
             {
                 result__.prepare__(__SetEmployeeStoreConfig_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 os__.writeLong(employeeID);
                 // The list helper writes the element count followed by each element.
-                PriteLio.DbModel.EmployeeStoreListHelper.write(os__, list);
+                EmployeeStoreListHelper.write(os__, list);
                 result__.endWriteParams__();
                 result__.send__(true);
             }
@@ -2108,12 +2108,12 @@ namespace ServerMgr
             {
                 result__.prepare__(__UpdateStoreAuthState_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 os__.writeLong(storeID);
                 os__.writeInt(authState);
-                // The date is written by Service.DateTimeHelper, so its layout has to match what
+                // The date is written by DateTimeHelper, so its layout has to match what
                 // the server reads.
-                Service.DateTimeHelper.write(os__, authOutOfDate);
+                DateTimeHelper.write(os__, authOutOfDate);
                 result__.endWriteParams__();
                 result__.send__(true);
             }
@@ -2226,8 +2226,8 @@ namespace ServerMgr
             {
                 result__.prepare__(__UpdateStoreInfo_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
-                PriteLio.DbModel.StoreInfoHelper.write(os__, store);
+                EnvironmentHelper.write(os__, env);
+                StoreInfoHelper.write(os__, store);
                 result__.endWriteParams__();
                 result__.send__(true);
             }
@@ -2340,8 +2340,8 @@ namespace ServerMgr
             {
                 result__.prepare__(__UpdateStoreRemark_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
-                PriteLio.DbModel.StoreInfoHelper.write(os__, store);
+                EnvironmentHelper.write(os__, env);
+                StoreInfoHelper.write(os__, store);
                 result__.endWriteParams__();
                 result__.send__(true);
             }

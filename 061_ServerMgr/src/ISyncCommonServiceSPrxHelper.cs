@@ -900,7 +900,7 @@ namespace ServerMgr
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
                 // The order of writes must match the server's parameter order. This operation
                 // sends only the environment.
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 result__.endWriteParams__();
                 // The argument true lets the send go ahead on the calling thread when it can.
                 result__.send__(true);
@@ -1026,7 +1026,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__GetMaxCommoditySyncTimeMark_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 // groupId must follow env; the server reads the parameters in this order.
                 os__.writeLong(groupId);
                 result__.endWriteParams__();
@@ -1147,7 +1147,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__GetMaxRefundSyncTimeMark_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 os__.writeLong(groupId);
                 result__.endWriteParams__();
                 result__.send__(true);
@@ -1265,7 +1265,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__GetMaxTradeSyncTimeMark_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 os__.writeLong(groupId);
                 result__.endWriteParams__();
                 result__.send__(true);
@@ -1382,7 +1382,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__GetStoreInfoById_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 os__.writeLong(storeId);
                 result__.endWriteParams__();
                 result__.send__(true);
@@ -1500,7 +1500,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__GetStoreInfoBySellerNick_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 os__.writeString(sellerNick);
                 result__.endWriteParams__();
                 result__.send__(true);
@@ -1617,7 +1617,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__GetSyncGroupBySellerNick_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 os__.writeString(sellerNick);
                 result__.endWriteParams__();
                 result__.send__(true);
@@ -1735,7 +1735,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__GetSyncGroupByStoreId_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 os__.writeLong(storeId);
                 result__.endWriteParams__();
                 result__.send__(true);
@@ -1852,7 +1852,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__SyncGroup_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 result__.endWriteParams__();
                 result__.send__(true);
             }
@@ -1969,7 +1969,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__UpdateMaxCommoditySyncTimeMark_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 // info is marshalled here. How a null info is written depends on
                 // SyncTimeMarkInfoHelper.
                 ServerMgr.SyncTimeMarkInfoHelper.write(os__, info);
@@ -2084,7 +2084,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__UpdateMaxRefundSyncTimeMark_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 ServerMgr.SyncTimeMarkInfoHelper.write(os__, info);
                 result__.endWriteParams__();
                 result__.send__(true);
@@ -2196,7 +2196,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__UpdateMaxTradeSyncTimeMark_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 ServerMgr.SyncTimeMarkInfoHelper.write(os__, info);
                 result__.endWriteParams__();
                 result__.send__(true);
@@ -2312,7 +2312,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__getSyncGroupIdInfoByID_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 os__.writeLong(groupID);
                 result__.endWriteParams__();
                 result__.send__(true);

@@ -1,4 +1,4 @@
-using Service = PriteLio.Service;
+using Service = global::Service;
 
 namespace ServerMgr {
     public sealed partial class ITradeHandleServiceSPrxHelper : Ice.ObjectPrxHelperBase, ITradeHandleServiceSPrx {

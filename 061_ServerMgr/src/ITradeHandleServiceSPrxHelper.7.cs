@@ -12,9 +12,6 @@
 //
 
 using _System = global::System;
-using Ice = global::Ice;
-using IceInternal = global::IceInternal;
-using PriteLio = global::PriteLio;
 
 namespace ServerMgr
 {
@@ -34,7 +31,7 @@ namespace ServerMgr
                     {
                         outAsync__.throwUserException__();
                     }
-                    catch(Service.ServiceException)
+                    catch(ServiceException)
                     {
                         throw;
                     }
@@ -45,7 +42,7 @@ namespace ServerMgr
                 }
                 PriteLio.Service.TradeMergeResult ret__;
                 IceInternal.BasicStream inS__ = outAsync__.startReadParams__();
-                ret__ = PriteLio.Service.TradeMergeResultHelper.read(inS__);
+                ret__ = TradeMergeResultHelper.read(inS__);
                 outAsync__.endReadParams__();
                 return ret__;
             }
@@ -72,7 +69,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__MergeOrder_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 longListHelper.write(os__, idList);
                 os__.writeLong(mainID);
                 result__.endWriteParams__();
@@ -140,7 +137,7 @@ namespace ServerMgr
                     {
                         outAsync__.throwUserException__();
                     }
-                    catch(Service.ServiceException)
+                    catch(ServiceException)
                     {
                         throw;
                     }
@@ -174,7 +171,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__ModifyTradeExpressCode_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 TradeEditExpressInfoListHelper.write(os__, expressList);
                 result__.endWriteParams__();
                 result__.send__(true);
@@ -240,7 +237,7 @@ namespace ServerMgr
                     {
                         outAsync__.throwUserException__();
                     }
-                    catch(Service.ServiceException)
+                    catch(ServiceException)
                     {
                         throw;
                     }
@@ -274,7 +271,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__PickingBatchMarkPrinted_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 longListHelper.write(os__, tradeIdList);
                 result__.endWriteParams__();
                 result__.send__(true);
@@ -340,7 +337,7 @@ namespace ServerMgr
                     {
                         outAsync__.throwUserException__();
                     }
-                    catch(Service.ServiceException)
+                    catch(ServiceException)
                     {
                         throw;
                     }
@@ -374,7 +371,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__PickingBatchMarkUnPrinted_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 longListHelper.write(os__, tradeIdList);
                 result__.endWriteParams__();
                 result__.send__(true);
@@ -440,7 +437,7 @@ namespace ServerMgr
                     {
                         outAsync__.throwUserException__();
                     }
-                    catch(Service.ServiceException)
+                    catch(ServiceException)
                     {
                         throw;
                     }
@@ -474,7 +471,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__PreHandleModifyThirdPlatformTrade_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 longListHelper.write(os__, tradeIdList);
                 TradeFullInfoListHelper.write(os__, modifyLocalList);
                 TradeFullInfoListHelper.write(os__, modifyThirdList);
@@ -542,7 +539,7 @@ namespace ServerMgr
                     {
                         outAsync__.throwUserException__();
                     }
-                    catch(Service.ServiceException)
+                    catch(ServiceException)
                     {
                         throw;
                     }
@@ -580,7 +577,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__RecycleTradeExpressCodeInterface_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 RecycleEWayBillCodeParamListHelper.write(os__, recycleWayBllCodeList);
                 os__.writeBool(background);
                 os__.writeBool(backTradeFullInfo);

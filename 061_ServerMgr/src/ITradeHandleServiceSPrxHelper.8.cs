@@ -47,7 +47,7 @@ namespace ServerMgr
                     {
                         outAsync__.throwUserException__();
                     }
-                    catch(Service.ServiceException)
+                    catch(ServiceException)
                     {
                         // Rethrow with a bare throw so the original stack trace is kept.
                         throw;
@@ -95,7 +95,7 @@ namespace ServerMgr
                 // the server reads them back in that same order, so reordering these writes breaks
                 // the wire format.
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 os__.writeLong(expressCompanyId);
                 os__.writeString(expressCode);
                 result__.endWriteParams__();
@@ -173,7 +173,7 @@ namespace ServerMgr
                     {
                         outAsync__.throwUserException__();
                     }
-                    catch(Service.ServiceException)
+                    catch(ServiceException)
                     {
                         throw;
                     }
@@ -186,7 +186,7 @@ namespace ServerMgr
                 IceInternal.BasicStream is__ = outAsync__.startReadParams__();
                 // The reply is a sequence of status results decoded by the generated list helper,
                 // in the order the server wrote them.
-                ret__ = PriteLio.Service.Trade.TradeSyncMarkedDelieryStatusResultListHelper.read(is__);
+                ret__ = TradeSyncMarkedDelieryStatusResultListHelper.read(is__);
                 outAsync__.endReadParams__();
                 return ret__;
             }
@@ -213,7 +213,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__SyncMarkedDeliveryStatusFromServer_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 // A null tradeIdList is marshaled by the list helper; how it is written depends on
                 // that helper.
                 longListHelper.write(os__, tradeIdList);
@@ -281,7 +281,7 @@ namespace ServerMgr
                     {
                         outAsync__.throwUserException__();
                     }
-                    catch(Service.ServiceException)
+                    catch(ServiceException)
                     {
                         throw;
                     }
@@ -321,7 +321,7 @@ namespace ServerMgr
             {
                 result__.prepare__(__ValidateExpressCodeContinuity_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
+                EnvironmentHelper.write(os__, env);
                 os__.writeLong(ExpressCompanyId);
                 // The company id has to be written before the code list, matching the operation's
                 // parameter order.

@@ -114,13 +114,13 @@ public abstract class IUserMgrSDisp_ : Ice.ObjectImpl, IUserMgrS
         checkMode__(Ice.OperationMode.Normal, current__.mode);
         IceInternal.BasicStream istr__ = inS__.startReadParams();
         Service.Environment env;
-        env = Service.EnvironmentHelper.read(istr__);
+        env = EnvironmentHelper.read(istr__);
         inS__.endReadParams();
         try
         {
             PriteLio.Service.ClientInitData ret__E = ((IUserMgrSOperations_)obj__).GetClientInitData(env, current__);
             IceInternal.BasicStream ostr__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-            PriteLio.Service.ClientInitDataHelper.write(ostr__, ret__E);
+            ClientInitDataHelper.write(ostr__, ret__E);
             inS__.endWriteParams__(true);
             return Ice.DispatchStatus.DispatchOK;
         }
@@ -136,7 +136,7 @@ public abstract class IUserMgrSDisp_ : Ice.ObjectImpl, IUserMgrS
         checkMode__(Ice.OperationMode.Normal, current__.mode);
         IceInternal.BasicStream istr__ = inS__.startReadParams();
         Service.Environment env;
-        env = Service.EnvironmentHelper.read(istr__);
+        env = EnvironmentHelper.read(istr__);
         inS__.endReadParams();
         try
         {
@@ -159,8 +159,8 @@ public abstract class IUserMgrSDisp_ : Ice.ObjectImpl, IUserMgrS
         IceInternal.BasicStream istr__ = inS__.startReadParams();
         Service.Environment env;
         PriteLio.Service.RegisterInfo user;
-        env = Service.EnvironmentHelper.read(istr__);
-        user = PriteLio.Service.RegisterInfoHelper.read(istr__);
+        env = EnvironmentHelper.read(istr__);
+        user = RegisterInfoHelper.read(istr__);
         inS__.endReadParams();
         try
         {
@@ -183,16 +183,16 @@ public abstract class IUserMgrSDisp_ : Ice.ObjectImpl, IUserMgrS
         string name;
         string password;
         PriteLio.Service.LoginEndpointInfo endPoint;
-        env = Service.EnvironmentHelper.read(istr__);
+        env = EnvironmentHelper.read(istr__);
         name = istr__.readString();
         password = istr__.readString();
-        endPoint = PriteLio.Service.LoginEndpointInfoHelper.read(istr__);
+        endPoint = LoginEndpointInfoHelper.read(istr__);
         inS__.endReadParams();
         try
         {
             PriteLio.Service.LoginResultInfo ret__E = ((IUserMgrSOperations_)obj__).Login(env, name, password, endPoint, current__);
             IceInternal.BasicStream ostr__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-            PriteLio.Service.LoginResultInfoHelper.write(ostr__, ret__E);
+            LoginResultInfoHelper.write(ostr__, ret__E);
             inS__.endWriteParams__(true);
             return Ice.DispatchStatus.DispatchOK;
         }
@@ -209,8 +209,8 @@ public abstract class IUserMgrSDisp_ : Ice.ObjectImpl, IUserMgrS
         IceInternal.BasicStream istr__ = inS__.startReadParams();
         Service.Environment env;
         PriteLio.Service.RegisterInfo user;
-        env = Service.EnvironmentHelper.read(istr__);
-        user = PriteLio.Service.RegisterInfoHelper.read(istr__);
+        env = EnvironmentHelper.read(istr__);
+        user = RegisterInfoHelper.read(istr__);
         inS__.endReadParams();
         try
         {
@@ -233,7 +233,7 @@ public abstract class IUserMgrSDisp_ : Ice.ObjectImpl, IUserMgrS
         IceInternal.BasicStream istr__ = inS__.startReadParams();
         Service.Environment env;
         System.Collections.Generic.List<long> dataList;
-        env = Service.EnvironmentHelper.read(istr__);
+        env = EnvironmentHelper.read(istr__);
         dataList = longListHelper.read(istr__);
         inS__.endReadParams();
         try
@@ -255,8 +255,8 @@ public abstract class IUserMgrSDisp_ : Ice.ObjectImpl, IUserMgrS
         IceInternal.BasicStream istr__ = inS__.startReadParams();
         Service.Environment env;
         System.Collections.Generic.List<PriteLio.Service.RegisterInfo> dataList;
-        env = Service.EnvironmentHelper.read(istr__);
-        dataList = PriteLio.Service.RegisterInfoListHelper.read(istr__);
+        env = EnvironmentHelper.read(istr__);
+        dataList = RegisterInfoListHelper.read(istr__);
         inS__.endReadParams();
         try
         {
@@ -276,13 +276,13 @@ public abstract class IUserMgrSDisp_ : Ice.ObjectImpl, IUserMgrS
         checkMode__(Ice.OperationMode.Normal, current__.mode);
         IceInternal.BasicStream istr__ = inS__.startReadParams();
         Service.Environment env;
-        env = Service.EnvironmentHelper.read(istr__);
+        env = EnvironmentHelper.read(istr__);
         inS__.endReadParams();
         try
         {
             System.Collections.Generic.List<PriteLio.Service.EmployeeData> ret__E = ((IUserMgrSOperations_)obj__).GetAllEmployee(env, current__);
             IceInternal.BasicStream ostr__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-            PriteLio.Service.EmployeeDataListHelper.write(ostr__, ret__E);
+            EmployeeDataListHelper.write(ostr__, ret__E);
             inS__.endWriteParams__(true);
             return Ice.DispatchStatus.DispatchOK;
         }
@@ -298,13 +298,13 @@ public abstract class IUserMgrSDisp_ : Ice.ObjectImpl, IUserMgrS
         checkMode__(Ice.OperationMode.Normal, current__.mode);
         IceInternal.BasicStream istr__ = inS__.startReadParams();
         Service.Environment env;
-        env = Service.EnvironmentHelper.read(istr__);
+        env = EnvironmentHelper.read(istr__);
         inS__.endReadParams();
         try
         {
             System.Collections.Generic.List<PriteLio.Service.RoleData> ret__E = ((IUserMgrSOperations_)obj__).GetAllRole(env, current__);
             IceInternal.BasicStream ostr__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-            PriteLio.Service.RoleDataListHelper.write(ostr__, ret__E);
+            RoleDataListHelper.write(ostr__, ret__E);
             inS__.endWriteParams__(true);
             return Ice.DispatchStatus.DispatchOK;
         }

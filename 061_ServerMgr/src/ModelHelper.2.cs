@@ -2,16 +2,11 @@ using Model.Adapter.Taobao;
 using PriteLio.Adpater.Express;
 using PriteLio.DbModel;
 using PriteLio.Service.Address;
-using PriteLio.Service.BOSSAPIModel;
-using PriteLio.Service.BOSSAPIModel.BOSSAPIEnums;
 using PriteLio.Service.Commodity;
 using PriteLio.Service.Express;
-using PriteLio.Service.Express.YtoModelB;
-using PriteLio.Service.Printer;
 using PriteLio.Service.Store;
 using PriteLio.Service.Trade;
 using PriteLio.ServiceModel;
-using PriteLio.Service.PrintTemplate;
 namespace ServerMgr
 {
     public   partial class ModelHelper

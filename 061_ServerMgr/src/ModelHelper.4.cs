@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using PriteLio.DbModel;
 using Model.Adapter.Taobao;
-using Model.Adapter.Jingdong;
-using Model.Adapter.Paipai;
-using Util;
 
 namespace ServerMgr
 {

@@ -1,35 +1,12 @@
 using Ice;
 using System;
+using Object = System.Object;
 using System.Collections.Generic;
 
-using NHCore.Lex;
-using NHCore.Exception;
-using NHCore;
-using NHCore.Log;
-using NHCore.Configuration;
-using NHCore.DBA;
-using NHCore.Ice;
-using NHCore.DataCache.Mem;
-using NHCore.DataCache.Mem.Command;
-using NHCore.Communication.Adapter.Command;
-using NHCore.Communication.Adapter;
-using NHCore.Communication.Session;
-using NHCore.Communication.Session.Command;
-using NHCore.Communication.Session.ServerSide;
-using NHCore.Data.BinSerialization;
-using NHCore.Communication.Notification;
-using NHCore.Communication.Notification.Command;
 
-using PriteLio.Adapter.Command;
-using PriteLio.Adapter;
-using PriteLio.Express.Command;
-using PriteLio.Express;
-using PriteLio.DbModel.Command;
 using PriteLio.DbModel;
 using PriteLio;
-using PriteLio.ConfigModel;
 
-using ServerTool;
 using ServerMgr;
 
 namespace ServerMgr

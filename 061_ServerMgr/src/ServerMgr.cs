@@ -284,7 +284,7 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream inStream__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(inStream__);
+            env = EnvironmentHelper.read(inStream__);
             System.Collections.Generic.List<string> tidList;
             tidList = stringListHelper.read(inStream__);
             long storeID;
@@ -294,7 +294,7 @@ namespace ServerMgr
             {
                 PriteLio.Service.SyncResult ret__ = ((ITradeServiceSOperations_)obj__).SyncTradeByID(env, tidList, storeID, current__);
                 IceInternal.BasicStream outStream__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.Service.SyncResultHelper.write(outStream__, ret__);
+                SyncResultHelper.write(outStream__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -310,15 +310,15 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream inStream__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(inStream__);
+            env = EnvironmentHelper.read(inStream__);
             PriteLio.DbModel.SyncGroupInfo groupInfo;
-            groupInfo = PriteLio.DbModel.SyncGroupInfoHelper.read(inStream__);
+            groupInfo = SyncGroupInfoHelper.read(inStream__);
             inS__.endReadParams();
             try
             {
                 PriteLio.Service.SyncResult ret__ = ((ITradeServiceSOperations_)obj__).SynOrder(env, groupInfo, current__);
                 IceInternal.BasicStream outStream__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.Service.SyncResultHelper.write(outStream__, ret__);
+                SyncResultHelper.write(outStream__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -334,7 +334,7 @@ namespace ServerMgr
             checkMode__(Ice.OperationMode.Normal, current__.mode);
             IceInternal.BasicStream inStream__ = inS__.startReadParams();
             Service.Environment env;
-            env = Service.EnvironmentHelper.read(inStream__);
+            env = EnvironmentHelper.read(inStream__);
             string startTime;
             startTime = inStream__.readString();
             string endTime;
@@ -346,7 +346,7 @@ namespace ServerMgr
             {
                 PriteLio.Service.SyncResult ret__ = ((ITradeServiceSOperations_)obj__).SyncOrderByModifyTime(env, startTime, endTime, storeID, current__);
                 IceInternal.BasicStream outStream__ = inS__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                PriteLio.Service.SyncResultHelper.write(outStream__, ret__);
+                SyncResultHelper.write(outStream__, ret__);
                 inS__.endWriteParams__(true);
                 return Ice.DispatchStatus.DispatchOK;
             }
@@ -527,7 +527,7 @@ namespace ServerMgr
                 }
                 PriteLio.Service.Trade.TradeDownloadResponse ret__;
                 IceInternal.BasicStream inS__ = outAsync__.startReadParams__();
-                ret__ = PriteLio.Service.Trade.TradeDownloadResponseHelper.read(inS__);
+                ret__ = TradeDownloadResponseHelper.read(inS__);
                 outAsync__.endReadParams__();
                 return ret__;
             }
@@ -554,8 +554,8 @@ namespace ServerMgr
             {
                 result__.prepare__(__QueryTradeInfo_name, Ice.OperationMode.Normal, ctx__, explicitContext__);
                 IceInternal.BasicStream os__ = result__.startWriteParams__(Ice.FormatType.DefaultFormat);
-                Service.EnvironmentHelper.write(os__, env);
-                PriteLio.Service.Trade.TradeDownloadRequestHelper.write(os__, request);
+                EnvironmentHelper.write(os__, env);
+                TradeDownloadRequestHelper.write(os__, request);
                 result__.endWriteParams__();
                 result__.send__(true);
             }
@@ -744,8 +744,8 @@ namespace ServerMgr
                 try
                 {
                     IceInternal.BasicStream os__ = outAsync__.startWriteParams(Ice.FormatType.DefaultFormat);
-                    Service.EnvironmentHelper.write(os__, env);
-                    PriteLio.Service.Trade.TradeDownloadRequestHelper.write(os__, request);
+                    EnvironmentHelper.write(os__, env);
+                    TradeDownloadRequestHelper.write(os__, request);
                     outAsync__.endWriteParams();
                 }
                 catch(Ice.LocalException ex__)
@@ -772,7 +772,7 @@ namespace ServerMgr
                     }
                     IceInternal.BasicStream is__ = outAsync__.startReadParams();
                     PriteLio.Service.Trade.TradeDownloadResponse ret__;
-                    ret__ = PriteLio.Service.Trade.TradeDownloadResponseHelper.read(is__);
+                    ret__ = TradeDownloadResponseHelper.read(is__);
                     outAsync__.endReadParams();
                     return ret__;
                 }

@@ -3,7 +3,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class SyncResultHelper
@@ -29,7 +28,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class StoreInfoListHelper
@@ -72,7 +70,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class MallInfoHelper
@@ -98,7 +95,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class MallInfoListHelper
@@ -141,7 +137,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class StoreTypeHelper
@@ -167,7 +162,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class StoreTypeListHelper
@@ -210,7 +204,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class SellerInfoHelper
@@ -236,7 +229,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class SellerInfoListHelper
@@ -279,7 +271,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class EmployeeStoreHelper
@@ -305,7 +296,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class EmployeeStoreListHelper
@@ -348,7 +338,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class ClientInitDataHelper
@@ -374,7 +363,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class RegisterInfoHelper
@@ -400,7 +388,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class LoginResultInfoHelper
@@ -426,7 +413,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class LoginEndpointInfoHelper
@@ -452,7 +438,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class RegisterInfoListHelper
@@ -495,7 +480,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class EmployeeDataHelper
@@ -521,7 +505,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class EmployeeDataListHelper
@@ -564,7 +547,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class RoleDataHelper
@@ -590,7 +572,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class RoleDataListHelper
@@ -633,7 +614,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class TableSynOutHelper
@@ -659,7 +639,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class TableSynOutListHelper
@@ -702,7 +681,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class TableSynInHelper
@@ -728,7 +706,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class TableSynInListHelper

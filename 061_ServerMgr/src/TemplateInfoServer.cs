@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using ServerMgr;
-using PriteLio.Service.Warehouse;
 using PriteLio.Service.Express;
 using Ice;
 using System.Transactions;
-using VELTATIX.Service.BLL_IIS.Abstract;
 using System.ServiceModel;
 using PriteLio.DbModel;
 

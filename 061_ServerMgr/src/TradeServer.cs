@@ -4,7 +4,6 @@ using System.Linq;
 using ServerMgr;
 using Ice;
 using System.Transactions;
-using VELTATIX.Service.BLL_IIS.Abstract;
 using System.ServiceModel;
 using PriteLio.DbModel;
 

@@ -3,7 +3,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class TradeSyncMarkedDelieryStatusResultListHelper
@@ -46,7 +45,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class TradeItemInfoHelper
@@ -72,7 +70,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class TradeItemInfoListHelper
@@ -115,7 +112,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class DeleteTradeItemInfoHelper
@@ -141,7 +137,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class DeleteTradeItemInfoListHelper
@@ -184,7 +179,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class TradeHangUpInfoHelper
@@ -210,7 +204,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class TradeDeleteResultHelper
@@ -236,7 +229,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class TradeOperateCommonResponseHelper
@@ -262,7 +254,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class TradeOperateCommonResponseListHelper
@@ -305,7 +296,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class ShippingAddressHelper
@@ -331,7 +321,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class TradeMergeResultHelper
@@ -357,7 +346,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class StoreAddressModifyDataHelper
@@ -383,7 +371,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class StoreAddressModifyDataListHelper
@@ -426,7 +413,6 @@ namespace ServerMgr
     using System.Collections;
     using System.Collections.Generic;
 
-    using BELDEDOR.Serialize;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("slice2cs", "3.5.1")]
     public sealed class TradeOperLogHelper

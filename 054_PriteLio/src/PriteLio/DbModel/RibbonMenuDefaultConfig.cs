@@ -1,4 +1,3 @@
-using BRIDALIA.StdModel;
 using System;
 using System.Linq;
 using System.Text;

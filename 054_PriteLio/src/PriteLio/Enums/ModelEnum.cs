@@ -164,7 +164,18 @@ namespace PriteLio.Enums
         失败 = 0,
         成功 = 1,
         部分成功 = 2,
-        需要用户确认 = 3
+        需要用户确认 = 3,
+        Fail = 失败,
+        Failed = 失败,
+        Failure = 失败,
+        e_Failed = 失败,
+        SUCCESS = 成功,
+        Success = 成功,
+        e_Success = 成功,
+        OK = 成功,
+        PartlySuccess = 部分成功,
+        PartialOk = 部分成功,
+        CONFIRM = 需要用户确认,
     }
 
     /// <summary>
@@ -269,7 +280,9 @@ namespace PriteLio.Enums
         /// </summary>
         未审核 = 0,
         审核通过 = 1,
-        挂起 = 2
+        挂起 = 2,
+        Normal = 未审核,
+        订单审核后挂起 = 挂起,
     }
 
     /// <summary>
@@ -293,6 +306,11 @@ namespace PriteLio.Enums
         已分单 = 2,
         拆分子订单 = 3,
         合并订单 = 4,
+        Normal = 无,
+        CHILD = 已合单,
+        PARENT = 已分单,
+        SPLIT_CHILD = 拆分子订单,
+        MERGE_MAIN = 合并订单,
     }
 
     /// <summary>
@@ -313,6 +331,9 @@ namespace PriteLio.Enums
         增量下载 = 0,
         全量下载 = 1,
         根据订单号下载 = 2,
+        Increament = 增量下载,
+        TimeSpan = 全量下载,
+        OrderIdList = 根据订单号下载,
     }
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using PriteLio.DbModel;
-using PriteLio.Util;
 
 
 namespace PriteLio.Adpater.Express

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using PriteLio.Util;
 using PriteLio.DbModel;
 
 namespace PriteLio.Adpater.Express
