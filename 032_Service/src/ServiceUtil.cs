@@ -193,7 +193,7 @@ namespace Service
             }
         }
 
-        public PriteLio.Environment ServerEnv
+        public Environment ServerEnv
         {
             get
             {
@@ -211,7 +211,7 @@ namespace Service
                     }
                     else
                     {
-                        return (PriteLio.Environment)(threadValue);
+                        return (Environment)(threadValue);
                     }
                 }
             }

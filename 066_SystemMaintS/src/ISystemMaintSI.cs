@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using ServerMgr;
-using Model = PriteLio.Service;
 using Access = IDao;
 using Srv = Service;
 
 namespace SystemMaintS
 {
+    using Model = PriteLio.Service;
     public sealed class ISystemMaintSI : ISystemMaintSDisp_
     {
         public override string GetServerID(Ice.Current current__)

@@ -70,7 +70,7 @@ namespace CommonModule
         /// session check is skipped. Only sessions confirmed by the DAO are cached, and a cache hit
         /// skips the DAO.
         /// </summary>
-        public void PrepareCallService(Service.Environment env, int sig)
+        public void PrepareCallService(Service.Environment env, int sig = 0)
         {
             ServiceUtil.Instance.ServerEnv = env;
             if (sig == 1)
