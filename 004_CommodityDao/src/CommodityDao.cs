@@ -17,7 +17,7 @@ namespace CommodityDao
     {
         public string GetName()
         {
-            return "CommodityDao";
+            return "ICommodityDao";
         }
 
         SqlMapObject SKUDataMap = new SqlMapObject("SKUInfo", typeof(SKUData));

@@ -4,13 +4,15 @@ using System.Linq;
 using System.Threading;
 using KDGJTools;
 using Ice;
+using Exception = System.Exception;
 using Service;
 using ServerMgr;
 using PriteLio.DbModel;
 using IServer;
 using PriteLio.Service;
-using PriteLio.Constant;
 using IAdapter;
+using ISyncCommonServiceS = IServer.ISyncCommonServiceS;
+using ITradeServiceS = IServer.ITradeServiceS;
 
 namespace CommonTaskMgrS
 {
@@ -166,6 +168,7 @@ namespace CommonTaskMgrS
   {
     private object lockObject = new object();
     List<IceSyncControlInfo> syncControlInfoList = new List<IceSyncControlInfo>();
+    ISyncCommonServiceS iSyncCommonServiceS = ServiceMgr.Instance.GetServerService("ISyncCommonServiceS") as ISyncCommonServiceS;
     private int syncIntervalSecond = -1;
 
     #region ICommonTaskMgrSDisp_ 成员
@@ -249,8 +252,7 @@ namespace CommonTaskMgrS
     /// </summary>
     private void SyncGroup()
     {
-      // groups is never assigned, so the list is never filled and no refund group is ever queued.
-      List<SyncGroupInfo> groups = null;
+      List<SyncGroupInfo> groups = iSyncCommonServiceS.SyncGroup();
       if (groups != null && groups.Count > 0)
       {
         lock (syncControlInfoList)
@@ -296,6 +298,7 @@ namespace CommonTaskMgrS
           lock (infoTemp)
           {
             infoTemp.needSyncGroup = needSyncGroup;
+            infoTemp.lastSyncTime = DateTime.Now;
 
             if (isEmpty)
             {
@@ -423,9 +426,8 @@ namespace CommonTaskMgrS
           lock (controlInfo)
           {
             // A group is queued only when no worker holds it and its interval has passed since
-            // lastSyncTime. Interval 0 means it is due on the next poll. lastSyncTime is not
-            // updated here, so after the first interval each later check is against the same start
-            // time.
+            // lastSyncTime. Interval 0 means it is due on the next poll. lastSyncTime is set by
+            // the worker when it finishes.
             if (!controlInfo.isRunning && DateTime.Now.Ticks - controlInfo.lastSyncTime.Ticks > controlInfo.interval)
             {
               // This is set under the group lock before queuing, so the next poll cannot queue the
@@ -500,6 +502,7 @@ namespace CommonTaskMgrS
         {
           lock (infoTemp)
           {
+            infoTemp.lastSyncTime = DateTime.Now;
             // If SynOrder throws, result stays null and this line throws. The catch below logs it,
             // so interval and needSyncGroup keep their old values.
             infoTemp.needSyncGroup = result.versionError;
@@ -766,6 +769,7 @@ namespace CommonTaskMgrS
           lock (infoTemp)
           {
             infoTemp.needSyncGroup = versionError;
+            infoTemp.lastSyncTime = DateTime.Now;
 
             if (hasMore)
             {

@@ -21,8 +21,8 @@ namespace CommonTaskMgrS
 
         /// <summary>
         /// Keyed by server database index. Each list holds the orders handed to workers and not yet
-        /// finished, and is locked on itself. Keys are created once in TaskDispatcher for the
-        /// database count seen at startup.
+        /// finished, and is locked on itself. Keys are created in TaskDispatcher for the database
+        /// count seen at startup, and by RunDispatcherTask for databases added later.
         /// </summary>
         private IDictionary<int, List<TaobaoTradeDeliveryRequest>> syncControlInfoList = new Dictionary<int, List<TaobaoTradeDeliveryRequest>>();
 
@@ -107,6 +107,7 @@ namespace CommonTaskMgrS
             int serverDbCount = getServerDbCount();
             for (int index = 0; index < serverDbCount; index++)
             {
+                if (!syncControlInfoList.ContainsKey(index)) syncControlInfoList[index] = new List<TaobaoTradeDeliveryRequest>();
                 // A database gets no new orders while any order from its previous pass is still
                 // tracked. Every queued batch must finish and untrack its orders before the next
                 // fetch for that index.
@@ -121,8 +122,8 @@ namespace CommonTaskMgrS
 
                 //获取订单列表
                 List<TaobaoTradeDeliveryRequest> requestList = iTradeDeliveryServiceS.GetTaobaoOrderSenderRequest(dbThreadCount, index);
-                // A null list means nothing to send for this database on this pass.
-                if ((requestList == null) || (requestList.Count < 0))
+                // A null or empty list means nothing to send for this database on this pass.
+                if ((requestList == null) || (requestList.Count < 1))
                 {
                     continue;
                 }
@@ -167,7 +168,7 @@ namespace CommonTaskMgrS
 
         private int getRequestGroupCount(List<TaobaoTradeDeliveryRequest> requestList)
         {
-            if ((requestList == null) || (requestList.Count < 0))
+            if ((requestList == null) || (requestList.Count < 1))
             {
                 return 0;
             }

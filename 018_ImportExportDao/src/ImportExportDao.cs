@@ -43,7 +43,7 @@ namespace ImportExportDao
 
                 using (IDbCommand dbCmd = session.Connection.CreateCommand())
                 {
-                    dbCmd.CommandText = "select TableName, FieldName, HeaderName from ImportConfigInfo where ImportType=@ImportType and IsDelete=0";
+                    dbCmd.CommandText = "select TableName, FieldName, HeaderName from ImportConfigInfo where PlatID=@ImportType and IsDelete=0";
 
                     DBExt.AddParameter(dbCmd, "ImportType", importType);
                     using (IDataReader reader = dbCmd.ExecuteReader())
@@ -362,10 +362,6 @@ namespace ImportExportDao
             cmdtxtField.Append(");");
 
             cmd.CommandText = cmdtxtField.ToString();
-            foreach (String fieldName in fieldNameValueDict.Keys)
-            {
-                DBExt.AddParameter(cmd, fieldName, fieldNameValueDict[fieldName]);
-            }
 
             return cmd.ExecuteNonQuery();
         }
@@ -407,10 +403,6 @@ namespace ImportExportDao
             cmdtxtField.Append(");");
 
             cmd.CommandText = cmdtxtField.ToString();
-            foreach (String fieldName in fieldNameValueDict.Keys)
-            {
-                DBExt.AddParameter(cmd, fieldName, fieldNameValueDict[fieldName]);
-            }
             return cmd.ExecuteNonQuery();
         }
 

@@ -24,7 +24,7 @@ namespace SyncCommonDao
 
         public string GetName()
         {
-            return "SyncCommonDao";
+            return "ISyncCommonDao";
         }
 
         public List<SyncGroupInfo> GetAllSyncGroup()
@@ -85,7 +85,7 @@ namespace SyncCommonDao
         /// </summary>
         public IDictionary<string, BossStoreID> GetAllBossStoreInfo(long mallID)
         {
-            string hql = "select store.BossID, store.ID, seller.Account from StoreInfo as store, SellerInfo as seller where store.SellerID = seller.ID and store.IsDelete=0 and store.MallID = :MallID";
+            string hql = "select store.BossID, store.ID, seller.Nickname from StoreInfo as store, SellerInfo as seller where store.SellerID = seller.ID and store.IsDelete=0 and store.MallID = :MallID";
             IDictionary<string, BossStoreID> storeDict = new Dictionary<string, BossStoreID>();
             ISession[] iSessions = NHDaoUtil.Instance.GetAllServerSession();
             for (int i = 0; i < iSessions.Length; i++)

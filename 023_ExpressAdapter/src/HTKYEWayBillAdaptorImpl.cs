@@ -87,7 +87,7 @@ namespace ExpressAdapter
                     EbillSdk.BizData.Request.PrintDetail detailObject = new EbillSdk.BizData.Request.PrintDetail()
                      {
                          txLogisticID = tradeFull.ID.ToString(CultureInfo.InvariantCulture),
-                         receiveMan = tradeFull.BuyerNickname,
+                         receiveMan = tradeFull.BuyerName,
                          receiveProvince = tradeFull.BuyerProvince,
                          receiveCity = tradeFull.BuyerCity,
                          receiveCounty = tradeFull.BuyerArea,

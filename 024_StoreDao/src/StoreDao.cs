@@ -9,11 +9,9 @@ using PriteLio.DbModel;
 using IDao;
 using System.Data;
 using NHibernate.Transform;
-using PriteLio.Module.DropListLib;
 using PriteLio.Service;
 using PriteLio.Service.Address;
 using PriteLio.Service.Store;
-using PriteLio.Module.PagerLib;
 
 namespace StoreDao
 {
@@ -160,7 +158,7 @@ namespace StoreDao
                 long id = 0;
                 // BossID is always overwritten with the current boss, whatever the caller set.
                 storeInfo.BossID = ServiceUtil.Instance.BossID;
-                CommonDao.CommonDao.Instance.Add<StoreInfo>(session, storeInfo, ref id);
+                CommonDao.CommonDao.Instance.Add<StoreInfo>(session, storeInfo, out id);
                 return id;
             }
         }
@@ -172,7 +170,7 @@ namespace StoreDao
                 long id = 0;
                 // BossID is always overwritten with the current boss, whatever the caller set.
                 seller.BossID = ServiceUtil.Instance.BossID;
-                CommonDao.CommonDao.Instance.Add<SellerInfo>(session, seller, ref id);
+                CommonDao.CommonDao.Instance.Add<SellerInfo>(session, seller, out id);
                 return id;
             }
         }
@@ -190,7 +188,7 @@ namespace StoreDao
                 {
                     sellerID = 0;
                     seller.BossID = ServiceUtil.Instance.BossID;
-                    CommonDao.CommonDao.Instance.Add<SellerInfo>(session, seller, ref sellerID);
+                    CommonDao.CommonDao.Instance.Add<SellerInfo>(session, seller, out sellerID);
 
                     // The seller must be inserted first, because the store row needs the new
                     // seller ID.
@@ -204,12 +202,11 @@ namespace StoreDao
                     cmd.CommandText = string.Format("insert into StoreInfo {0}", cond.ToString());
                     cmd.BindSQLCond(cond);
                     cmd.MyExeNonQuery();
+                    // A store inserted with ID 0 takes the generated ID; a given ID is kept.
+                    if (store.ID == 0) store.ID = NHDaoUtil.Instance.GetLastInsertID(session);
 
                     StoreDefExpress def = new StoreDefExpress();
                     def.BossID = ServiceUtil.Instance.BossID;
-                    // store.ID is read right after the raw insert. The code relies on the insert
-                    // helper, not shown here, filling it in; otherwise this row and the
-                    // EmployeeStore row get the ID the caller passed in.
                     def.StoreID = store.ID;
                     // The default express row is created with the placeholder region "--" and
                     // express ID 1.
@@ -347,15 +344,15 @@ namespace StoreDao
         }
 
         /// <summary>
-        /// Looks the store up on each server session in turn and returns 0 when no row is found.
-        /// Because the loop stops after the first session whenever storeid is positive, only the
-        /// first session is actually consulted for positive ids.
+        /// Looks the store up on each server session in turn, stops at the first hit and returns 0
+        /// when no row is found.
         /// </summary>
         public int GetTerraceType(long storeid)
         {
             int type = 0;
             ISession[] SessionLst = NHDaoUtil.Instance.GetAllServerSession();
             foreach (ISession sess in SessionLst)
+            using (sess)
             {
                 IDbCommand cmd = sess.Connection.CreateCommand();
                 cmd.CommandText = "select TerraceType from StoreInfo where ID=@ID";
@@ -369,7 +366,7 @@ namespace StoreDao
                         type = (int)reader["TerraceType"];
                     }
                 }
-                if (storeid > 0)
+                if (type > 0)
                 {
                     break;
                 }
@@ -583,7 +580,7 @@ namespace StoreDao
                 {
                     long id = 0;
                     address.BossID = ServiceUtil.Instance.BossID;
-                    CommonDao.CommonDao.Instance.Add<AddressInfo>(session, address, ref id);
+                    CommonDao.CommonDao.Instance.Add<AddressInfo>(session, address, out id);
 
                     StoreAddress sa = new StoreAddress();
                     sa.AddressID = id;

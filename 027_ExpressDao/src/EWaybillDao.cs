@@ -73,7 +73,7 @@ namespace ExpressDao
                     }
 
                     //将真实的订单号对应的电子面单号码存储到数据库中
-                    CommonDao.CommonDao.Instance.Update<EWayBillCode>(session, list);
+                    CommonDao.CommonDao.Instance.Update<EWayBillCode>(session, list, null);
                     return dic;
                 }
             }
@@ -396,10 +396,6 @@ namespace ExpressDao
             }
             sb.Append(");");
             cmd.CommandText = sb.ToString();
-            foreach (string key in pairList.Keys)
-            {
-                DBExt.AddParameter(cmd, key, pairList[key]);
-            }
             return cmd.ExecuteNonQuery();
         }
 
@@ -442,10 +438,6 @@ namespace ExpressDao
             }
             sb.Append(");");
             cmd.CommandText = sb.ToString();
-            foreach (string key in pairList.Keys)
-            {
-                DBExt.AddParameter(cmd, key, pairList[key]);
-            }
             return cmd.ExecuteNonQuery();
         }
     }

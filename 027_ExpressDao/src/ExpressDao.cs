@@ -220,12 +220,11 @@ namespace ExpressDao
                 var connect = session.Connection;
                 var dbCmd = connect.CreateCommand();
                 //left join
-                SQLCondAND condAnd = new SQLCondAND(new SQLCondEQ("s.BossID", ServiceUtil.Instance.BossID), new SQLCondEQ("d.BossID", ServiceUtil.Instance.BossID));
-                // The d.BossID test sits in WHERE, not ON, so stores without a matching default
-                // row are dropped and the DBNull branch below only runs if a joined row has a null
-                // ID.
+                SQLCondAND condAnd = new SQLCondAND(new SQLCondEQ("s.BossID", ServiceUtil.Instance.BossID));
+                // The d.BossID test sits in ON, so stores without a default row are kept and take
+                // the DBNull branch below.
                 dbCmd.CommandText = "select s.ID as StoreID, d.ID, d.RegionID, d.DefExpressID from StoreInfo s left join StoreDefExpress d "
-                    + "on s.ID = d.StoreID where " + condAnd;
+                    + "on s.ID = d.StoreID and d.BossID = s.BossID where " + condAnd;
                 dbCmd.BindSQLCond(condAnd);
                 using (var rd = dbCmd.ExecuteReader())
                 {

@@ -278,7 +278,7 @@ namespace ExpressDao
                 IDbConnection conn = iSession.Connection;
                 IDbCommand cmd = conn.CreateCommand();
                 // Ordering by ID keeps each group's TemplateList in creation order.
-                cmd.CommandText = @"select ID, Name, ExpressID, IsDefault from TemplateInfo 
+                cmd.CommandText = @"select ID, Name, ExpressID, IsDefault, Type from TemplateInfo 
                         where BossID=@BossID and Type=@Type order by ID";
                 DBExt.AddParameter(cmd, "BossID", ServiceUtil.Instance.BossID);
                 DBExt.AddParameter(cmd, "Type", type);

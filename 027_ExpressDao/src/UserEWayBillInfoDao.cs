@@ -18,7 +18,7 @@ namespace ExpressDao
     {
         public string GetName()
         {
-            return "IUserEWaybillInfoDao";
+            return "IUserEWayBillInfoDao";
         }
 
         /// <summary>

@@ -24,7 +24,7 @@ namespace CommonDao
         /// Builds a select list such as "a, b, c"; a null or empty list yields "*", so callers
         /// always get a usable column part.
         /// </summary>
-        public static StringBuilder ToQueryField(List<string> fieldList)
+        public static StringBuilder ToQueryField(this List<string> fieldList)
         {
             StringBuilder sb = new StringBuilder();
             if (fieldList != null && fieldList.Count > 0)

@@ -277,8 +277,8 @@ namespace CommonDao
 
         /// <summary>
         /// The table name is checked because it is placed directly into the SQL text. A table with
-        /// no rows gives NULL and returns DateTime.MinValue. The cast expects the column to come
-        /// back as a string.
+        /// no rows gives NULL and returns DateTime.MinValue. The column may come back as a string
+        /// (SQLite) or a DateTime (MySQL); both go through text.
         /// </summary>
         public DateTime GetLastOperTime_NoBossID(string tableName)
         {
@@ -296,7 +296,7 @@ namespace CommonDao
                     {
                         if (!dr.IsDBNull(0))
                         {
-                            string val = (string)dr[0];   
+                            string val = Convert.ToString(dr[0]);   
                             retTimestamp = DateTime.Parse(val);
                         }
                     }
@@ -324,7 +324,7 @@ namespace CommonDao
                     {
                         if (!dr.IsDBNull(0))
                         {
-                            string val = (string)dr[0];
+                            string val = Convert.ToString(dr[0]);
                             retTimestamp = DateTime.Parse(val);
                         }
                     }

@@ -1,6 +1,10 @@
 using System;
 using System.Linq;
 using System.Data;
+using System.Data.Common;
+using System.Linq.Expressions;
+using System.Threading;
+using System.Threading.Tasks;
 using IDao;
 using NHibernate.Transform;
 using PriteLio.DbModel;
@@ -75,7 +79,7 @@ namespace CommonDao
             }
         }
 
-        public void Enlist(IDbCommand command)
+        public void Enlist(DbCommand command)
         {
             iTransaction.Enlist(command);
         }
@@ -125,6 +129,9 @@ namespace CommonDao
         {
             iTransaction.Dispose();
         }
+
+        public Task CommitAsync(CancellationToken cancellationToken) { return iTransaction.CommitAsync(cancellationToken); }
+        public Task RollbackAsync(CancellationToken cancellationToken) { return iTransaction.RollbackAsync(cancellationToken); }
       
     }
 
@@ -148,13 +155,6 @@ namespace CommonDao
         }
 
         #region ISession Members
-
-        public EntityMode ActiveEntityMode
-        {
-            get { 
-                return iSession.ActiveEntityMode; 
-            }
-        }
 
         public NHibernate.ITransaction BeginTransaction(IsolationLevel isolationLevel)
         {
@@ -217,12 +217,12 @@ namespace CommonDao
             iSession.Clear();
         }
 
-        public IDbConnection Close()
+        public DbConnection Close()
         {
             return iSession.Close();
         }
 
-        public IDbConnection Connection
+        public DbConnection Connection
         {
             get {
                 return iSession.Connection; 
@@ -385,7 +385,7 @@ namespace CommonDao
             iSession.DisableFilter(filterName);
         }
 
-        public IDbConnection Disconnect()
+        public DbConnection Disconnect()
         {
             return iSession.Disconnect();
         }
@@ -698,7 +698,7 @@ namespace CommonDao
             return iSession.QueryOver<T>();
         }
       
-        public void Reconnect(IDbConnection connection)
+        public void Reconnect(DbConnection connection)
         {
              iSession.Reconnect(connection);
         }
@@ -864,6 +864,63 @@ namespace CommonDao
                 return obj;
             }
         }
+
+        // Members NHibernate 5 added to ISession; they forward to the wrapped session.
+        public void JoinTransaction() { iSession.JoinTransaction(); }
+        public ISharedSessionBuilder SessionWithOptions() { return iSession.SessionWithOptions(); }
+        public IQueryable<T> Query<T>() { return iSession.Query<T>(); }
+        public IQueryable<T> Query<T>(string entityName) { return iSession.Query<T>(entityName); }
+        public IQueryOver<T, T> QueryOver<T>(Expression<Func<T>> alias) where T : class { return iSession.QueryOver<T>(alias); }
+        public IQueryOver<T, T> QueryOver<T>(string entityName, Expression<Func<T>> alias) where T : class { return iSession.QueryOver<T>(entityName, alias); }
+        public void Save(string entityName, object obj, object id) { iSession.Save(entityName, obj, id); }
+        public void SaveOrUpdate(string entityName, object obj, object id) { iSession.SaveOrUpdate(entityName, obj, id); }
+        public void Update(object obj, object id) { iSession.Update(obj, id); }
+        public void Update(string entityName, object obj, object id) { iSession.Update(entityName, obj, id); }
+        public Task FlushAsync(CancellationToken ct) { return iSession.FlushAsync(ct); }
+        public Task<bool> IsDirtyAsync(CancellationToken ct) { return iSession.IsDirtyAsync(ct); }
+        public Task EvictAsync(object obj, CancellationToken ct) { return iSession.EvictAsync(obj, ct); }
+        public Task<object> LoadAsync(System.Type theType, object id, LockMode lockMode, CancellationToken ct) { return iSession.LoadAsync(theType, id, lockMode, ct); }
+        public Task<object> LoadAsync(string entityName, object id, LockMode lockMode, CancellationToken ct) { return iSession.LoadAsync(entityName, id, lockMode, ct); }
+        public Task<object> LoadAsync(System.Type theType, object id, CancellationToken ct) { return iSession.LoadAsync(theType, id, ct); }
+        public Task<T> LoadAsync<T>(object id, LockMode lockMode, CancellationToken ct) { return iSession.LoadAsync<T>(id, lockMode, ct); }
+        public Task<T> LoadAsync<T>(object id, CancellationToken ct) { return iSession.LoadAsync<T>(id, ct); }
+        public Task<object> LoadAsync(string entityName, object id, CancellationToken ct) { return iSession.LoadAsync(entityName, id, ct); }
+        public Task LoadAsync(object obj, object id, CancellationToken ct) { return iSession.LoadAsync(obj, id, ct); }
+        public Task ReplicateAsync(object obj, ReplicationMode replicationMode, CancellationToken ct) { return iSession.ReplicateAsync(obj, replicationMode, ct); }
+        public Task ReplicateAsync(string entityName, object obj, ReplicationMode replicationMode, CancellationToken ct) { return iSession.ReplicateAsync(entityName, obj, replicationMode, ct); }
+        public Task<object> SaveAsync(object obj, CancellationToken ct) { return iSession.SaveAsync(obj, ct); }
+        public Task SaveAsync(object obj, object id, CancellationToken ct) { return iSession.SaveAsync(obj, id, ct); }
+        public Task<object> SaveAsync(string entityName, object obj, CancellationToken ct) { return iSession.SaveAsync(entityName, obj, ct); }
+        public Task SaveAsync(string entityName, object obj, object id, CancellationToken ct) { return iSession.SaveAsync(entityName, obj, id, ct); }
+        public Task SaveOrUpdateAsync(object obj, CancellationToken ct) { return iSession.SaveOrUpdateAsync(obj, ct); }
+        public Task SaveOrUpdateAsync(string entityName, object obj, CancellationToken ct) { return iSession.SaveOrUpdateAsync(entityName, obj, ct); }
+        public Task SaveOrUpdateAsync(string entityName, object obj, object id, CancellationToken ct) { return iSession.SaveOrUpdateAsync(entityName, obj, id, ct); }
+        public Task UpdateAsync(object obj, CancellationToken ct) { return iSession.UpdateAsync(obj, ct); }
+        public Task UpdateAsync(object obj, object id, CancellationToken ct) { return iSession.UpdateAsync(obj, id, ct); }
+        public Task UpdateAsync(string entityName, object obj, CancellationToken ct) { return iSession.UpdateAsync(entityName, obj, ct); }
+        public Task UpdateAsync(string entityName, object obj, object id, CancellationToken ct) { return iSession.UpdateAsync(entityName, obj, id, ct); }
+        public Task<object> MergeAsync(object obj, CancellationToken ct) { return iSession.MergeAsync(obj, ct); }
+        public Task<object> MergeAsync(string entityName, object obj, CancellationToken ct) { return iSession.MergeAsync(entityName, obj, ct); }
+        public Task<T> MergeAsync<T>(T entity, CancellationToken ct) where T : class { return iSession.MergeAsync(entity, ct); }
+        public Task<T> MergeAsync<T>(string entityName, T entity, CancellationToken ct) where T : class { return iSession.MergeAsync(entityName, entity, ct); }
+        public Task PersistAsync(object obj, CancellationToken ct) { return iSession.PersistAsync(obj, ct); }
+        public Task PersistAsync(string entityName, object obj, CancellationToken ct) { return iSession.PersistAsync(entityName, obj, ct); }
+        public Task DeleteAsync(object obj, CancellationToken ct) { return iSession.DeleteAsync(obj, ct); }
+        public Task DeleteAsync(string entityName, object obj, CancellationToken ct) { return iSession.DeleteAsync(entityName, obj, ct); }
+        public Task<int> DeleteAsync(string query, CancellationToken ct) { return iSession.DeleteAsync(query, ct); }
+        public Task<int> DeleteAsync(string query, object value, NHibernate.Type.IType type, CancellationToken ct) { return iSession.DeleteAsync(query, value, type, ct); }
+        public Task<int> DeleteAsync(string query, object[] values, NHibernate.Type.IType[] types, CancellationToken ct) { return iSession.DeleteAsync(query, values, types, ct); }
+        public Task LockAsync(object obj, LockMode lockMode, CancellationToken ct) { return iSession.LockAsync(obj, lockMode, ct); }
+        public Task LockAsync(string entityName, object obj, LockMode lockMode, CancellationToken ct) { return iSession.LockAsync(entityName, obj, lockMode, ct); }
+        public Task RefreshAsync(object obj, CancellationToken ct) { return iSession.RefreshAsync(obj, ct); }
+        public Task RefreshAsync(object obj, LockMode lockMode, CancellationToken ct) { return iSession.RefreshAsync(obj, lockMode, ct); }
+        public Task<IQuery> CreateFilterAsync(object collection, string queryString, CancellationToken ct) { return iSession.CreateFilterAsync(collection, queryString, ct); }
+        public Task<object> GetAsync(System.Type clazz, object id, CancellationToken ct) { return iSession.GetAsync(clazz, id, ct); }
+        public Task<object> GetAsync(System.Type clazz, object id, LockMode lockMode, CancellationToken ct) { return iSession.GetAsync(clazz, id, lockMode, ct); }
+        public Task<object> GetAsync(string entityName, object id, CancellationToken ct) { return iSession.GetAsync(entityName, id, ct); }
+        public Task<T> GetAsync<T>(object id, CancellationToken ct) { return iSession.GetAsync<T>(id, ct); }
+        public Task<T> GetAsync<T>(object id, LockMode lockMode, CancellationToken ct) { return iSession.GetAsync<T>(id, lockMode, ct); }
+        public Task<string> GetEntityNameAsync(object obj, CancellationToken ct) { return iSession.GetEntityNameAsync(obj, ct); }
         #endregion
     }
 

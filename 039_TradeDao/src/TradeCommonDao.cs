@@ -6,13 +6,10 @@ using System.Text;
 using NHibernate;
 using NHibernate.Criterion;
 using PriteLio.DbModel;
-using DALMETRATools.DbService.SqlService;
 using CommonDao;
 using Service;
 using PriteLio;
-using Service.JdpService.Result;
 using System.Data;
-using DALMETRATools.DbService;
 using PriteLio.Service.Trade;
 
 namespace TradeDao
@@ -709,17 +706,14 @@ namespace TradeDao
         }
 
         /// <summary>
-        /// The static counter increases on every call, including calls where 0 is returned. Outside
-        /// service mode, the ID is the 12-digit local time (yyMMddHHmmss) followed by the counter's
-        /// decimal digits, so counter 7 yields a 13-digit number. Once the counter reaches 8
-        /// digits, the string exceeds 19 digits and Int64.Parse throws an OverflowException.
+        /// The static counter increases on every call. The ID is the 12-digit local time
+        /// (yyMMddHHmmss) followed by the counter's decimal digits, so counter 7 yields a 13-digit
+        /// number. Once the counter reaches 8 digits, the string exceeds 19 digits and Int64.Parse
+        /// throws an OverflowException.
         /// </summary>
         public long GetInsertId<T>(ISession iSession) where T : IEntity
         {
             ItemID++;
-            if (ServiceUtil.Instance.IsRunAsService)
-                return 0;
-            else
                 return Int64.Parse(DateTime.Now.ToString("yyMMddHHmmss") + ItemID);
         }
 
@@ -756,9 +750,10 @@ namespace TradeDao
 
                 SQLCondIN cond = new SQLCondIN("ID", TradeIDList); 
 
+                SQLCondIN itemCond = new SQLCondIN("TradeID", TradeIDList);
                 cmd = dbconn.CreateCommand();
-                cmd.CommandText = "Select " + TradeItemInfoMap + " from TradeItemInfo where " + cond;
-                cmd.BindSQLCond(cond);
+                cmd.CommandText = "Select " + TradeItemInfoMap + " from TradeItemInfo where " + itemCond;
+                cmd.BindSQLCond(itemCond);
                 var TradeItemInfoList = cmd.ToList<TradeItemInfo>(TradeItemInfoMap);
 
                 cmd = dbconn.CreateCommand();

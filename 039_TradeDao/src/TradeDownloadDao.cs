@@ -49,7 +49,7 @@ namespace TradeDao
                     // One query loads every trade sync row for this boss. Each store is then
                     // matched in memory.
                     List<ClientSyncTimeMarkInfo> syncTimeList = CommonDao.CommonDao.Instance.Get<ClientSyncTimeMarkInfo>
-                                                    (new SQLCondAND(new SQLCondEQ("BossID", ServiceUtil.Instance.BossID)).Add(new SQLCondEQ("SyncType", EnumClientSyncType.Trade.ToString())));
+                                                    (new SQLCondAND(new SQLCondEQ("BossID", ServiceUtil.Instance.BossID), new SQLCondEQ("SyncType", EnumClientSyncType.Trade.ToString())));
                     foreach (var storeId in storeIDList)
                     {
                         // If a store has more than one sync row, the first one found is used.
@@ -266,13 +266,13 @@ namespace TradeDao
         {
             if (request.StoreIdList == null || request.StoreIdList.Count <= 0)
             {
-                // Returns null, not an empty list, when no store IDs are given.
-                return null;
+                // Returns an empty list when no store IDs are given.
+                return new List<TradeInfo>();
             }
             IDbCommand command = iSession.Connection.CreateCommand();
             StringBuilder cmdText = new StringBuilder();
             //增量下载
-            if (request.DownloadType == EnumTradeDownloadType.Increment)
+            if (request.DownloadType == EnumTradeDownloadType.增量下载)
             {
                 cmdText.Append("select * from TradeInfo where BossID=@BossID ");
                 DBExt.AddParameter(command, "BossID", ServiceUtil.Instance.BossID);
@@ -282,7 +282,7 @@ namespace TradeDao
                 DBExt.AddParameter(command, "LastOperateTime", request.LastOperateTimeList[0]);
                 cmdText.Append(" ORDER BY LastOperateTime ASC ");
             }
-            else if (request.DownloadType == EnumTradeDownloadType.Tid)//订单号下載
+            else if (request.DownloadType == EnumTradeDownloadType.根据订单号下载)//订单号下載
             {
                 cmdText.Append("select * from TradeInfo where BossID=");
                 cmdText.Append(ServiceUtil.ParameterFlag + "BossID");
@@ -303,7 +303,7 @@ namespace TradeDao
                 }
                 cmdText.Append(")");
             }
-            else if (request.DownloadType == EnumTradeDownloadType.DateSpan) //订单时间段下载
+            else if (request.DownloadType == EnumTradeDownloadType.全量下载) //订单时间段下载
             {
                 cmdText.Append("select * from TradeInfo where BossID=@BossID ");
                 DBExt.AddParameter(command, "BossID", ServiceUtil.Instance.BossID);
@@ -339,7 +339,7 @@ namespace TradeDao
         private List<TradeInfo> QueryTradeInfo(ISession iSession, int onceLimitCount, int totalLimitCount, TradeDownloadRequest request)
         {
             List<TradeInfo> tradeList = new List<TradeInfo>();
-            if (request.DownloadType == EnumTradeDownloadType.Increment)//增量下載
+            if (request.DownloadType == EnumTradeDownloadType.增量下载)//增量下載
             {
                 if (request.StoreIdList == null || request.StoreIdList.Count < 1)
                 {
@@ -398,13 +398,13 @@ namespace TradeDao
                     } while (hasMore);
                 }
             }
-            else if (request.DownloadType == EnumTradeDownloadType.Tid)//订单号下載
+            else if (request.DownloadType == EnumTradeDownloadType.根据订单号下载)//订单号下載
             {
                 // An order-number download has no paging and no cap. Every listed order comes back
                 // in one query.
                 tradeList.AddRange(QueryTradeByTid(iSession, request.OrigTradeIdList));
             }
-            else if (request.DownloadType == EnumTradeDownloadType.DateSpan) //订单时间段下载
+            else if (request.DownloadType == EnumTradeDownloadType.全量下载) //订单时间段下载
             {
                 if (request.StoreIdList == null || request.StoreIdList.Count < 1)
                 {
@@ -625,9 +625,9 @@ namespace TradeDao
                     foreach (ClientSyncTimeMarkInfo syncTime in dbSynTimeList)
                     {
                         //根据唯一索引替换ID
-                        List<ClientSyncTimeMarkInfo> dbSycnList = CommonDao.CommonDao.Instance.Get<ClientSyncTimeMarkInfo>(new SQLCondAND(new SQLCondEQ("BossID", syncTime.BossID))
-                                .Add(new SQLCondEQ("SyncType", syncTime.SyncType))
-                                .Add(new SQLCondEQ("StoreID", syncTime.StoreID)));
+                        List<ClientSyncTimeMarkInfo> dbSycnList = CommonDao.CommonDao.Instance.Get<ClientSyncTimeMarkInfo>(new SQLCondAND(new SQLCondEQ("BossID", syncTime.BossID)
+                                , new SQLCondEQ("SyncType", syncTime.SyncType)
+                                , new SQLCondEQ("StoreID", syncTime.StoreID)));
                         if (dbSycnList != null && dbSycnList.Count > 0)
                         {
                             syncTime.ID = dbSycnList[0].ID;
@@ -828,10 +828,6 @@ namespace TradeDao
             }
             cmdText.Append(");");
             command.CommandText = cmdText.ToString();
-            foreach (string key in fieldPairs.Keys)
-            {
-                DBExt.AddParameter(command, key, fieldPairs[key]);
-            }
             return command.ExecuteNonQuery();
         }
         /// <summary>
@@ -872,10 +868,6 @@ namespace TradeDao
             }
             cmdText.Append(");");
             command.CommandText = cmdText.ToString();
-            foreach (string key in fieldPairs.Keys)
-            {
-                DBExt.AddParameter(command, key, fieldPairs[key]);
-            }
             return command.ExecuteNonQuery();
         }
         /// <summary>

@@ -73,6 +73,7 @@ namespace TradeDao
                             {
                                 ETaoBaoWayBillCode eTaoBaoWayBillCode = new ETaoBaoWayBillCode();
                                 eTaoBaoWayBillCode.BossID = ServiceUtil.Instance.BossID;
+                                eTaoBaoWayBillCode.WaybillCode = info.ExpressCode;
                                 eTaoBaoWayBillCodeList.Add(eTaoBaoWayBillCode);
                             }
                         }

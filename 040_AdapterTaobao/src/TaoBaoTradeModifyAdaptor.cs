@@ -23,7 +23,7 @@ namespace Adapter.Taobao
         /// </summary>
         public List<AdapterCommonResponse> UpdateMemo(List<TaobaoTradeMemoUpdateRequest> dataList)
         {
-            DalmetraConnector connector = new DalmetraConnector();
+            KdgjConnector connector = new KdgjConnector();
             // The same command string picks the configured URL and names the command in the
             // request; both must change together.
             string url =Service.DataHelper.Instance.InterfaceURL("interactionHandlerTradeMemoUpdate");
@@ -46,7 +46,7 @@ namespace Adapter.Taobao
         /// </summary>
         public List<AdapterCommonResponse> UpdatBuyerReceiveInfo(List<TaobaoTradeShippingaddressUpdateVO> dataList)
         {
-            DalmetraConnector connector = new DalmetraConnector();
+            KdgjConnector connector = new KdgjConnector();
             string url = Service.DataHelper.Instance.InterfaceURL("interactionHandlerTradeShippingaddressUpdate");
             List<AdapterCommonResponse> infoList = null;
             try

@@ -103,7 +103,7 @@ namespace Adapter.Taobao
             syncGroupRequest.serverKey = Convert.ToInt64(ServiceUtil.Instance.ServerID);
             request.Add(syncGroupRequest);
 
-            List<SyncGroupResponse> responseList = DALMETRASelfCommandSender.instance().GetInfo<SyncGroupResponse, SyncGroupRequest>(url, command, request);
+            List<SyncGroupResponse> responseList = KDGJSelfCommandSender.instance().GetInfo<SyncGroupResponse, SyncGroupRequest>(url, command, request);
             if (null != responseList && responseList.Count > 0)
             {
                 List<SyncGroupInfo> syncGroupInfoList = new List<SyncGroupInfo>();

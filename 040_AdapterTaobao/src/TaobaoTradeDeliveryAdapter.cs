@@ -22,7 +22,7 @@ namespace Adapter.Taobao
                 return null;
             }
 
-            HttpConnector.DalmetraConnector connector = new HttpConnector.DalmetraConnector();
+            HttpConnector.KdgjConnector connector = new HttpConnector.KdgjConnector();
             string command = "interactionHandlerSendAllOrder";
             string url = Service.DataHelper.Instance.InterfaceURL(command);
             // The whole list goes out in one request to the URL configured for this command.

@@ -5,27 +5,27 @@ using System.Collections.Generic;
 namespace HttpConnector
 {
     /// <summary>
-    /// Process-wide sender sharing one DalmetraConnector; all calls forward to it.
+    /// Process-wide sender sharing one KdgjConnector; all calls forward to it.
     /// </summary>
-    public class DALMETRASelfCommandSender
+    public class KDGJSelfCommandSender
     {
-        private DalmetraConnector _connector;
+        private KdgjConnector _connector;
 
-        private DALMETRASelfCommandSender() {
-            _connector = new DalmetraConnector();
+        private KDGJSelfCommandSender() {
+            _connector = new KdgjConnector();
         }
 
         /// <summary>
         /// Lazily creates the single instance under a lock, so concurrent first calls still get the
         /// same object.
         /// </summary>
-        public static DALMETRASelfCommandSender instance() {
+        public static KDGJSelfCommandSender instance() {
 
             lock (locking)
             {
                 if (null == _sender)
                 {
-                    _sender = new DALMETRASelfCommandSender();
+                    _sender = new KDGJSelfCommandSender();
                 }
                 return _sender;
             }
@@ -33,7 +33,7 @@ namespace HttpConnector
 
         public DownloadFileInfoVo downloadFromDalmetraServer(string url, string fileKey, string attachType)
         {
-            return _connector.downloadFromDalmetraServer(url,fileKey,attachType);
+            return _connector.downloadFromKdgjServer(url,fileKey,attachType);
         }
         /// <summary>
         /// 原始方法调用
@@ -82,6 +82,6 @@ namespace HttpConnector
         /// </summary>
         private static object locking = new object();
 
-        private static DALMETRASelfCommandSender _sender;
+        private static KDGJSelfCommandSender _sender;
     }
 }

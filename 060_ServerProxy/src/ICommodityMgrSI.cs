@@ -5,10 +5,7 @@ using PriteLio.Service;
 using Service;
 using PriteLio.Service.Commodity;
 using InterfaceLog;
-using ErrorCodeConstDefine;
 using CommonModule;
-using ServerConstDefine;
-using OperLogDefine;
 using ServerMgr;
 
 namespace ServerProxy

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Service;
 using Ice;
+using Exception = System.Exception;
 using Model;
 using CommonModule;
 using Model.Adapter;

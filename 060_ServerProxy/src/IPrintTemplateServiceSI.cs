@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using Model;
-using ErrorCode;
 using Service;
 using Ice;
+using Exception = System.Exception;
 using NHibernate;
 using NHibernate.Criterion;
 using CommonModule;

@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using Service;
-using Model.Adapter.TopSender;
 using NHibernate;
 using NHibernate.Criterion;
 using CommonModule;
 using Model.Adapter;
 using Ice;
+using Exception = System.Exception;
 
 namespace ServerProxy
 {

@@ -4,10 +4,7 @@ using PriteLio.Service;
 using Service;
 using PriteLio.Service.Trade;
 using InterfaceLog;
-using ErrorCodeConstDefine;
 using CommonModule;
-using ServerConstDefine;
-using OperLogDefine;
 using ServerMgr;
 
 namespace ServerProxy

@@ -4,7 +4,6 @@ using IServer;
 using PriteLio.Service;
 using Service;
 using InterfaceLog;
-using ErrorCodeConstDefine;
 using CommonModule;
 using ServerMgr;
 

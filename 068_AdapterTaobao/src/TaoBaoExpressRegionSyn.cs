@@ -56,7 +56,7 @@ namespace Adapter.Taobao
          * 
          * 
          * */
-        public List<RegioninfoReachableResult>  SynExpressArrive(DateTime maxDatetime, out bool hasMore)
+        public List<RegioninfoReachableResult>  SynExpressArrive(DateTime maxDatetime, ref bool hasMore)
         {
             Header oheader=new Header();
             RegioninfoReachableIncreGet oRegioninfoReachableIncreGet = new RegioninfoReachableIncreGet();
@@ -64,9 +64,9 @@ namespace Adapter.Taobao
             List<RegioninfoReachableIncreGet> regioninforeachableIncregetListReq = new List<RegioninfoReachableIncreGet> { oRegioninfoReachableIncreGet };
             string CommandID = "interactionHandlerRegioninfoReachableIncreGet";
             string WebInterfaceURL = DataHelper.Instance.InterfaceURL(CommandID);
-            List<RegioninfoReachableResult> lstRegioninfoReachableResult = KDGJSelfCommandSender.instance().GetInfo<RegioninfoReachableResult, RegioninfoReachableIncreGet>(ref oheader, WebInterfaceURL, CommandID, regioninforeachableIncregetListReq, -1, -1);
+            List<RegioninfoReachableResult> lstRegioninfoReachableResult = KDGJSelfCommandSender.instance().GetInfo<RegioninfoReachableResult, RegioninfoReachableIncreGet>(out oheader, WebInterfaceURL, CommandID, regioninforeachableIncregetListReq, -1, -1);
             // Only this method reads a paging flag; hasNext comes from the response header filled
-            // in through the ref argument, so callers should request again while hasMore is true.
+            // in through the out argument, so callers should request again while hasMore is true.
             hasMore = oheader.hasNext;
 
             return lstRegioninfoReachableResult;

@@ -93,7 +93,7 @@ namespace ToolDao
                 // keep their defaults.
                 List<string> columns = new List<string>() { "ExpressID", "RegionID", "Status" };
 
-                result = CommonDao.CommonDao.Instance.Get<ExpressArrive>(session, cond, columns);
+                result = CommonDao.CommonDao.Instance.Get<ExpressArrive>(session, cond, columns, 0);
             }
             return result;
         }
@@ -128,7 +128,7 @@ namespace ToolDao
                 // rows.
                 List<string> columns = new List<string>() { "ExpressID", "RegionID", "CanArriveDesc", "CanNotArriveDesc" };
 
-                result = CommonDao.CommonDao.Instance.Get<ExpressRange>(session, cond, columns);
+                result = CommonDao.CommonDao.Instance.Get<ExpressRange>(session, cond, columns, 0);
             }
             return result;
         }
@@ -337,9 +337,9 @@ namespace ToolDao
             }
             else
             {
-                // ID is left out of the insert, so the database assigns it; the id argument is
-                // used only by the RegionInfo existence check.
-                SQLCondInsert condInsert = new SQLCondInsert(dat, "ID");
+                // ID is left out of the insert, so the database assigns it, except for RegionInfo,
+                // whose string ID is the region code and is written as given.
+                SQLCondInsert condInsert = new SQLCondInsert(dat, tblName == "RegionInfo" ? null : "ID");
                 cmd = conn.CreateCommand();
                 cmd.CommandText = string.Format("insert into {0} {1}", tblName, condInsert);
                 cmd.BindSQLCond(condInsert);

@@ -521,7 +521,7 @@ namespace ToolDao
                         object objValue = null;
                         // Reads must match the write order exactly: recordCount rows, with one
                         // value per entry of fieldNameList.
-                        StreamHelper.Read(msDecompressed, out objValue);
+                        StreamHelper.Read(msDecompressed, ref objValue);
                         dicName2Value.Add(fieldName, objValue);
                     }
 

@@ -122,7 +122,7 @@ namespace CommonModule
         }
 
 
-        public void WriteOperLog(string interfaceName, string method, bool isSuccess, string logDesc, string logRemark)
+        public void WriteOperLog(string interfaceName, string method, bool isSuccess, string logDesc = null, string logRemark = null)
         {
         }
 

@@ -1,0 +1,11 @@
+using PriteLio.DbModel;
+using Service;
+
+namespace IServer
+{
+    public interface ITradeLogServiceS : IService
+    {
+        void AddTradeOperationLog(TradeOperLog log);
+        void AddTradeOperLog(long tradeId, string operation, bool operSuccss, string remark);
+    }
+}
