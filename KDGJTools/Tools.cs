@@ -14,6 +14,16 @@ namespace KDGJTools
         }
 
         /// <summary>
+        /// Removes repeated items from the list in place, keeping each first occurrence (028 ExpressUtils, 034 TradeHandleService).
+        /// </summary>
+        public static void RemoveRepeatItem<T>(List<T> list)
+        {
+            if (list == null) return;
+            HashSet<T> seen = new HashSet<T>();
+            list.RemoveAll(t => !seen.Add(t));
+        }
+
+        /// <summary>
         /// Get32BitMD5 of the texts joined with no separator, null as "" (072/034 AddressMD5 of the buyer's address fields).
         /// </summary>
         public static string GetMD5(params string[] values)

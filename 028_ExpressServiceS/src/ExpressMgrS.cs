@@ -2,19 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using PriteLio.DbModel;
-using PriteLio.Adpater.FinanceAccount;
 using PriteLio.Service;
 using Service;
 using IAdapter;
-using KDGJTools.Time;
 using PriteLio.Service.Express;
 using KDGJTools;
 using PriteLio.Adpater.Express;
 using IDao;
 using Model.Adapter.Taobao;
-using PriteLio.Adapter.Logistics.TaobaoWaybillConvert;
-using Model.Adapter.Taobao.TaoBaoTrade;
-using Model.Exceptions;
 
 namespace ExpressServiceS
 {
@@ -441,7 +436,7 @@ namespace ExpressServiceS
         /// <returns>返回的电子面单申请的结构，返回的Key值与传参tradeDic的Key值一一对应</returns>
         private TaobaoWayBillUpdate ConvertToWayBillUpdate(long id, ExpressInfo expressInfo, AddressInfo addressInfo, StoreInfo storeInfo, List<string> subTradeList, string oldBillNumber)
         {
-            List<TradeFullInfo> tradeFulllList = ExpressUtils.Instance.GetTradeFullInfoAndCheckUnExist(MODIFY_EXPRESSINFO_QUERY_FIELDS, null, true);
+            List<TradeFullInfo> tradeFulllList = ExpressUtils.Instance.GetTradeFullInfoAndCheckUnExist(MODIFY_EXPRESSINFO_QUERY_FIELDS, null, true, new List<long> { id });
             foreach (TradeFullInfo item in tradeFulllList)
             {
                 var taobaoObj = ExpressUtils.Instance.GatTaobaoWayBillAll(item.ExpressCode, 0);
@@ -582,7 +577,7 @@ namespace ExpressServiceS
             TradeId.Add(OrderId);
             // Trades come from the shared lookup helper; only the first one is used, and an empty
             // list throws on tradeFulllList[0].
-            List<TradeFullInfo> tradeFulllList = ExpressUtils.Instance.GetTradeFullInfoAndCheckUnExist(MODIFY_EXPRESSINFO_QUERY_FIELDS, null, true);
+            List<TradeFullInfo> tradeFulllList = ExpressUtils.Instance.GetTradeFullInfoAndCheckUnExist(MODIFY_EXPRESSINFO_QUERY_FIELDS, null, true, TradeId);
             if (tradeFulllList != null)
             {
                 var condstoreid = new SQLCondEQ("StoreID", tradeFulllList[0].StoreID);

@@ -14,6 +14,7 @@ namespace Service
 {
     public class ServiceUtil
     {
+        public static readonly string ParameterFlag = "@";
         private bool _isRunAsService = false;
 
         private Dictionary<long, string> employeeNameMap = new Dictionary<long, string>();

@@ -39,27 +39,81 @@ namespace PrintTemplateServiceS
 
 
 
+        /// <summary>
+        /// Stores a designed report: in TemplateInfo.FileStream for templateID, and for
+        /// deftemplateID in the stock template's row and file (read back by GetDefTemplate).
+        /// </summary>
         public void SaveReportToDB(byte[] stream, long templateID, long deftemplateID)
         {
+            if (templateID > 0)
+            {
+                TemplateInfo info = new TemplateInfo() { ID = templateID, FileStream = stream, LastOperateTime = DateTime.Now };
+                iCommonDao.Update<TemplateInfo>(info, new List<string>() { "FileStream", "LastOperateTime" });
+            }
+            if (deftemplateID > 0)
+            {
+                DefTemplateInfo def = PrintTemplateDao.GetDefTemplate(deftemplateID);
+                if (def == null)
+                    throw new OperException("ParamError", "deftemplateID");
+                def.FileStream = stream;
+                AddDefTemplateInfo(def);
+            }
         }
         public void UpdateTemplateInfo(PriteLio.DbModel.TemplateInfo info)
         {
+            info.BossID = ServiceUtil.Instance.BossID;
+            info.LastOperateTime = DateTime.Now;
+            iCommonDao.Update<TemplateInfo>(info);
         }
+        /// <summary>
+        /// Creates the shop's template from stock template defTemplateinfoID under temName; msg
+        /// tells why nothing was created (null is then returned).
+        /// </summary>
         public PriteLio.DbModel.TemplateInfo AddTemplateInfo(long defTemplateinfoID, long expressID, string temName, int type, out string msg)
         {
             msg = "";
-            return null;
+            DefTemplateInfo def = PrintTemplateDao.GetDefTemplate(defTemplateinfoID);
+            if (def == null)
+            {
+                msg = "默认模板【" + defTemplateinfoID + "】不存在";
+                return null;
+            }
+            long bossID = ServiceUtil.Instance.BossID;
+            if (iCommonDao.GetCount<TemplateInfo>(new SQLCondAND(new SQLCondEQ("BossID", bossID), new SQLCondEQ("Type", type), new SQLCondEQ("Name", temName))) > 0)
+            {
+                msg = "模板名称【" + temName + "】已存在";
+                return null;
+            }
+            TemplateInfo templateInfo = new TemplateInfo();
+            templateInfo.BossID = bossID;
+            templateInfo.Name = temName;
+            templateInfo.Type = type;
+            templateInfo.ExpressID = expressID;
+            templateInfo.MapURL = def.MapURL;
+            templateInfo.MapRealWidth = def.MapRealWidth;
+            templateInfo.MapRealHeight = def.MapRealHeight;
+            templateInfo.MapPixelWidth = def.MapPixelWidth;
+            templateInfo.MapPixelHeight = def.MapPixelHeight;
+            templateInfo.FileStream = def.FileStream;
+            templateInfo.ShowOrder = def.ShowOrder;
+            templateInfo.SearchKey = def.SearchKey;
+            // The DAO names the file after the new ID and makes it the default if its courier and
+            // type have none.
+            PriteLio.Service.Express.TemplateSimpleInfo added = PrintTemplateDao.AddTemplateInfo(templateInfo);
+            return PrintTemplateDao.GetTemplateInfo(added.ID);
         }
 
 
         public void AddDefTemplateInfo(PriteLio.DbModel.DefTemplateInfo def)
         {
+            def.LastOperateTime = DateTime.Now;
+            PrintTemplateDao.SaveDefTemplate(new List<DefTemplateInfo>() { def });
         }
 
         public void CopyDefDataToTemplateInfo(int type)
         {
             long bossID = ServiceUtil.Instance.BossID;
-            List<PriteLio.DbModel.TemplateInfo> tInfoList = iCommonDao.GetAll<PriteLio.DbModel.TemplateInfo>() as List<TemplateInfo>;
+            List<PriteLio.DbModel.TemplateInfo> tInfoList = iCommonDao.Get<PriteLio.DbModel.TemplateInfo>(new SQLCondEQ("BossID", bossID)) as List<TemplateInfo>;
             // Seeding runs only when the shop has no templates at all, so existing templates are
             // never overwritten and a second call adds nothing. If the result is not a
             // List<TemplateInfo>, the cast yields null and seeding runs as if the store were
@@ -104,9 +158,29 @@ namespace PrintTemplateServiceS
             }
 
         }
+        /// <summary>
+        /// Adds the local printers the shop does not have yet and returns the shop's rows for
+        /// all of listLocalPrinter.
+        /// </summary>
         public List<PrinterInfo> UpdateLoaclPrinterToDB(List<string> listLocalPrinter)
         {
-            return null;
+            long bossID = ServiceUtil.Instance.BossID;
+            List<PrinterInfo> dbList = iCommonDao.Get<PrinterInfo>(new SQLCondEQ("BossID", bossID));
+            List<PrinterInfo> ret = new List<PrinterInfo>();
+            foreach (string name in listLocalPrinter)
+            {
+                PrinterInfo printer = dbList.FirstOrDefault(p => p.Name == name);
+                if (printer == null)
+                {
+                    long id;
+                    printer = new PrinterInfo() { BossID = bossID, Name = name, LastOperateTime = DateTime.Now };
+                    iCommonDao.Add<PrinterInfo>(printer, out id);
+                    printer.ID = id;
+                    dbList.Add(printer);
+                }
+                ret.Add(printer);
+            }
+            return ret;
         }
         /// <summary>
         /// Returns the default templates changed since startTime.

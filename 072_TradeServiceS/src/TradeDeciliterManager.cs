@@ -442,8 +442,8 @@ namespace TradeServiceS
 
                 // 如果订单有新的创建的快递单号, 将需要回收快递单号加入
                 if (tradeInfo.ExpressCompanyID != (int)0 && !string.IsNullOrEmpty(tradeInfo.ExpressCode)
-                    && tradeInfo.ExpressType != (int)EnumExpressType.NORAML
-                    && tradeInfo.ExpressType != (int)EnumExpressType.UNUSERD)
+                    && tradeInfo.ExpressType != (int)EnumExpressType.Normal
+                    && tradeInfo.ExpressType != (int)EnumExpressType.none)
                 {
                     RecycleEWayBillCodeParam recParam = new RecycleEWayBillCodeParam();
                     recParam.ExpressCompanyID = tradeInfo.ExpressCompanyID;

@@ -3,21 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using IServer;
 using Service;
-using Service.DAO;
 using PriteLio.Service;
 using PriteLio.DbModel;
 using IAdapter;
 using System.Collections;
-using NHConn;
-using PriteLio.Service.TradeService;
-using HQL;
 using KDGJTools;
-using DownLoadTradeService;
-using PriteLio.Service.ErrorCode;
 using PriteLio.Service.Trade;
-using PriteLio.DbModel.Enum;
-using UnionServiceS;
-using PriteLio.Service.DataServers;
+using PriteLio.DbModel.Enums;
 
 
 namespace TradeServiceS

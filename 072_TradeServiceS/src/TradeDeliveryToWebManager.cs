@@ -16,8 +16,13 @@ namespace TradeServiceS
     /// Sends pending shipments to the marketplace adapter and writes the returned status and
     /// failure reason back onto each trade's operation record.
     /// </summary>
-    public class TradeDeliveryToWebManager
+    public class TradeDeliveryToWebManager : ITradeDeliveryServiceS, IService
     {
+        public string GetName()
+        {
+            return "ITradeDeliveryServiceS";
+        }
+
         #region
 
         private readonly object padlock = new object();

@@ -335,7 +335,7 @@ namespace TradeServiceS
             // others. Exceptions are recorded only in background mode.
             try
             {
-                iExpressMgrS.CancelTaobaoWayBillCode(recycleList, ref requestResult);
+                iExpressMgrS.CancelTaobaoWayBillCode(recycleList, out requestResult);
                 if (background && requestResult.Count > 0)
                 {
                     if (KDGJTools.StaticErrorMsg.DetailList == null)
@@ -1342,7 +1342,7 @@ namespace TradeServiceS
             }
 
             List<TaobaoWayBillGet> list = new List<TaobaoWayBillGet>();//菜鸟返回的面单
-            List<TaobaoWayBillGetReturn> requestResult = iExpressMgrS.DistributeTaoBaoElectronicExpress(expressInfo, OrderList,ref list);//调用菜鸟电子面单接口
+            List<TaobaoWayBillGetReturn> requestResult = iExpressMgrS.DistributeTaoBaoElectronicExpress(expressInfo, OrderList,out list);//调用菜鸟电子面单接口
             List<ETaoBaoWayBillCode> batchWayBillCodeList = new List<ETaoBaoWayBillCode>();
             List<ETaoBaoWayBillTrade> batchWayBillTradeList = new List<ETaoBaoWayBillTrade>();
             List<ETaoBaoWayBillTradeItem> batchWayBillItemList = new List<ETaoBaoWayBillTradeItem>();

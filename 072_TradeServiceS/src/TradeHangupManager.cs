@@ -1,8 +1,6 @@
 using System;
 using System.Media;
 using PriteLio.Service;
-using PriteLio.Service.ServiceDTO;
-using PriteLio.AdapterModel;
 using IAdapter;
 using IServer;
 using System.Collections.Generic;
@@ -11,7 +9,6 @@ using PriteLio.DbModel.Enums;
 using IDao;
 using KDGJTools;
 using Service;
-using PriteLio.QueryField;
 
 namespace TradeServiceS
 {

@@ -2,20 +2,12 @@ using System;
 using System.Collections.Generic;
 using PriteLio.DbModel;
 using Service;
-using Service.DBModelSearcher;
 using KDGJTools;
 using IAdapter;
 using IServer;
 using IDao;
-using PriteLio.LogModel;
 using PriteLio.Service;
-using PriteLio.Service.ServiceDTO;
 using PriteLio.DbModel.Enums;
-using PriteLio.AdapterModel.Enums;
-using PriteLio.AdapterModel;
-using PriteLio.LogModel.Enums;
-using PriteLio.ScheduleModel;
-using PriteLio.QueryField;
 
 namespace TradeServiceS
 {

@@ -14,9 +14,14 @@ namespace TradeServiceS
     /// Holds the order sync work for both batch pulls per sync group and pulls by order number, and
     /// links every pulled order to its shop before saving.
     /// </summary>
-    public class TradeWebSynManager
+    public class TradeWebSynManager : IServer.ITradeServiceS, IService
     {
         public TradeWebSynManager() { }
+
+        public string GetName()
+        {
+            return "ITradeServiceS";
+        }
 
         private static TradeWebSynManager instance = null;
 
@@ -59,7 +64,7 @@ namespace TradeServiceS
             var TaobaoRequestList = new List<TaobaoTradeGetByIDRequest>();
             foreach (var tid in tidList)
             {
-                var request = new Model.Adapter.Taobao.TaobaoTradeGetByIDRequest();
+                var request = new global::Model.Adapter.Taobao.TaobaoTradeGetByIDRequest();
                 request.storeId = storeID;
                 request.bossId = ServiceUtil.Instance.BossID;
                 request.terraceParam = syncGroupInfo.TerraceID;
@@ -84,7 +89,7 @@ namespace TradeServiceS
                 //先更新分组
                 SyncCommonServiceS.SyncGroup();
                 //再次调用自身
-                SyncTradeByID(tidList, storeID);
+                return SyncTradeByID(tidList, storeID);
             }
 
             // false keeps pulls by order number from moving the incremental time mark, which
@@ -128,6 +133,27 @@ namespace TradeServiceS
             Log.TradeSync.I("{0} 订单同步结束,groupID:{1}", TAG, groupInfo.GroupID);
 
             return syncResult;
+        }
+
+        /// <summary>
+        /// Pulls the store's trades modified between startTime and endTime and saves them like SynOrder, without
+        /// moving the group's time mark; a version error is returned to the caller, as SynOrder does.
+        /// </summary>
+        public SyncResult SyncOrderByModifyTime(string startTime, string endTime, long storeID)
+        {
+            Log.TradeSync.I("{0} SyncOrderByModifyTime startTime:{1}, endTime:{2}, storeID:{3}", TAG, startTime, endTime, storeID);
+            var syncGroupInfo = SyncCommonServiceS.GetSyncGroupByStoreId(storeID);
+            TaobaoTradeBatchSyncRequest tradeRequest = new TaobaoTradeBatchSyncRequest
+            {
+                startTime = startTime,
+                endTime = endTime,
+                sellerNick = SyncCommonServiceS.GetStoreInfoById(storeID).Nickname,
+                serverKey = Convert.ToInt64(ServiceUtil.Instance.ServerID),
+                serverVersion = syncGroupInfo.GroupVersion,
+                groupId = syncGroupInfo.GroupID
+            };
+            var taobaoTradeSyncResult = TradeSyncAdapter.SynOrder(tradeRequest, DataHelper.Instance.InterfaceURL("getTradeList"));
+            return SaveOrder(taobaoTradeSyncResult, syncGroupInfo, false);
         }
 
         /// <summary>

@@ -45,5 +45,7 @@ namespace IDao
         List<DefTemplateInfo> GetDefTemplate(DateTime startTime);
 
         DefTemplateInfo GetDefTemplate(long id);
+
+        void SaveDefTemplate(List<DefTemplateInfo> list);
     }
 }

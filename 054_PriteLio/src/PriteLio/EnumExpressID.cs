@@ -1,8 +1,9 @@
-// Written from its caller (072 TradeExpressManager): ExpressInfo.ID of couriers the code treats apart; the repo gives no number.
+// Written from its caller (072 TradeExpressManager): ExpressInfo.ID of couriers the code treats apart. The repo gives
+// no number for HTKY; it takes the one after YTO's 1 (ExpressCompny).
 namespace PriteLio
 {
     public enum EnumExpressID
     {
-        HTKY = 1,
+        HTKY = 2,
     }
 }

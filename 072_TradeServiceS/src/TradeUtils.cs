@@ -1,0 +1,104 @@
+// Written from its callers in 072 (the managers). The two members 028 ExpressUtils also has are taken from it;
+// the rest read the current boss's trades that are not deleted, like ExpressUtils does.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using ExpressServiceS;
+using KDGJTools;
+using PriteLio.DbModel;
+using Service;
+using TradeServiceS.Model;
+
+namespace TradeServiceS
+{
+    public static class TradeUtils
+    {
+        private static ITradeCommonDao iTradeCommonDao = ServiceMgr.Instance.GetDAOService("ITradeCommonDao") as ITradeCommonDao;
+        private static ICommonDao iCommonDao = ServiceMgr.Instance.GetDAOService("ICommonDao") as ICommonDao;
+
+        /// <summary>
+        /// The trades, or OperException naming the ids that are missing or deleted; no ids give an empty list.
+        /// </summary>
+        public static List<TradeFullInfo> GetTradeFullInfoAndCheckUnExist(List<string> fieldNameList, List<string> tradeItemFieldList, bool queryTradeItem, List<long> tradeIdList)
+        {
+            if (tradeIdList == null || tradeIdList.Count < 1)
+                return new List<TradeFullInfo>();
+            return ExpressUtils.Instance.GetTradeFullInfoAndCheckUnExist(fieldNameList, tradeItemFieldList, queryTradeItem, tradeIdList);
+        }
+
+        /// <summary>
+        /// The trades found, and the requested ids that were not.
+        /// </summary>
+        public static TradeFullIdListQueryResult GetTradeFullInfo(List<string> fieldNameList, List<string> tradeItemFieldList, bool queryTradeItem, List<long> tradeIdList)
+        {
+            TradeFullIdListQueryResult result = new TradeFullIdListQueryResult { tradeFullList = new List<TradeFullInfo>(), failedIdList = new List<long>() };
+            if (tradeIdList == null || tradeIdList.Count < 1)
+                return result;
+            result.tradeFullList = iTradeCommonDao.QueryTradeFullInfo(fieldNameList, tradeItemFieldList, queryTradeItem,
+                new SQLCondAND(new SQLCondIN("tradeinfo.ID", tradeIdList), BossCond("tradeinfo."), new SQLCondEQ("tradeinfo.IsDelete", 0)));
+            result.failedIdList = tradeIdList.Except(result.tradeFullList.Select(t => t.ID)).ToList();
+            return result;
+        }
+
+        public static TradeFullInfo GetTradeFullInfoById(List<string> fieldNameList, List<string> tradeItemFieldList, bool queryTradeItem, long tradeId)
+        {
+            return GetTradeFullInfo(fieldNameList, tradeItemFieldList, queryTradeItem, new List<long> { tradeId }).tradeFullList.FirstOrDefault();
+        }
+
+        /// <summary>
+        /// The sub-orders of a merged order.
+        /// </summary>
+        public static List<TradeFullInfo> GetSubTradeFullInfo(List<string> fieldNameList, List<string> tradeItemFieldList, bool queryTradeItem, long parentTradeId)
+        {
+            return iTradeCommonDao.QueryTradeFullInfo(fieldNameList, tradeItemFieldList, queryTradeItem,
+                new SQLCondAND(new SQLCondEQ("tradeoperationinfo.FutherTradeID", parentTradeId), BossCond("tradeinfo."), new SQLCondEQ("tradeinfo.IsDelete", 0)));
+        }
+
+        /// <summary>
+        /// The trades that came from a platform store (not imported), each once: the rule of 034 TradeHandleService.
+        /// </summary>
+        public static List<TradeFullInfo> GetNoImportTradeInfos(List<TradeFullInfo> tradeList)
+        {
+            return tradeList == null ? new List<TradeFullInfo>() : tradeList.Where(t => t.StoreID != 0 && t.MallID < 4).Distinct().ToList();
+        }
+
+        /// <summary>
+        /// A stand-in SKU code for an item that has none, the same for items of the same goods and properties.
+        /// </summary>
+        public static string GenerateSelfTaobaoSkuCode(TradeItemInfo item)
+        {
+            return Tools.GetMD5(item.CommodityTaobaoCode, item.CommodityOuterID, item.CommodityTitle, item.SKUOuterID, item.SKUSalePropList);
+        }
+
+        public static Tuple<List<ETaoBaoWayBillCode>, List<ETaoBaoWayBillTrade>, List<ETaoBaoWayBillTradeItem>> GatTaobaoWayBillAll(string expressCode, long type)
+        {
+            return ExpressUtils.Instance.GatTaobaoWayBillAll(expressCode, type);
+        }
+
+        /// <summary>
+        /// The operation rows, or OperException naming the ids that are missing or deleted.
+        /// </summary>
+        public static List<TradeOperationInfo> GetTradeOperationInfoAndCheckUnExist(List<string> fieldNameList, List<long> tradeIdList)
+        {
+            if (tradeIdList == null || tradeIdList.Count < 1)
+                return new List<TradeOperationInfo>();
+            List<TradeOperationInfo> list = iCommonDao.Get<TradeOperationInfo>(
+                new SQLCondAND(new SQLCondIN("ID", tradeIdList), BossCond(""), new SQLCondEQ("IsDelete", 0)), fieldNameList);
+            List<long> missing = tradeIdList.Except(list.Select(t => t.ID)).ToList();
+            if (missing.Count > 0)
+                throw new OperException("订单{0}不存在", Tools.ToString(missing));
+            return list;
+        }
+
+        public static List<TradeOperationInfo> GetSubTradeOperationInfo(List<string> fieldNameList, long parentTradeId)
+        {
+            return iCommonDao.Get<TradeOperationInfo>(
+                new SQLCondAND(new SQLCondEQ("FutherTradeID", parentTradeId), BossCond(""), new SQLCondEQ("IsDelete", 0)), fieldNameList);
+        }
+
+        private static SQLCondition BossCond(string table)
+        {
+            return new SQLCondEQ(table + "BossID", ServiceUtil.Instance.BossID);
+        }
+    }
+}
