@@ -144,8 +144,9 @@ namespace SyncCommon
             {
                 foreach (SyncGroupInfo item in groupList)
                 {
-                    // Returns the first group whose ID matches; later duplicates are ignored.
-                    if(item.ID == groupID)
+                    // Returns the first group whose GroupID matches (groups from the adapter carry
+                    // no row ID); later duplicates are ignored.
+                    if(item.GroupID == groupID)
                     {
                         return item;
                     }

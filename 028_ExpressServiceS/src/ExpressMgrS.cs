@@ -967,21 +967,19 @@ namespace ExpressServiceS
                 {
                     UnExsitExpressIDList.Add(expressID);
                     var ExSIDlist = new List<long>();
-                    // Every id still marked missing is retried, but a hit is stored under the key
-                    // expressID, not under the retried id, so a found id can be cached under the
-                    // wrong key.
+                    // Every id still marked missing is retried; a hit is cached under its own id.
                     foreach (long id in UnExsitExpressIDList)
                     {
                         var needID = id;
                         var express = iCommonDao.BaseConfigGet<ExpressInfo>(needID);
                         if (express != null)
                         {
-                            ExpressCompanyCodeDict[expressID] = express;
+                            ExpressCompanyCodeDict[needID] = express;
                             ExSIDlist.Add(needID);
                         }
                         else
                         {
-                            Log.Instance.ErrorLog("快递公司ID：{0} 不存在", expressID);
+                            Log.Instance.ErrorLog("快递公司ID：{0} 不存在", needID);
                         }
                     }
                     // Ids that were found are removed from the missing list after the loop, since
@@ -1106,6 +1104,8 @@ namespace ExpressServiceS
         /// <returns>本次同步的记录数</returns>
         public int SynArriveFromTaoBao(bool hasMore)
         {
+            if (!hasMore)
+                ExpressArriveCount = 0;
             //先获取全部物流公司  用于获取物流公司ID
             if (allExpress.Count == 0)
                 allExpress = iExpressDao.GetAllExpressInfo();
@@ -1140,8 +1140,8 @@ namespace ExpressServiceS
                 }
             }
             iRegionDao.LocalSaveExpressRegion<ExpressArrive>("ExpressArrive", expressReachailbleList);
-            // ExpressArriveCount is an instance field that is never reset here, so the returned
-            // total keeps growing across calls on the same instance.
+            // ExpressArriveCount is reset by the outermost call (hasMore false, see the top) and
+            // sums the pages of this sync.
             ExpressArriveCount += expressReachailbleList.Count;
             // Pages are fetched recursively while the adapter reports more data, one stack frame
             // per page.
@@ -1166,7 +1166,7 @@ namespace ExpressServiceS
             }
             catch (Exception ex)
             {
-                Log.YtoBMode.E("申请圆通B模式电子面单号失败，异常信息：", ex.ToString());
+                Log.YtoBMode.E("申请圆通B模式电子面单号失败，异常信息：{0}", ex.ToString());
                 // throw ex resets the stack trace to this line.
                 throw ex;
             }
@@ -1214,7 +1214,7 @@ namespace ExpressServiceS
             }
             catch (Exception ex)
             {
-                Log.YtoBMode.E("回收圆通电子面单号失败,", ex.ToString());
+                Log.YtoBMode.E("回收圆通电子面单号失败,{0}", ex.ToString());
                 throw ex;
             }
         }
@@ -1235,7 +1235,7 @@ namespace ExpressServiceS
             }
             catch (Exception ex)
             {
-                Log.YtoBMode.E("获取目的地中心信息失败，异常信息：", ex.ToString());
+                Log.YtoBMode.E("获取目的地中心信息失败，异常信息：{0}", ex.ToString());
                 throw ex;
             }
         }
@@ -1257,7 +1257,7 @@ namespace ExpressServiceS
             }
             catch (Exception ex)
             {
-                Log.EWaybill.E("申请百世汇通单号失败，异常信息：", ex.ToString());
+                Log.EWaybill.E("申请百世汇通单号失败，异常信息：{0}", ex.ToString());
                 throw ex;
             }
         }
@@ -1277,7 +1277,7 @@ namespace ExpressServiceS
             {
                 // Failures are logged and swallowed, so callers get no sign that the cancel
                 // failed.
-                Log.EWaybill.E("取消百世汇通单号失败，异常信息：", ex.ToString());
+                Log.EWaybill.E("取消百世汇通单号失败，异常信息：{0}", ex.ToString());
             }
         }
         /// <summary>
@@ -1296,7 +1296,7 @@ namespace ExpressServiceS
             }
             catch (Exception ex)
             {
-                Log.EWaybill.E("获取百世汇通单号失败，异常信息：", ex.ToString());
+                Log.EWaybill.E("获取百世汇通单号失败，异常信息：{0}", ex.ToString());
             }
             // -1 signals a failed query, which callers must tell apart from a real count of 0.
             return -1;

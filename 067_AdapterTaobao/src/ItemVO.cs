@@ -231,10 +231,11 @@ namespace Adapter.Taobao
     {
 
         /// <summary>
-        /// These two fields have no DataMember attribute, so under DataContract rules they are
-        /// never read from or written to the JSON and only live in memory.
+        /// The gateway's error text and id for an item it could not fetch; such items are skipped.
         /// </summary>
+        [DataMember(Name = "errR")]
         public string errR;
+        [DataMember(Name = "sId")]
         public string sId;
         /// <summary>
         /// 售后服务ID，ID与售后服务模板一一对应。

@@ -73,7 +73,10 @@ namespace TradeServiceS
             // 逐组进行合单
             foreach (List<TradeFullInfo> list in tradeInfoList)
             {
-                allMergeInfoList.Add(Merge(list));
+                // A group whose merge failed (Merge logs it) is left unmerged.
+                TradeAutoMergeInfo mergeInfo = Merge(list);
+                if (mergeInfo.MergedTradeFullInfo != null)
+                    allMergeInfoList.Add(mergeInfo);
             }
 
             // 保存合并数据

@@ -239,9 +239,7 @@ namespace TradeServiceS
                          Tools.ToString<long>(updateOperatorTids));
 
             //返回所有成功的订单id列表（包括合并订单）
-            List<long> allSuccessTid = allNeedModifyTrade.Select(t => t.ID).ToList();
-            // Every trade in allNeedModifyTrade is reported as successful, including merged
-            // parents and sub-trades, whatever the DAO returned.
+            List<long> allSuccessTid = allNeedModifyTrade.Select(t => t.ID).Except(updateOperatorTids).ToList();
             return allSuccessTid;
         }
 

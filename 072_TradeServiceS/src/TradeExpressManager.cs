@@ -195,7 +195,7 @@ namespace TradeServiceS
                 throw new OperException("没有需要回收的热敏单号");
             }
 
-            List<EWayBillAccount> allEWayBillAccount = iExpressMgr.GetAllEWayBillAccount();
+            List<EWayBillAccount> allEWayBillAccount = iExpressMgr != null ? iExpressMgr.GetAllEWayBillAccount() : iExpressMgrS.GetAllEWayBillAccount();
             EWayBillAccount entity = new EWayBillAccount();
 
             int failedCount = 0;
@@ -319,6 +319,7 @@ namespace TradeServiceS
                                 returnModeEntity.Status = (int)EnumExpressMode.OrderDoneNotCode;
                                 recycleEWayBillModeNotcn.Add(returnModeEntity);
                             }
+                            recycleCideItem.ExpressCompanyID = item.ExpressCompanyID;
                             recycleCideItem.Account = entity.Account;
                             recycleCideItem.Password = entity.Password;
                             break;
@@ -499,9 +500,7 @@ namespace TradeServiceS
                                             };
             List<TradeFullInfo> tradeFullList = new List<TradeFullInfo>();
             List<long> requestTradeIdList = new List<long>();
-            // In background mode this list may be null, and then this foreach throws
-            // NullReferenceException.
-            foreach (RecycleEWayBillCodeParam item in recycleWayBllCodeList)
+            foreach (RecycleEWayBillCodeParam item in recycleWayBllCodeList ?? new List<RecycleEWayBillCodeParam>())
             {
                 requestTradeIdList.Add(item.TradeID);
             }
@@ -512,10 +511,11 @@ namespace TradeServiceS
             if (tradeFullList != null && tradeFullList.Count > 0)
             {
                 // Codes are matched to results through requestResult. Trades whose code has no
-                // result entry are counted as failed only when the request item at the same index
+                // result entry are counted as failed only when the request item of the same trade
                 // has a code.
                 for (int i = 0; i < tradeFullList.Count; i++)
                 {
+                    RecycleEWayBillCodeParam request = recycleWayBllCodeList.First(r => r.TradeID == tradeFullList[i].ID);
                     if (isSuccessStatus)
                     {
                         tradeFullList[i].ExpressCode = "";
@@ -540,14 +540,14 @@ namespace TradeServiceS
                             if (background)
                             {
                                 failedCount++;
-                                ErrorMsg(recycleWayBllCodeList[i].ExpressCode, requestResult[tradeFullList[i].ExpressCode]);
+                                ErrorMsg(request.ExpressCode, requestResult[tradeFullList[i].ExpressCode]);
                             }
                         }
                     }
-                    else if (!string.IsNullOrEmpty(recycleWayBllCodeList[i].ExpressCode))
+                    else if (!string.IsNullOrEmpty(request.ExpressCode))
                     {
                         failedCount++;
-                        ErrorMsg(recycleWayBllCodeList[i].ExpressCode, "回收失败");
+                        ErrorMsg(request.ExpressCode, "回收失败");
                     }
                 }
             }
@@ -1953,10 +1953,12 @@ namespace TradeServiceS
         IRegionDao iRegionDao = ServiceMgr.Instance.GetDAOService("IRegionDao") as IRegionDao;
         IStoreDao _storeDao = ServiceMgr.Instance.GetDAOService("IStoreDao") as IStoreDao;
         IExpressMgrS iExpressMgrS = ServiceMgr.Instance.GetServerService("IExpressMgrS") as IExpressMgrS;
-        IExpressMgr iExpressMgr = ServiceMgr.Instance.GetClientService("IExpressMgr") as IExpressMgr;
+        // The client services and the server proxy exist only in the client process; in the server the
+        // IExpressMgrS service answers in process (the client IExpressMgr takes its accounts from it too).
+        IExpressMgr iExpressMgr = ServiceUtil.Instance.IsRunAsService ? null : ServiceMgr.Instance.GetClientService("IExpressMgr") as IExpressMgr;
 
-        IRegionService iRegionService = ServiceMgr.Instance.GetClientService("IRegionService") as IRegionService;
-        IExpressMgrS iceExpressMgrS = ServiceMgr.Instance.GetServerProxy("IExpressMgrS") as IExpressMgrS;
+        IRegionService iRegionService = ServiceUtil.Instance.IsRunAsService ? null : ServiceMgr.Instance.GetClientService("IRegionService") as IRegionService;
+        IExpressMgrS iceExpressMgrS = (ServiceUtil.Instance.IsRunAsService ? ServiceMgr.Instance.GetServerService("IExpressMgrS") : ServiceMgr.Instance.GetServerProxy("IExpressMgrS")) as IExpressMgrS;
         IEWaybillDao iEWaybillDao = ServiceMgr.Instance.GetDAOService("IEWaybillDao") as IEWaybillDao;
 
         private readonly object padlock = new object();

@@ -41,10 +41,9 @@ namespace TradeServiceS
         }
 
         /// <summary>
-        /// These columns are loaded for the hold checks. The status checks below also read merge
-        /// and deliver status, which are not in this list.
+        /// These columns are loaded for the hold checks and their messages.
         /// </summary>
-        private static readonly List<string> HANGUP_QUERY_FIELD = new List<string>() { "ID", "ExpressCompanyID", "FutherTradeID", "TradeStatus", "AuditStatus" };
+        private static readonly List<string> HANGUP_QUERY_FIELD = new List<string>() { "ID", "ExpressCompanyID", "FutherTradeID", "TradeStatus", "AuditStatus", "DeciliterStatus", "DeliverStatus", "OriginalTradeID" };
 
         #region 批量挂起与取消
 
@@ -84,7 +83,7 @@ namespace TradeServiceS
             }
             List<long> unUpdateOpList = iTradeCommonDao.UpdateTradeOpertionInfo(updateTradeOperationInfo);
             foreach (long unUpdateOp in unUpdateOpList)
-                Log.Instance.ErrorLog("PickingBatchMarkPrinted 订单{0}标记打印失败", unUpdateOp);
+                Log.Instance.ErrorLog("BatchMarkHangUp 订单{0}挂起失败", unUpdateOp);
         }
 
         /// <summary>
@@ -118,7 +117,7 @@ namespace TradeServiceS
             }
             List<long> unUpdateOpList = iTradeCommonDao.UpdateTradeOpertionInfo(updateTradeOperationInfo);
             foreach (long unUpdateOp in unUpdateOpList)
-                Log.Instance.ErrorLog("PickingBatchMarkPrinted 订单{0}取消挂起失败", unUpdateOp);
+                Log.Instance.ErrorLog("BatchCancelHangUp 订单{0}取消挂起失败", unUpdateOp);
         }
         #endregion
     }

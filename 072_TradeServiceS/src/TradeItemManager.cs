@@ -143,15 +143,13 @@ namespace TradeServiceS
             foreach (DeleteTradeItemInfo deleteItem in deleteList)
             {
                 DeleteTradeItemInfo tItem = deleteItem;
-                // Both outcomes are logged under the modify action name with a modify-failed
-                // message, not the delete name used above.
                 if (retList.Contains(tItem.ItemID))
                 {
-                    iTradeLogServiceS.AddTradeOperLog(tItem.TradeID, "修改商品", false, "修改失败");
+                    iTradeLogServiceS.AddTradeOperLog(tItem.TradeID, "删除商品", false, "删除失败");
                 }
                 else
                 {
-                    iTradeLogServiceS.AddTradeOperLog(tItem.TradeID, "修改商品", true, "");
+                    iTradeLogServiceS.AddTradeOperLog(tItem.TradeID, "删除商品", true, "");
                 }
             }
         }

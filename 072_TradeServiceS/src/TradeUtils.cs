@@ -14,7 +14,6 @@ namespace TradeServiceS
     public static class TradeUtils
     {
         private static ITradeCommonDao iTradeCommonDao = ServiceMgr.Instance.GetDAOService("ITradeCommonDao") as ITradeCommonDao;
-        private static ICommonDao iCommonDao = ServiceMgr.Instance.GetDAOService("ICommonDao") as ICommonDao;
 
         /// <summary>
         /// The trades, or OperException naming the ids that are missing or deleted; no ids give an empty list.
@@ -76,24 +75,16 @@ namespace TradeServiceS
         }
 
         /// <summary>
-        /// The operation rows, or OperException naming the ids that are missing or deleted.
+        /// The operation rows of the trades, or OperException naming the ids that are missing or deleted.
         /// </summary>
         public static List<TradeOperationInfo> GetTradeOperationInfoAndCheckUnExist(List<string> fieldNameList, List<long> tradeIdList)
         {
-            if (tradeIdList == null || tradeIdList.Count < 1)
-                return new List<TradeOperationInfo>();
-            List<TradeOperationInfo> list = iCommonDao.Get<TradeOperationInfo>(
-                new SQLCondAND(new SQLCondIN("ID", tradeIdList), BossCond(""), new SQLCondEQ("IsDelete", 0)), fieldNameList);
-            List<long> missing = tradeIdList.Except(list.Select(t => t.ID)).ToList();
-            if (missing.Count > 0)
-                throw new OperException("订单{0}不存在", Tools.ToString(missing));
-            return list;
+            return GetTradeFullInfoAndCheckUnExist(fieldNameList, null, false, tradeIdList).Select(t => t.GetTradeOperationInfo()).ToList();
         }
 
         public static List<TradeOperationInfo> GetSubTradeOperationInfo(List<string> fieldNameList, long parentTradeId)
         {
-            return iCommonDao.Get<TradeOperationInfo>(
-                new SQLCondAND(new SQLCondEQ("FutherTradeID", parentTradeId), BossCond(""), new SQLCondEQ("IsDelete", 0)), fieldNameList);
+            return GetSubTradeFullInfo(fieldNameList, null, false, parentTradeId).Select(t => t.GetTradeOperationInfo()).ToList();
         }
 
         private static SQLCondition BossCond(string table)

@@ -153,8 +153,8 @@ namespace WebApiStub
                 foreach (string f in new[] { "consignee_name", "consignee_phone", "send_name", "send_phone", "package_items", "weight", "valume", "product_type" })
                     w[f] = req[f];
                 JObject to = (JObject)req["consignee_address"];
-                w["consignee_address"] = new JObject { { "province", to["province"] }, { "city", to["City"] }, { "area", to["area"] }, { "town", to["town"] }, { "address_detail", to["address_detail"] } };
-                w["short_address"] = (string)to["province"] + " " + (string)to["City"];
+                w["consignee_address"] = new JObject { { "province", to["province"] }, { "city", to["City"] ?? to["city"] }, { "area", to["area"] }, { "town", to["town"] }, { "address_detail", to["address_detail"] } };
+                w["short_address"] = (string)to["province"] + " " + (string)(to["City"] ?? to["city"]);
                 if (req["trade_order_list"] is JArray && ((JArray)req["trade_order_list"]).Count > 0)
                     w["trade_order_list"] = req["trade_order_list"];
                 yield return new JObject { { "waybill_code", w["waybill_code"] }, { "trade_order_list", w["trade_order_list"] }, { "short_address", w["short_address"] } };
