@@ -68,5 +68,13 @@ namespace KDGJTools
             foreach (KeyValuePair<K, V> kv in dict) pairs.Add(kv.Key + "=" + kv.Value);
             return string.Join(",", pairs);
         }
+
+        /// <summary>
+        /// The shop's platform type as the server stores it (014 StoreAddressMgrImpl.SynStore): IStoreMgrS.GetStoreTerraceType.
+        /// </summary>
+        public static long GetTerraceType(long storeId)
+        {
+            return ((IServer.IStoreMgrS)Service.ServiceMgr.Instance.GetServerProxy("IStoreMgrS")).GetStoreTerraceType(storeId);
+        }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using Service;
-using Service.Interface;
 using IServer;
 
 namespace ClientProxy

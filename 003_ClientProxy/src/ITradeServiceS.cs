@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Service;
-using Service.Interface;
 using IServer;
 
 namespace ClientProxy

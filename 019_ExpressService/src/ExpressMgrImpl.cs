@@ -7,7 +7,6 @@ using IClient;
 using Service;
 using PriteLio.DbModel;
 using IServer;
-using Service.Cache.CommonCache;
 using IDao;
 using IAdapter;
 using IAdapter.Express;

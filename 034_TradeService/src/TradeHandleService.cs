@@ -8,14 +8,14 @@ using PriteLio.Service;
 using PriteLio.Service.Trade;
 using PriteLio.Service.Express;
 using Service;
-using Service.Log;
+using static Service.Log;
 using IClient;
 using IServer;
 using KDGJTools;
 
 namespace TradeService
 {
-    class TradeHandleService : ITradeHandleService
+    class TradeHandleService : ITradeHandleService, IService
     {
         /// <summary>
         /// The same contract is resolved twice: as a local server service and as a remote proxy.

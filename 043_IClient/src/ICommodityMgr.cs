@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using PriteLio.Service.Commodity;
+
 namespace IClient
 {
     /// <summary>
@@ -6,5 +9,9 @@ namespace IClient
     public interface ICommodityMgr
     {
         void SynCommodity();
+        List<CommodityDatas> GetCommodityUIData(string name, long storeId);
+        List<PriteLio.DbModel.CommodityInfo> GetCommodityInfo(long storeid);
+        void ModifyCommodityData(List<CommodityData> datas);
+        void ModifySKUData(List<SKUData> datas);
     }
 }

@@ -8,5 +8,7 @@ namespace IClient
         void ReInitEmployeeInfoCache();
 
         string GetEmployeeNameByID(long id);
+
+        PriteLio.DbModel.EmployeeInfo GetEmployeeInfoByID(long id);
     }
 }

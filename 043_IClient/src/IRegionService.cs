@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using PriteLio.DbModel;
+using PriteLio.Service.Express;
 
 namespace IClient
 {
@@ -13,5 +16,16 @@ namespace IClient
         string GetPainMarkerCaiNiao(Int64 tradeID);
         int SynExpressArriveTaobao();
         void TestArrvie(bool hasMore);
+        List<RegionInfo> GetAllProvince();
+        List<RegionInfo> GetAllSubRegion(string parentID);
+        RegionInfo GetRegionInfoByAdrress(string adrress);
+        RegionInfo GetRegionInfo(string regionID);
+        RegionInfo GetRegionInfoByName(string provinceName, string cityName, string areaName, string streetName);
+        RegionMapInfo GetCityMark(long expressCompanyID, string regionID);
+        List<ExpressRangeData> GetExpressRangeByRegionID(long regionID, List<ExpressInfo> expressList);
+        List<ExpressRegionData> GetAllExpressRanges();
+        List<string> GetProvCityAreaNames(RegionInfo info);
+        List<RegionInfo> SynReginInfoTaobao();
+        List<ExpressInfo> SynExpressInfoTaobao();
     }
 }

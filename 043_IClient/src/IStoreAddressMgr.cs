@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using PriteLio.Service.Address;
+
 namespace IClient
 {
     /// <summary>
@@ -6,5 +9,8 @@ namespace IClient
     public interface IStoreAddressMgr
     {
         void SynStoreAddress();
+        List<StoreAddressData> GetStoreAddressData(long storeId);
+        void SynStore(long storeId);
+        void ModifyStoreAddressData(List<StoreAddressData> datas);
     }
 }

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using PriteLio.DbModel;
+using PriteLio.Service.Store;
 
 namespace IClient
 {
@@ -9,7 +12,7 @@ namespace IClient
     {
         public Int64 storeID { get; set; }
     }
-    public interface IStoreMgr
+    public interface IStoreMgr : Service.IInit
     {
         event EventHandler<StoreChangeArgs> StoreChangeEvent;
         /// <summary>
@@ -20,5 +23,26 @@ namespace IClient
         string GetStoreTypeNameByID(long id);
         string GetSellerNameByID(long id);
         string GetAuthStateString(int authState);
+        List<StoreInfo> GetAllOperableStoreInfo();
+        List<StoreInfo> GetAllStoreInfo();
+        StoreInfo GetStoreInfoByID(long id);
+        MallInfo GetMallInfoByID(long id);
+        List<MallInfo> GetAllMallInfo();
+        StoreType GetStoreTypeByID(long id);
+        List<StoreType> GetAllStoreType();
+        List<SellerInfo> GetAllSellerInfo();
+        SellerInfo GetSellerInfoByID(long id);
+        long RequstAuthStore(StoreAuthorizationRequest requst);
+        void UpdateStoreAuthState(UpdateAuthorizationRequest req);
+        long AddStoreSellerInfo(StoreInfo store, SellerInfo seller, out long sellerID);
+        void UpdateStoreInfo(StoreInfo store);
+        void UpdateStoreRemark(StoreInfo store);
+        List<EmployeeStore> GetEmployeeStoreConfig(long employeeID);
+        List<EmployeeStore> GetAllEmployeeStoreConfig();
+        void SetEmployeeStoreConfig(long employeeID, List<EmployeeStore> list);
+        AddressInfo GetSendAddressByStoreID(long storeID);
+        void SaveSendAddress(long storeid, AddressInfo address);
+        void UpdateSendAddress(AddressInfo address);
+        void DelSendAddress(AddressInfo address);
     }
 }

@@ -5,8 +5,6 @@ using IServer;
 using PriteLio.Service.Store;
 using IDao;
 using ServerMgr;
-using PriteLio.DbModel.Express;
-using PriteLio.DbModel.Trade;
 using KDGJTools;
 using IClient;
 
@@ -35,7 +33,7 @@ namespace TestService
 
         public static void Test2()
         {
-            var s = ServiceMgr.Instance.GetServerProxy("IStoreMgrS") as IStoreMgrS;
+            var s = ServiceMgr.Instance.GetServerProxy("IStoreMgrS") as IServer.IStoreMgrS;
             StoreAuthorizationResponse store = new StoreAuthorizationResponse();
             store.sid = 1234;
             store.title = "1244";

@@ -5,17 +5,9 @@ using IDao;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Collections.Concurrent;
 using KDGJTools;
-using KDGJTools.Utils;
-using PriteLio.DbModel.Trade;
 using PriteLio.DbModel;
-using KDGJTools.ThreadWorker;
 using IServer;
 using IClient;
-using PriteLio.Service.Common;
-using PriteLio.Client.Trade;
-using PriteLio.DbModel.Function;
-using PriteLio.DbModel.Setting;
-using Common.Convertor;
 
 namespace TestService
 {
@@ -85,6 +77,13 @@ namespace TestService
 
         static void Main(string[] args)
         {
+            // "Class.Method" (e.g. YtoTest.test, MyTest1.Test2, Program.Test1) runs that test instead.
+            if (args.Length > 0)
+            {
+                string[] p = args[0].Split('.');
+                Type.GetType("TestService." + p[0]).GetMethod(p[1], System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Invoke(null, null);
+                return;
+            }
             // Only the data-config reload runs; the other tests must be called here by hand.
             MyTest1.Test();
         }

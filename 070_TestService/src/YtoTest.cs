@@ -22,19 +22,21 @@ namespace TestService
         static void testCancel()
         {
             var xml = XmlHelper.ToXml(getTestCancelRequest());
+            string result = null;
             // The serialized request is passed through FormatXml with "UpdateInfo" as the element
             // name; the apply path passes "RequestOrder" instead.
             xml = YtoEWaybillUtil.FormatXml(xml, "UpdateInfo");
             // The response is deserialized into the cancel response type and then discarded, so
             // inspect it under a debugger.
-            var res= YtoEWaybillUtil.PostRequest<EWaybillYtoModeBCancelResponse>("http://112.64.239.247:7800/CommonOrderModeBServlet.action", xml, "CLIENT_ID_PLACEHOLDER", "PASSWORD_PLACEHOLDER");
+            var res= YtoEWaybillUtil.PostRequest<EWaybillYtoModeBCancelResponse>(Service.ServiceUtil.Instance.GetAppSetting("YtoBModeURL"), xml, "CLIENT_ID_PLACEHOLDER", "PASSWORD_PLACEHOLDER", ref result);
            
         }
         static void testApply()
         {
             var xml = XmlHelper.ToXml(getTestRequest());
+            string result = null;
             xml = YtoEWaybillUtil.FormatXml(xml, "RequestOrder");
-            var res = YtoEWaybillUtil.PostRequest<EWaybillYtoModeBApplyResponse>("http://112.64.239.247:7800/CommonOrderModeBServlet.action", xml, "CLIENT_ID_PLACEHOLDER", "PASSWORD_PLACEHOLDER");
+            var res = YtoEWaybillUtil.PostRequest<EWaybillYtoModeBApplyResponse>(Service.ServiceUtil.Instance.GetAppSetting("YtoBModeURL"), xml, "CLIENT_ID_PLACEHOLDER", "PASSWORD_PLACEHOLDER", ref result);
             
 
         }

@@ -12,5 +12,13 @@ namespace System.Data.SQLite
 
         // Carries a Mono.Data.Sqlite error over with its SQLite result code (19 = constraint).
         public SQLiteException(SqliteException inner) : base(inner.Message, (int)inner.ErrorCode) { }
+
+        // Runs a Mono.Data.Sqlite call, giving its errors as SQLiteException (Mono's own exception
+        // reports ExternalException.ErrorCode as E_FAIL for every result code).
+        internal static T Run<T>(Func<T> call)
+        {
+            try { return call(); }
+            catch (SqliteException e) { throw new SQLiteException(e); }
+        }
     }
 }

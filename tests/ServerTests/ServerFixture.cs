@@ -30,7 +30,7 @@ namespace ServerTests
 
         public ServerFixture()
         {
-            FixBaseDirectory();
+            JoinRunFolder();
             string run = Path.Combine(RepoRoot, "run");
             ProcessStartInfo psi = new ProcessStartInfo("mono", "JalnoDor.exe");
             psi.WorkingDirectory = run;
@@ -49,16 +49,41 @@ namespace ServerTests
         }
 
         /// <summary>
-        /// The test host's AppDomain base has no trailing separator under Mono, while Service reads
-        /// BaseDirectory + "Config/..." as .NET gives it; the test process gets the ending .NET has.
+        /// The test process joins the run folder as the server does: Config\ and Common\ resolve from
+        /// there (the test host's own AppDomain base is its bin folder, without the trailing separator
+        /// that Service's BaseDirectory + "Config/..." expects under Mono).
         /// </summary>
-        public static void FixBaseDirectory()
+        public static void JoinRunFolder()
         {
             AppDomain domain = AppDomain.CurrentDomain;
-            if (domain.BaseDirectory.EndsWith("/"))
+            string run = Path.Combine(RepoRoot, "run") + "/";
+            if (domain.BaseDirectory == run)
                 return;
             PropertyInfo p = typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance);
-            ((AppDomainSetup)p.GetValue(domain)).ApplicationBase = domain.BaseDirectory + "/";
+            ((AppDomainSetup)p.GetValue(domain)).ApplicationBase = run;
+#pragma warning disable 618
+            domain.AppendPrivatePath("Common");
+#pragma warning restore 618
+        }
+
+        /// <summary>
+        /// Registers a new boss through IUserMgrS and logs it in, as a new user of the client does;
+        /// returns the environment that later calls carry.
+        /// </summary>
+        public Service.Environment NewBoss(out string nickName)
+        {
+            nickName = "boss" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            ServerMgr.IUserMgrSPrx users = ServerMgr.IUserMgrSPrxHelper.checkedCast(ServerMgr.ClientUtil.Instance.ic.propertyToProxy("IUserMgrS.Proxy"));
+            Service.Environment none = new Service.Environment();
+            string key = users.GetServerKey(none);
+            users.RegisterUser(none, new PriteLio.Service.RegisterInfo { NickName = nickName, Password = Service.KeyEncrypt.EncrptKey(key, "pw"), RoleID = 2 });
+            PriteLio.Service.LoginResultInfo login = users.Login(none, nickName, Service.KeyEncrypt.EncrptKey(key, "pw"), new PriteLio.Service.LoginEndpointInfo());
+            return new Service.Environment { BossID = login.BossID, EmployeeID = login.EmployeeID, SesssionID = login.SessionID };
+        }
+
+        public static T Proxy<T>(Func<Ice.ObjectPrx, T> checkedCast, string name)
+        {
+            return checkedCast(ServerMgr.ClientUtil.Instance.ic.propertyToProxy(name + ".Proxy"));
         }
 
         public string Log
