@@ -769,7 +769,7 @@ namespace ExpressService
                         Address = info.addressDetail,
                         Remark = "",
                     };
-                _iCommonDao.Add(temp, ref result);
+                _iCommonDao.Add(temp, out result);
                 temp.ID = result;
                 // The new address is cached right away, so the same address repeated later in one
                 // refresh reuses this ID.

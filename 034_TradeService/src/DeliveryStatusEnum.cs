@@ -1,0 +1,9 @@
+// Written from its caller (034 TradeDownloadService.SyncTradeDeliveryStatusP): tradeoperationinfo.DeliverStatus
+// (EnumTradeDeliveryStatus: 1 = marked as delivered, the server's result still pending).
+namespace PriteLio.Enums
+{
+    public enum DeliveryStatusEnum
+    {
+        PROCESSING = 1
+    }
+}
