@@ -235,6 +235,23 @@ namespace ModelConvert
 
             return bd;
         }
+
+        /// <summary>
+        /// 取出指定数据库（程序目录下的dbName）里面的表结构
+        /// </summary>
+        public DbTableInfo[] GetTableInfo(string dbName)
+        {
+            string dbPath = AppDomain.CurrentDomain.BaseDirectory;
+            dbPath += dbName;
+
+            SQLiteConnection connection = new SQLiteConnection("Data Source=" + dbPath + ";BinaryGUID=0");
+            connection.Open();
+
+            DbTableInfo[] bd = GetDbTableInfo(connection);
+
+            connection.Close();
+            return bd;
+        }
         
         // 清理数据数据库里面的数据==========================================
         public void ClearDbData(bool onlyBossTable)

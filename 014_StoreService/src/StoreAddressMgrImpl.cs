@@ -86,9 +86,23 @@ namespace StoreService
 
         #region IStoreAddressMgr 成员
 
+        /// <summary>
+        /// Writes edited rows of GetStoreAddressData back: the flags and remark to StoreAddress (ID),
+        /// the address fields to AddressInfo (AddressID).
+        /// </summary>
         public void ModifyStoreAddressData( List<StoreAddressData> datas )
         {
-            
+            ICommonDao commonDao = ServiceMgr.Instance.GetDAOService( ServiceDefine.Dao.ICommonDao ) as ICommonDao;
+            List<PriteLio.DbModel.StoreAddress> storeAddressList = new List<PriteLio.DbModel.StoreAddress>();
+            List<PriteLio.DbModel.AddressInfo> addressList = new List<PriteLio.DbModel.AddressInfo>();
+            foreach ( StoreAddressData data in datas )
+            {
+                storeAddressList.Add( new PriteLio.DbModel.StoreAddress() { ID = data.ID, IsDefaultSend = data.IsDefaultSend, IsDefaultRefund = data.IsDefaultRefund, Remark = data.Remark } );
+                addressList.Add( new PriteLio.DbModel.AddressInfo() { ID = data.AddressID, ContactName = data.ContactName, Country = data.Country, Province = data.Province, City = data.City,
+                    Area = data.Area, Street = data.Street, ZipCode = data.ZipCode, Address = data.Address, Telephone = data.Telephone, Mobile = data.Mobile, CompanyName = data.CompanyName } );
+            }
+            commonDao.Update<PriteLio.DbModel.StoreAddress>( storeAddressList, new List<string>() { "IsDefaultSend", "IsDefaultRefund", "Remark" } );
+            commonDao.Update<PriteLio.DbModel.AddressInfo>( addressList, new List<string>() { "ContactName", "Country", "Province", "City", "Area", "Street", "ZipCode", "Address", "Telephone", "Mobile", "CompanyName" } );
         }
 
         #endregion

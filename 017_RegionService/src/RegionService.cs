@@ -731,9 +731,13 @@ namespace RegionService
             return iExpressMgrS.SynExpressFromTaoBao();
         }
 
+        /// <summary>
+        /// The arrival sync of SynExpressArriveTaobao with the caller's hasMore flag.
+        /// </summary>
         public void TestArrvie(bool hasMore)
         {
-            return;
+            IExpressMgrS iExpressMgrS = Service.ServiceMgr.Instance.GetServerProxy("IExpressMgrS") as IExpressMgrS;
+            iExpressMgrS.SynArriveFromTaoBao(hasMore);
         }
 
         #endregion

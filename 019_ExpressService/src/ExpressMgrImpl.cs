@@ -542,8 +542,12 @@ namespace ExpressService
             return resultList;
         }
 
+        /// <summary>
+        /// Recycles the waybills GetAllWayBill listed, validated like RecycleEWayBill(list, false).
+        /// </summary>
         public void RetriveEWayBill(List<EWayBillRetrieveData> datas)
         {
+            RecycleEWayBill(datas.Select(t => new EWaybillRecycleParam() { Code = t.Code, Source = t.Source, ExpressID = t.ExpressID }).ToList(), false);
         }
 
         public List<EWaybillRecycleResult> RecycleEWayBill(List<EWaybillRecycleParam> dataList,bool forceRecycle)

@@ -1,6 +1,4 @@
 using System;
-using Model.ModelBase;
-using Model.ModelHelper;
 using System.ComponentModel;
 
 namespace DormeRo

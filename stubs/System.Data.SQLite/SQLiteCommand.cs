@@ -32,7 +32,7 @@ namespace System.Data.SQLite
             set { connection = value; inner.Connection = value == null ? null : value.Inner; }
         }
 
-        public new SqliteParameterCollection Parameters { get { return inner.Parameters; } }
+        public new SQLiteParameterCollection Parameters { get { return new SQLiteParameterCollection(inner.Parameters); } }
 
         protected override DbConnection DbConnection { get { return Connection; } set { Connection = (SQLiteConnection)value; } }
         protected override DbParameterCollection DbParameterCollection { get { return inner.Parameters; } }

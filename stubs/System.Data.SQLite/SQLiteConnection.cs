@@ -15,7 +15,6 @@ namespace System.Data.SQLite
         public SQLiteConnection(string connectionString)
         {
             Inner = new SqliteConnection(connectionString);
-            Inner.StateChange += (s, e) => OnStateChange(e);
         }
 
         public override string ConnectionString { get { return Inner.ConnectionString; } set { Inner.ConnectionString = value; } }
@@ -25,8 +24,22 @@ namespace System.Data.SQLite
         public override ConnectionState State { get { return Inner.State; } }
 
         public override void ChangeDatabase(string databaseName) { Inner.ChangeDatabase(databaseName); }
-        public override void Open() { SQLiteException.Run(() => { Inner.Open(); return 0; }); }
-        public override void Close() { Inner.Close(); }
+
+        // StateChange is raised once Open has finished: NHibernate's driver runs a PRAGMA from its
+        // handler, which Mono.Data.Sqlite aborts while still inside its own Open.
+        public override void Open()
+        {
+            SQLiteException.Run(() => { Inner.Open(); return 0; });
+            OnStateChange(new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
+        }
+
+        public override void Close()
+        {
+            ConnectionState was = Inner.State;
+            Inner.Close();
+            if (was != ConnectionState.Closed) OnStateChange(new StateChangeEventArgs(was, ConnectionState.Closed));
+        }
+
         public override DataTable GetSchema(string collectionName) { return Inner.GetSchema(collectionName); }
         public void ChangePassword(string newPassword) { Inner.ChangePassword(newPassword); }
         public void SetPassword(string password) { Inner.SetPassword(password); }
@@ -43,7 +56,7 @@ namespace System.Data.SQLite
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) Inner.Dispose();
+            if (disposing) { Close(); Inner.Dispose(); }
             base.Dispose(disposing);
         }
     }

@@ -11,7 +11,7 @@ namespace System.Data.SQLite
         public SQLiteException(int errorCode, string message) : base(message, errorCode) { }
 
         // Carries a Mono.Data.Sqlite error over with its SQLite result code (19 = constraint).
-        public SQLiteException(SqliteException inner) : base(inner.Message, (int)inner.ErrorCode) { }
+        internal SQLiteException(SqliteException inner) : base(inner.Message, (int)inner.ErrorCode) { }
 
         // Runs a Mono.Data.Sqlite call, giving its errors as SQLiteException (Mono's own exception
         // reports ExternalException.ErrorCode as E_FAIL for every result code).

@@ -1,16 +1,23 @@
 // Stand-in for System.Data.SQLite, written from this repo's calls (CopyDB adds
-// new SQLiteParameter(name, value) to SQLiteCommand.Parameters): it becomes the Mono.Data.Sqlite
-// parameter that the command's collection holds.
+// new SQLiteParameter(name, value) to SQLiteCommand.Parameters): each becomes a Mono.Data.Sqlite
+// parameter of the command's own collection, which NHibernate and IDbCommand callers use directly.
 using Mono.Data.Sqlite;
 
 namespace System.Data.SQLite
 {
     public class SQLiteParameter
     {
-        private readonly SqliteParameter inner;
+        internal readonly SqliteParameter Inner;
 
-        public SQLiteParameter(string parameterName, object value) { inner = new SqliteParameter(parameterName, value); }
+        public SQLiteParameter(string parameterName, object value) { Inner = new SqliteParameter(parameterName, value); }
+    }
 
-        public static implicit operator SqliteParameter(SQLiteParameter parameter) { return parameter.inner; }
+    public class SQLiteParameterCollection
+    {
+        private readonly SqliteParameterCollection inner;
+
+        internal SQLiteParameterCollection(SqliteParameterCollection inner) { this.inner = inner; }
+
+        public int Add(SQLiteParameter parameter) { return inner.Add(parameter.Inner); }
     }
 }

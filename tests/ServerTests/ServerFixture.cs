@@ -100,7 +100,7 @@ namespace ServerTests
     }
 
     [CollectionDefinition("server")]
-    public class ServerCollection : ICollectionFixture<ServerFixture>
+    public class ServerCollection : ICollectionFixture<ServerFixture>, ICollectionFixture<WebApiFixture>
     {
     }
 }

@@ -12,6 +12,16 @@ namespace DBConvertor
     public class BaseTool
     {
         /// <summary>
+        /// Manual mode: the tool asks no menu and takes its input file from the working directory.
+        /// </summary>
+        protected const int OPERATE_MODE_MANNEL = 1;
+
+        /// <summary>
+        /// The mode this run works in; any value other than OPERATE_MODE_MANNEL shows the menus.
+        /// </summary>
+        protected static int OPERATE_MODE = 0;
+
+        /// <summary>
         /// Returns a file path relative to the working directory when the default is used, so where
         /// the file opens depends on where the tool is launched.
         /// </summary>

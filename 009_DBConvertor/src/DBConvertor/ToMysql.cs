@@ -25,12 +25,12 @@ namespace DBConvertor
         /// <summary>
         /// Only the TABLE_NAME and TABLE_TYPE columns of the provider's "Tables" schema are used.
         /// Rows typed SYSTEM_TABLE and the DBVersion table are skipped, so neither is ever copied
-        /// or cleared.
+        /// or cleared. On MySQL the list is restricted to the connection's own database.
         /// </summary>
         private List<string> GetAllTable(DbConnection connection)
         {
             List<string> list = new List<string>();
-            DataTable dt = connection.GetSchema("Tables");
+            DataTable dt = connection is MySqlConnection ? connection.GetSchema("Tables", new string[] { null, connection.Database }) : connection.GetSchema("Tables");
             foreach (DataRow row in dt.Rows)
             {
                 string tableName = (string)row["TABLE_NAME"];
@@ -497,8 +497,8 @@ namespace DBConvertor
 
 
         /// <summary>
-        /// Any answer not in the menu, including the hidden "password" choice, does nothing and
-        /// falls through to the exit prompt.
+        /// Any answer not in the menu does nothing and falls through to the exit prompt; the hidden
+        /// "password" answer opens the SQLite password submenu.
         /// </summary>
         public void DBTrans()
         {

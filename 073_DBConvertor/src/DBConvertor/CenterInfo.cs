@@ -173,6 +173,8 @@ namespace DBConvertor
                     desinfo.RegionID = regionID;
                     desinfo.Code = fieldsStr[1];
                     desinfo.Address = fieldsStr[2];
+                    // The centres are written with ExpressID 1, so they are compared as such.
+                    desinfo.ExpressID = 1;
                     desInfoList.Add(desinfo);
                 }
             }
@@ -220,9 +222,9 @@ namespace DBConvertor
                 int updateNum = 0, addNum = 0, errNum = 0;
                 foreach(var newItem in newDesInfoList)
                 {
-                    // Matching is by region ID only. If several stored rows share one, the first
-                    // returned is the one written.
-                    var oldInfo = oldDesInfoList.FirstOrDefault(t => t.RegionID == newItem.RegionID);
+                    // Matching is by region ID and express ID. If several stored rows share them,
+                    // the first returned is the one written.
+                    var oldInfo = oldDesInfoList.FirstOrDefault(t => t.RegionID == newItem.RegionID && t.ExpressID == newItem.ExpressID);
                     // A stored row is left alone only when every compared field matches and it is
                     // not soft-deleted. A deleted match is rewritten with IsDelete 0, which
                     // revives it.
