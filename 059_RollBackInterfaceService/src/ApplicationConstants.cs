@@ -24,11 +24,11 @@ namespace RollBackInterfaceService
         private bool isUserDataInExuteableDir = false;
         private ApplicationConstants()
         {
-            // Taken from the main module so the paths follow wherever the service executable
-            // actually runs from.
-            excuteFilePath = Process.GetCurrentProcess().MainModule.FileName;                     
+            // Taken from the entry executable (under Mono the main module is the runtime itself) so
+            // the paths follow wherever the service executable actually runs from.
+            excuteFilePath = System.Reflection.Assembly.GetEntryAssembly().Location;
             setRelateExcuteFilePathForCSharp(excuteFilePath);            
-            exeFileLocation = excuteFilePath.Substring(0, excuteFilePath.LastIndexOf("\\"));                        
+            exeFileLocation = Path.GetDirectoryName(excuteFilePath);
             try
             {
                 // User data goes under the local application data folder; if it cannot be created,
@@ -41,7 +41,7 @@ namespace RollBackInterfaceService
             }
             catch (Exception )
             {
-                appTmpDataLocation = excuteFilePath.Substring(0, excuteFilePath.LastIndexOf("\\"));
+                appTmpDataLocation = Path.GetDirectoryName(excuteFilePath);
                 isUserDataInExuteableDir = true;
             }
 

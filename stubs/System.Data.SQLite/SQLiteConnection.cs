@@ -41,8 +41,8 @@ namespace System.Data.SQLite
         }
 
         public override DataTable GetSchema(string collectionName) { return Inner.GetSchema(collectionName); }
-        public void ChangePassword(string newPassword) { Inner.ChangePassword(newPassword); }
-        public void SetPassword(string password) { Inner.SetPassword(password); }
+        public void ChangePassword(string newPassword) { SQLiteException.Run(() => { Inner.ChangePassword(newPassword); return 0; }); }
+        public void SetPassword(string password) { SQLiteException.Run(() => { Inner.SetPassword(password); return 0; }); }
 
         public new SQLiteTransaction BeginTransaction() { return (SQLiteTransaction)BeginDbTransaction(IsolationLevel.Unspecified); }
         public new SQLiteCommand CreateCommand() { return new SQLiteCommand(null, this); }

@@ -19,6 +19,7 @@ namespace System.Data.SQLite
         {
             try { return call(); }
             catch (SqliteException e) { throw new SQLiteException(e); }
+            catch (EntryPointNotFoundException) { throw new NotSupportedException("This SQLite build has no encryption (sqlite3_key/sqlite3_rekey): a database password can't be set or cleared here."); }
         }
     }
 }

@@ -25,11 +25,15 @@ namespace DBConvertor
         /// <summary>
         /// Only the TABLE_NAME and TABLE_TYPE columns of the provider's "Tables" schema are used.
         /// Rows typed SYSTEM_TABLE and the DBVersion table are skipped, so neither is ever copied
-        /// or cleared. On MySQL the list is restricted to the connection's own database.
+        /// or cleared (MySQL may report it as dbversion). On MySQL the list is restricted to the
+        /// connection's own database.
         /// </summary>
         private List<string> GetAllTable(DbConnection connection)
         {
             List<string> list = new List<string>();
+            // MySql.Data 6.9 knows no "utf8mb3", the name newer MySQL/MariaDB give information_schema's
+            // text: the session gets its results as utf8mb4.
+            if (connection is MySqlConnection) new MySqlCommand("set character_set_results = utf8mb4", (MySqlConnection)connection).ExecuteNonQuery();
             DataTable dt = connection is MySqlConnection ? connection.GetSchema("Tables", new string[] { null, connection.Database }) : connection.GetSchema("Tables");
             foreach (DataRow row in dt.Rows)
             {
@@ -38,7 +42,7 @@ namespace DBConvertor
 
                 if (type == "SYSTEM_TABLE") continue;
 
-                if (tableName == "DBVersion") continue;
+                if (string.Equals(tableName, "DBVersion", StringComparison.OrdinalIgnoreCase)) continue;
 
                 list.Add(tableName);
             }
