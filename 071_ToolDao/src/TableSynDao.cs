@@ -570,7 +570,7 @@ namespace ToolDao
 
             ISession hb = null;
             // These tables live in the base-config database, not the per-owner one.
-            if (synOut.name == "ExpressArrive" || synOut.name == "ExpressRange" || synOut.name=="ErrorInfo")
+            if (synOut.name == "ExpressArrive" || synOut.name == "ExpressRange" || synOut.name=="ErrorInfo" || synOut.name=="RegionInfo")
             {
                 hb = NHDaoUtil.Instance.GetBaseConfigSession();
             }

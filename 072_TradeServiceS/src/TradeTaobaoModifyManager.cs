@@ -378,7 +378,7 @@ namespace TradeServiceS
             }
             else
             {
-                Log.TradeHandle.I("{0} BossId {1} EmployeeID {2} BatchModifyTaobaoSellerMemo 订单:{3} {4}",
+                Log.TradeHandle.I("{0} BossId {1} EmployeeID {2} BatchModifyTaobaoSellerMemo 订单:{3}",
                                TAG, ServiceUtil.Instance.BossID, ServiceUtil.Instance.EmployeeID,
                                 Tools.ToString(tradeList.Select(t => t.OriginalTradeID).ToList()));
                 // Null from the adapter marks every order as failed, with sId set from tid so it
