@@ -4,6 +4,7 @@
 -- ImportConfigInfo (NH-mapped), and ExpressArrive/ExpressRange/ErrorInfo/RegionInfo, which DBSynInfoImpl syncs by
 -- name (TableSynDao lists the tables of this database, less those named in NotSynTable).
 -- Not here: BossDBIndex, BossInfo, EmployeeSession, RoleInfo, SyncTimeMarkInfo (server only).
+CREATE TABLE IF NOT EXISTS BossInfo (ID INTEGER PRIMARY KEY AUTOINCREMENT, NickName VARCHAR(128), ReaourcePath VARCHAR(128), LastOperateTime DATETIME DEFAULT (datetime('now','localtime')), IsDelete INT NOT NULL DEFAULT 0);
 CREATE TABLE IF NOT EXISTS CommonConfig (ID INTEGER PRIMARY KEY AUTOINCREMENT, BossID BIGINT NOT NULL DEFAULT 0, StoreID BIGINT NOT NULL DEFAULT 0, KeyName VARCHAR(128), Value VARCHAR(512), LastOperateTime DATETIME NOT NULL DEFAULT (datetime('now','localtime')), IsDelete INT NOT NULL DEFAULT 0);
 CREATE TRIGGER IF NOT EXISTS CommonConfig_LastOperateTime AFTER UPDATE ON CommonConfig WHEN NEW.LastOperateTime IS OLD.LastOperateTime BEGIN UPDATE CommonConfig SET LastOperateTime = datetime('now','localtime') WHERE rowid = NEW.rowid; END;
 CREATE TABLE IF NOT EXISTS DefImportConfigInfo (ID INTEGER PRIMARY KEY AUTOINCREMENT, LastOperateTime DATETIME NOT NULL DEFAULT (datetime('now','localtime')), IsDelete INT NOT NULL DEFAULT 0, DefImportPlatidID BIGINT NOT NULL DEFAULT 0, TableName VARCHAR(255), FieldName VARCHAR(255), HeaderName VARCHAR(255));

@@ -103,6 +103,7 @@ namespace ServerTests
             string nick;
             Service.Environment other = server.NewBoss(out nick);
             long foreign = SvcDb.Insert(SvcDb.Index(other), "insert into TradeInfo (BossID, OriginalTradeID) values (@p0, '9')", other.BossID);
+            SvcDb.Scalar(SvcDb.Index(other), "insert into TradeOperationInfo (ID, BossID) values (@p0, @p1)", foreign, other.BossID);
             Assert.Throws<ServiceException>(() => handle.PickingBatchMarkPrinted(env, L(a, foreign)));
             Assert.Equal(0, OpN(a, "PickingPrintCount"));
         }
@@ -316,6 +317,7 @@ namespace ServerTests
         private static readonly long Base = 500000000000L + new Random().Next(1, 90000) * 1000000L;
         public static readonly long ShopStore = Base / 1000;
         public static Shop SyncShop;
+        private static bool done;
 
         public static long Tid(int n)
         {
@@ -326,17 +328,17 @@ namespace ServerTests
         {
             lock (typeof(SvcStandIn))
             {
-                if (SyncShop != null)
+                if (done)
                     return;
                 string nick;
-                Shop shop = new Shop { Env = server.NewBoss(out nick) };
+                SyncShop = new Shop { Env = server.NewBoss(out nick) };
                 long sellerId;
-                shop.Store = ServerFixture.Proxy(IStoreMgrSPrxHelper.checkedCast, "IStoreMgrS").AddStoreSellerInfo(shop.Env,
-                    new PriteLio.DbModel.StoreInfo { Name = "sync", Nickname = SyncNick, MallID = 1, TerraceType = 1 },
+                SyncShop.Store = ServerFixture.Proxy(IStoreMgrSPrxHelper.checkedCast, "IStoreMgrS").AddStoreSellerInfo(SyncShop.Env,
+                    new PriteLio.DbModel.StoreInfo { ID = ShopStore + 10, Name = "sync", Nickname = SyncNick, MallID = 1, TerraceType = 1 },
                     new PriteLio.DbModel.SellerInfo { Nickname = SyncNick, MallID = 1 }, out sellerId);
-                shop.Idx = SvcDb.Index(shop.Env);
+                SyncShop.Idx = SvcDb.Index(SyncShop.Env);
                 web.Restart(Edit);
-                SyncShop = shop;
+                done = true;
             }
         }
 
@@ -344,9 +346,10 @@ namespace ServerTests
         {
             // New records come after every mark the sync tasks keep, so the tasks pull them.
             string now = new[] { DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), Mark("Trade"), Mark("Commodity") }
-                .Concat(data["trades"].Concat(data["items"]).Select(t => (string)t["jdp_modified"])).Max(StringComparer.Ordinal);
+                .Concat(data["trades"].Concat(data["items"]).Select(t => (string)t["jdp_modified"])).OrderBy(t => t ?? "", StringComparer.Ordinal).Last();
             now = DateTime.Parse(now).AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss");
             ((JArray)data["shops"]).Add(new JObject { { "storeId", ShopStore }, { "sellerNick", ShopNick } });
+            ((JArray)data["shops"]).Add(new JObject { { "storeId", SyncShop.Store }, { "sellerNick", SyncNick } });
             ((JArray)data["couriers"]).Add(new JObject { { "code", "SVC9001" } });
             JArray licenses = (JArray)data["groups"][0]["licenses"];
             licenses.Add(new JObject { { "sellerNick", GroupNick }, { "terraceType", 1 } });
@@ -376,10 +379,10 @@ namespace ServerTests
             ((JArray)data["items"]).Add(item);
         }
 
-        /// <summary>The first group's stored sync mark of a kind (kept in the first database), or "".</summary>
+        /// <summary>The stored sync mark of a kind (kept in the first database), or "".</summary>
         private static string Mark(string kind)
         {
-            return SvcDb.Scalar(0, "select max(JdpModified) from SyncTimeMarkInfo where GroupID=1 and SyncType=@p0", kind) as string ?? "";
+            return SvcDb.Scalar(0, "select max(JdpModified) from SyncTimeMarkInfo where SyncType=@p0", kind) as string ?? "";
         }
     }
 }
