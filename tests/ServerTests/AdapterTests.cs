@@ -134,5 +134,139 @@ namespace ServerTests
             r = express.DistributeYTOElectronicExpress(server.NewBoss(out _), YtoOrder("T" + Next()), new TradeExpressInfo { Password = "wrong" });
             Assert.Equal(new[] { "false", "data_digest error" }, new[] { r.success, r.reason });
         }
+        [Fact]
+        public void YtoCancelWithdrawsTheNumberAndMarksTheBModeRow()
+        {
+            string boss;
+            Service.Environment env = server.NewBoss(out boss);
+            int idx = SvcDb.Index(env);
+            string tx = "T" + Next();
+            string mailNo = express.DistributeYTOElectronicExpress(env, YtoOrder(tx), new TradeExpressInfo { Password = "yto-pw-01" }).orderMessage.mailNo;
+            long row = SvcDb.Insert(idx, "insert into EWayBillBMode (BossID, ExpressID, TxLogisticID, TradeID, BillCode, Status) values (@p0, 1, @p1, 1, @p2, 0)", env.BossID, tx, mailNo);
+            RecycleEWayBillCodeParam account = new RecycleEWayBillCodeParam { Account = "K-TEST-01", Password = "yto-pw-01" };
+            EWaybillYtoModeBCancelResponse r = express.CancelYTOElectronicExpress(env, new EWayBillBMode { ID = row, BossID = env.BossID, TxLogisticID = tx, BillCode = mailNo }, account);
+            Assert.Equal("true", r.success);
+            Assert.Equal(1, Convert.ToInt32(SvcDb.Scalar(idx, "select Status from EWayBillBMode where ID=@p0", row)));
+            Assert.Equal("cancelled", (string)Live("ytoBills", "txLogisticID", tx)["status"]);
+
+            // A number never issued to the client is refused; the row is marked as a failed cancel.
+            long other = SvcDb.Insert(idx, "insert into EWayBillBMode (BossID, ExpressID, TxLogisticID, TradeID, BillCode, Status) values (@p0, 1, '', 1, '889999999999', 0)", env.BossID);
+            r = express.CancelYTOElectronicExpress(env, new EWayBillBMode { ID = other, BossID = env.BossID, TxLogisticID = "", BillCode = "889999999999" }, account);
+            Assert.Equal("false", r.success);
+            Assert.Equal(2, Convert.ToInt32(SvcDb.Scalar(idx, "select Status from EWayBillBMode where ID=@p0", other)));
+        }
+
+        [Fact]
+        public void YtoDestinationCentreIsLookedUpWithTheSignedAppKey()
+        {
+            string boss;
+            Service.Environment env = server.NewBoss(out boss);
+            YtoDestinationCenterRequest shanghai = new YtoDestinationCenterRequest { Province = "上海", City = "上海市", District = "浦东新区" };
+            YtoDestinationCenterResponse r = express.GetDestinationCenterInfo(env, shanghai);
+            Assert.Equal(new[] { "021900", "上海转运中心", "" }, new[] { r.TransferCenterCode, r.TransferCenterName, r.error });
+            Assert.NotEmpty(express.GetDestinationCenterInfo(env, new YtoDestinationCenterRequest { Province = "西藏", City = "拉萨市", District = "" }).warning);
+
+            // The sign is MD5 over the secret and the sorted fields: the service refuses it once its secret differs.
+            web.Restart(d => d["ytoApps"][0]["secret"] = "changed");
+            try
+            {
+                Assert.Equal("sign error", express.GetDestinationCenterInfo(env, shanghai).error);
+            }
+            finally
+            {
+                web.Restart(d => d["ytoApps"][0]["secret"] = "yto-secret-01");
+            }
+        }
+
+        /// <summary>The shop's default sender address (StoreAddress + AddressInfo), which HTKY labels carry.</summary>
+        private static void SenderAddress(Shop s)
+        {
+            long address = SvcDb.Insert(s.Idx, "insert into AddressInfo (BossID, ContactName, Mobile, Province, City, Area, Address) values (@p0, '仓库', '13800000001', '浙江省', '杭州市', '滨江区', '江南大道1号')", s.Env.BossID);
+            SvcDb.Scalar(s.Idx, "insert into StoreAddress (BossID, StoreID, AddressID, IsDefaultSend) values (@p0, @p1, @p2, 1)", s.Env.BossID, s.Store, address);
+        }
+
+        private static TradeFullInfo FullTrade(Shop s, long id, string name)
+        {
+            return new TradeFullInfo { ID = id, StoreID = s.Store, BuyerNickname = "nick-" + name, BuyerName = name, BuyerProvince = "浙江省", BuyerCity = "杭州市",
+                BuyerArea = "西湖区", BuyerAddress = "文一路2号", BuyerMobile = "13800000000", Weight = 0.5,
+                itemList = new List<TradeItemInfo> { new TradeItemInfo { CommodityTitle = "T恤", Number = 2 } } };
+        }
+
+        private Shop PlainShop()
+        {
+            string boss;
+            Shop s = new Shop { Env = server.NewBoss(out boss) };
+            long sellerId;
+            s.Store = ServerFixture.Proxy(IStoreMgrSPrxHelper.checkedCast, "IStoreMgrS").AddStoreSellerInfo(s.Env,
+                new StoreInfo { Name = "shop", Nickname = "adp" + Next(), MallID = 1, TerraceType = 1 }, new SellerInfo { Nickname = "adp" + Next(), MallID = 1 }, out sellerId);
+            s.Idx = SvcDb.Index(s.Env);
+            return s;
+        }
+
+        [Fact]
+        public void HtkyBillCodesAreAppliedOncePerTradeAndCounted()
+        {
+            Shop s = PlainShop();
+            SenderAddress(s);
+            long remain = express.GetHtkyRemainCount(s.Env, "HT-P01", "ht-key-01");
+            Assert.Equal(((JArray)web.Store()["htkyPartners"][0]["codes"]).Count, remain);
+            long a = Next(), b = Next();
+            TradeExpressInfo account = new TradeExpressInfo { ExpressCompanyID = Htky, Account = "HT-P01", Password = "ht-key-01" };
+            Dictionary<long, string> codes = express.DistributeHtkyBillCode(s.Env, new List<TradeFullInfo> { FullTrade(s, a, "王五"), FullTrade(s, b, "赵六") }, account);
+            Assert.Equal(2, codes.Values.Distinct().Count());
+            Assert.Equal(remain - 2, express.GetHtkyRemainCount(s.Env, "HT-P01", "ht-key-01"));
+            Assert.Equal("杭州", SvcDb.Scalar(s.Idx, "select BigPen from EWayBillBMode where BossID=@p0 and TradeID=@p1 and BillCode=@p2 and Status=0", s.Env.BossID, a, codes[a]));
+            // The label names the receiver, not the buyer's nick.
+            Assert.Equal("王五", (string)Live("htkyBills", "mailNo", codes[a])["receiveMan"]);
+
+            // Trades that hold a live code get it back without asking the service again.
+            Assert.Equal(codes[b], express.DistributeHtkyBillCode(s.Env, new List<TradeFullInfo> { FullTrade(s, b, "赵六") }, account)[b]);
+            Assert.Equal(remain - 2, express.GetHtkyRemainCount(s.Env, "HT-P01", "ht-key-01"));
+
+            // A wrong key fails the sign check: the count reads -1 and an apply comes back as the prompt for the code.
+            Assert.Equal(-1, express.GetHtkyRemainCount(s.Env, "HT-P01", "wrong"));
+            ServiceException e = Assert.Throws<ServiceException>(() => express.DistributeHtkyBillCode(s.Env, new List<TradeFullInfo> { FullTrade(s, Next(), "钱七") },
+                new TradeExpressInfo { ExpressCompanyID = Htky, Account = "HT-P01", Password = "wrong" }));
+            Assert.Contains("百世汇通账号或密钥错误", e.ex.Message);
+        }
+
+        [Fact]
+        public void HtkyCancelRecyclesAllocatedCodes()
+        {
+            Shop s = PlainShop();
+            SenderAddress(s);
+            long a = Next();
+            RecycleEWayBillCodeParam account = new RecycleEWayBillCodeParam { Account = "HT-P01", Password = "ht-key-01" };
+            string code = express.DistributeHtkyBillCode(s.Env, new List<TradeFullInfo> { FullTrade(s, a, "王五") },
+                new TradeExpressInfo { ExpressCompanyID = Htky, Account = "HT-P01", Password = "ht-key-01" })[a];
+            long row = Convert.ToInt64(SvcDb.Scalar(s.Idx, "select ID from EWayBillBMode where BossID=@p0 and TradeID=@p1", s.Env.BossID, a));
+            express.CancelHtkyElectronicBillCode(s.Env, new List<EWayBillBMode> { new EWayBillBMode { ID = row, BossID = s.Env.BossID, BillCode = code } }, account);
+            Assert.Equal(1, Convert.ToInt32(SvcDb.Scalar(s.Idx, "select Status from EWayBillBMode where ID=@p0", row)));
+            Assert.Equal("cancelled", (string)Live("htkyBills", "mailNo", code)["status"]);
+
+            // A code the partner does not hold is refused as a whole batch; the rows keep their state.
+            long other = SvcDb.Insert(s.Idx, "insert into EWayBillBMode (BossID, ExpressID, TradeID, BillCode, Status) values (@p0, 2, 1, '59999999999', 0)", s.Env.BossID);
+            express.CancelHtkyElectronicBillCode(s.Env, new List<EWayBillBMode> { new EWayBillBMode { ID = other, BossID = s.Env.BossID, BillCode = "59999999999" } }, account);
+            Assert.Equal(0, Convert.ToInt32(SvcDb.Scalar(s.Idx, "select Status from EWayBillBMode where ID=@p0", other)));
+        }
+
+        [Fact]
+        public void GenericWaybillNumbersAreAppliedKeptAndConfirmed()
+        {
+            string boss;
+            Service.Environment env = server.NewBoss(out boss);
+            int idx = SvcDb.Index(env);
+            List<string> left = ((JArray)web.Store()["waybillAccounts"][0]["codes"]).Select(c => (string)c).ToList();
+            EWayBillApplyRequest ask = new EWayBillApplyRequest { logisticProviderId = "ZTO", customerCode = "C-100", parternId = "wb-pw-100", quantity = 2, cusite = "" };
+            Assert.Equal(2, express.ApplyExpressMailno(env, ask, 3));
+            Assert.Equal(string.Join(",", left.Take(2)), SvcDb.Scalar(idx, "select group_concat(Code order by Code) from EWayBillCode where BossID=@p0 and ExpressID=3", env.BossID));
+            JObject apply = (JObject)web.Store()["waybillApplies"].Last();
+            Assert.Equal(new object[] { env.BossID, true }, new object[] { (long)apply["bossId"], (bool)apply["confirmed"] });
+
+            // A partner id that does not match the customer is refused by the service and nothing is kept.
+            ask.parternId = "wrong";
+            Assert.Throws<ServiceException>(() => express.ApplyExpressMailno(env, ask, 3));
+            Assert.Equal(2L, Convert.ToInt64(SvcDb.Scalar(idx, "select count(*) from EWayBillCode where BossID=@p0", env.BossID)));
+        }
     }
 }
