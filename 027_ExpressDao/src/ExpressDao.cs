@@ -303,8 +303,8 @@ namespace ExpressDao
 
 
         /// <summary>
-        /// Each result pairs the caller's q.ID with the StoreDefExpress row ID, stored in
-        /// DefExpressID. Stores with no row add no entry, so the result can be shorter than the
+        /// Each result pairs the caller's q.ID with the store's default courier (DefExpressID).
+        /// Stores with no row add no entry, so the result can be shorter than the
         /// input.
         /// </summary>
         public List<DefExpressQueryResult> GetDefExpress(List<DefExpressQueryCond> list)
@@ -320,14 +320,14 @@ namespace ExpressDao
                     var condAnd = new SQLCondAND(
                          new SQLCondEQ("BossID", ServiceUtil.Instance.BossID),
                          new SQLCondEQ("StoreID", q.StoreID));
-                    dbCmd.CommandText = "select ID from StoreDefExpress where " + condAnd;
+                    dbCmd.CommandText = "select DefExpressID from StoreDefExpress where " + condAnd;
                     dbCmd.BindSQLCond(condAnd);
                     using (var rd = dbCmd.ExecuteReader())
                     {
                         if (rd.Read())
                         {
                             var r = new DefExpressQueryResult();
-                            r.DefExpressID = (long)rd["ID"];
+                            r.DefExpressID = (long)rd["DefExpressID"];
                             r.ID = q.ID;
                             result.Add(r);
                         }

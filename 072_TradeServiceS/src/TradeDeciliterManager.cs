@@ -407,7 +407,7 @@ namespace TradeServiceS
             idList.Insert(0, mainID);
 
             List<RecycleEWayBillCodeParam> recycleParamList = new List<RecycleEWayBillCodeParam>();
-            List<TradeFullInfo> tradeInfoList = TradeUtils.GetTradeFullInfoAndCheckUnExist(null, null, true, idList);
+            List<TradeFullInfo> tradeInfoList = TradeUtils.GetTradeFullInfoAndCheckUnExist(null, null, true, idList).OrderBy(t => t.ID != mainID).ToList();
 
             // 保证不同店铺订单不能合并
             if (tradeInfoList.Select(t => t.StoreID).Distinct().ToList().Count > 1)

@@ -37,7 +37,9 @@ namespace ServerTests
             // Couriers 1 (YTO) and 2 (HTKY) as 028 names them, and the YTO open-API account, in both server databases.
             for (int i = 0; i < 2; i++)
             {
-                SvcDb.Scalar(i, "insert ignore into ExpressInfo (ID, Name, ShortName, AssistCode) values (1, '圆通速递', 'YTO', 'YTO'), (2, '百世汇通', 'HTKY', 'HTKY')");
+                foreach (string code in new[] { "YTO", "HTKY" })
+                    SvcDb.Scalar(i, "insert into ExpressInfo (ID, Name, ShortName, AssistCode) select @p0, @p1, @p1, @p1 from dual where not exists (select 1 from ExpressInfo where ID=@p0)",
+                        code == "YTO" ? Yto : Htky, code);
                 SvcDb.Scalar(i, "insert into ExpressAccessAccount (ExpressCompanyID, UserID, AppKey, Secret) select 1, 'yto-user-01', 'yto-app-01', 'yto-secret-01'"
                     + " from dual where not exists (select 1 from ExpressAccessAccount where ExpressCompanyID=1)");
             }
@@ -267,6 +269,120 @@ namespace ServerTests
             ask.parternId = "wrong";
             Assert.Throws<ServiceException>(() => express.ApplyExpressMailno(env, ask, 3));
             Assert.Equal(2L, Convert.ToInt64(SvcDb.Scalar(idx, "select count(*) from EWayBillCode where BossID=@p0", env.BossID)));
+        }
+        /// <summary>A shop subscribed to Cainiao waybills of YTO in the stand-in, sending from 上海 青浦区 华新镇1号.</summary>
+        private Shop CainiaoShop()
+        {
+            Shop s = PlainShop();
+            web.Restart(d => ((JArray)d["cainiaoAccounts"]).Add(new JObject
+            {
+                { "storeId", s.Store }, { "cpCode", "YTO" }, { "cpType", 2 }, { "branchCode", "B021" }, { "branchName", "上海青浦" }, { "sellerId", 9001 },
+                { "quantity", 10 }, { "nextCode", Next() * 10 },
+                { "shippAddressCols", new JArray(new JObject { { "province", "上海" }, { "city", "上海市" }, { "area", "青浦区" }, { "addressDetail", "华新镇1号" } }) }
+            }));
+            return s;
+        }
+
+        private static TradeExpressInfo Cainiao(Shop s, string cp, params long[] trades)
+        {
+            return new TradeExpressInfo { TradeIdList = trades.ToList(), ExpressCompanyID = Yto, ExpressType = 3, StoreId = s.Store, TerraceType = 1, AssistCode = cp,
+                Province = "上海", City = "上海市", Area = "青浦区", Street = "", AddressDetail = "华新镇1号", ContactName = "仓库", Mobile = "13800000001" };
+        }
+
+        private static string Code(Shop s, long trade)
+        {
+            return SvcDb.Scalar(s.Idx, "select ExpressCode from TradeOperationInfo where ID=@p0", trade) as string;
+        }
+
+        [Fact]
+        public void CainiaoWaybillsAreGotOncePerTradeFromTheSubscription()
+        {
+            Shop s = CainiaoShop();
+            long a = DbTrade(s), b = DbTrade(s, "李四");
+            Assert.Equal("", handle.AllotTradeExpressCode(s.Env, Cainiao(s, "YTO", a, b)));
+            string codeA = Code(s, a);
+            JObject bill = Live("waybills", "waybill_code", codeA);
+            Assert.Equal(new[] { a.ToString(), "张三", "浙江省 杭州市" }, new[] { (string)bill["trade_order_list"][0], (string)bill["consignee_name"], (string)bill["short_address"] });
+            Assert.NotEqual(codeA, Code(s, b));
+            Assert.Equal(s.Store, Convert.ToInt64(SvcDb.Scalar(s.Idx, "select StoreId from ETaoBaoWayBillCode where BossID=@p0 and WaybillCode=@p1", s.Env.BossID, codeA)));
+            Assert.Equal(8L, (long)Live("cainiaoAccounts", "storeId", s.Store)["quantity"]);
+
+            // The same trade asking again keeps its live code.
+            handle.AllotTradeExpressCode(s.Env, Cainiao(s, "YTO", a));
+            Assert.Equal(codeA, Code(s, a));
+
+            // A courier the shop has not subscribed to is refused; the trade gets no code.
+            long c = DbTrade(s);
+            Assert.NotEqual("", handle.AllotTradeExpressCode(s.Env, Cainiao(s, "ZTO", c)));
+            Assert.True(string.IsNullOrEmpty(Code(s, c)));
+        }
+
+        [Fact]
+        public void CainiaoCancelReturnsTheCodeOnceAndRefusesItAfter()
+        {
+            Shop s = CainiaoShop();
+            long a = DbTrade(s);
+            handle.AllotTradeExpressCode(s.Env, Cainiao(s, "YTO", a));
+            string code = Code(s, a);
+            Dictionary<string, string> result;
+            express.CancelTaobaoWayBillCode(s.Env, new List<RecycleEWayBillCodeParam> { new RecycleEWayBillCodeParam { ExpressCode = code } }, out result);
+            Assert.Equal("成功", result[code]);
+            Assert.Equal("cancelled", (string)Live("waybills", "waybill_code", code)["status"]);
+            Assert.Equal(10L, (long)Live("cainiaoAccounts", "storeId", s.Store)["quantity"]);
+            Assert.Equal(1, Convert.ToInt32(SvcDb.Scalar(s.Idx, "select OperationType from ETaoBaoWayBillCode where BossID=@p0 and WaybillCode=@p1", s.Env.BossID, code)));
+
+            express.CancelTaobaoWayBillCode(s.Env, new List<RecycleEWayBillCodeParam> { new RecycleEWayBillCodeParam { ExpressCode = code } }, out result);
+            Assert.StartsWith("面单号已取消", result[code]);
+        }
+
+        [Fact]
+        public void RegionsCouriersAndReachabilityAreSyncedAfterTheLatestKept()
+        {
+            string boss;
+            Service.Environment env = server.NewBoss(out boss);
+            int idx = SvcDb.Index(env);
+            // What the stand-in holds already is taken first; then rows newer than anything either database keeps, a minute apart.
+            express.SynRegionFromTaoBao(env);
+            express.SynExpressFromTaoBao(env);
+            express.SynArriveFromTaoBao(env, false);
+            DateTime t0 = new[] { "RegionInfo", "ExpressInfo", "ExpressArrive" }.SelectMany(t => new[] { 0, 1 }.Select(i => SvcDb.Scalar(i, "select max(LastOperateTime) from " + t)))
+                .OfType<DateTime>().Concat(new[] { DateTime.Now }).Max().AddMinutes(1);
+            Func<int, string> at = n => t0.AddMinutes(n).ToString("yyyy-MM-dd HH:mm:ss");
+            long n0 = Next() % 100000;
+            string r1 = (910000 + n0 % 80000).ToString(), r2 = (920000 + n0 % 80000).ToString(), c1 = "C" + n0, c2 = "D" + n0;
+            int pageSize = 0;
+            web.Restart(d =>
+            {
+                pageSize = (int)d["pageSize"];
+                d["pageSize"] = 2;
+                ((JArray)d["regions"]).Add(new JObject { { "ID", r1 }, { "ParentID", "1" }, { "Name", "甲省" }, { "Level", 2 }, { "IsValid", 1 }, { "LastOperateTime", at(0) }, { "IsDelete", 0 } });
+                ((JArray)d["regions"]).Add(new JObject { { "ID", r2 }, { "ParentID", r1 }, { "Name", "乙市" }, { "Level", 3 }, { "IsValid", 1 }, { "LastOperateTime", at(1) }, { "IsDelete", 0 } });
+                ((JArray)d["couriers"]).Add(new JObject { { "id", n0 }, { "code", c1 }, { "name", "甲快递" }, { "regMailNo", "^[0-9]{12}$" }, { "bussinessType", 1 }, { "isSupplyWaybill", 1 }, { "isSupplyTbWaybill", 0 }, { "lastOperateTime", at(0) }, { "isDelete", 0 } });
+                ((JArray)d["couriers"]).Add(new JObject { { "id", n0 + 1 }, { "code", c2 }, { "name", "乙快递" }, { "regMailNo", "" }, { "bussinessType", 1 }, { "isSupplyWaybill", 0 }, { "isSupplyTbWaybill", 1 }, { "lastOperateTime", at(1) }, { "isDelete", 0 } });
+                for (int i = 0; i < 3; i++)
+                    ((JArray)d["reachability"]).Add(new JObject { { "id", new JObject { { "regionId", i == 2 ? r2 : r1 }, { "partnerId", n0 + i % 2 } } }, { "partnerCode", i % 2 == 0 ? c1 : c2 },
+                        { "serviceType", 1 }, { "reachable", 1 }, { "lastOperateTime", at(i) }, { "isDelete", 0 } });
+            });
+            try
+            {
+                // Each list comes oldest first from after the latest row kept, and is kept in every database.
+                Assert.Equal(new[] { r1, r2 }, express.SynRegionFromTaoBao(env).Select(r => r.ID));
+                Assert.Equal("乙市", SvcDb.Scalar(1 - idx, "select Name from RegionInfo where ID=@p0", r2));
+                Assert.Empty(express.SynRegionFromTaoBao(env));
+                Assert.Equal(new[] { c1, c2 }, express.SynExpressFromTaoBao(env).Select(e => e.AssistCode));
+                Assert.Empty(express.SynExpressFromTaoBao(env));
+                long courier = Convert.ToInt64(SvcDb.Scalar(idx, "select ID from ExpressInfo where AssistCode=@p0", c1));
+                Assert.Equal(n0.ToString(), SvcDb.Scalar(idx, "select IDInMall from ExpressInfo where ID=@p0", courier));
+
+                // Reachability comes in pages of two; every page is saved and counted, and a second sync finds nothing newer.
+                Assert.Equal(3, express.SynArriveFromTaoBao(env, false));
+                Assert.Equal(2L, Convert.ToInt64(SvcDb.Scalar(idx, "select count(*) from ExpressArrive where RegionID in (@p0, @p1) and ExpressID=@p2", r1, r2, courier)));
+                Assert.Equal(0, express.SynArriveFromTaoBao(env, false));
+            }
+            finally
+            {
+                web.Restart(d => d["pageSize"] = pageSize);
+            }
         }
     }
 }

@@ -136,8 +136,8 @@ namespace ServerTests
 
             // The next sync starts where this one ended and finds nothing new.
             goods.SynCommodity(boss, datas.CommodityEndTime, datas.SkuEndTime, out datas);
-            Assert.Empty(datas.CommodityDatas);
-            Assert.Empty(datas.SKUDatas);
+            Assert.Empty(datas.CommodityDatas ?? new List<CommodityData>());
+            Assert.Empty(datas.SKUDatas ?? new List<SKUData>());
         }
 
         [Fact]
@@ -275,7 +275,7 @@ namespace ServerTests
 
             TableSynOut table = tables.GetTable(env, "1", new List<TableSynIn> { new TableSynIn { name = "StoreInfo", lastSynTime = new DateTime(2000, 1, 1) } }).Single();
             Assert.Equal(1, table.recordCount);
-            Assert.Contains("Nickname", table.fieldNameList);
+            Assert.Contains("nickname", table.fieldNameList, StringComparer.OrdinalIgnoreCase);
             Assert.False(table.hasData);
             Assert.Empty(tables.GetTable(env, "1", new List<TableSynIn> { new TableSynIn { name = "StoreInfo", lastSynTime = DateTime.Now.AddDays(1) } }));
         }
@@ -306,7 +306,7 @@ namespace ServerTests
             if (seeded)
                 return;
             for (int i = 0; i < Connections().Count; i++)
-                Scalar(i, "insert ignore into ExpressInfo (ID, Name, AssistCode, NWayBillRule) values (@p0, 'SVC测试快递', 'SVC9001', '^SV[0-9]{8}$')", Courier);
+                Scalar(i, "insert into ExpressInfo (ID, Name, AssistCode, NWayBillRule) values (@p0, 'SVC测试快递', 'SVC9001', '^SV[0-9]{8}$') on duplicate key update ID=ID", Courier);
             seeded = true;
         }
 

@@ -345,7 +345,8 @@ namespace ServerTests
         private static void Edit(JObject data)
         {
             // New records come after every mark the sync tasks keep, so the tasks pull them.
-            string now = new[] { DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), Mark("Trade"), Mark("Commodity") }
+            long group = (long)data["groups"][0]["groupId"];
+            string now = new[] { DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), Mark(group, "Trade"), Mark(group, "Commodity") }
                 .Concat(data["trades"].Concat(data["items"]).Select(t => (string)t["jdp_modified"])).OrderBy(t => t ?? "", StringComparer.Ordinal).Last();
             now = DateTime.Parse(now).AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss");
             ((JArray)data["shops"]).Add(new JObject { { "storeId", ShopStore }, { "sellerNick", ShopNick } });
@@ -379,10 +380,10 @@ namespace ServerTests
             ((JArray)data["items"]).Add(item);
         }
 
-        /// <summary>The stored sync mark of a kind (kept in the first database), or "".</summary>
-        private static string Mark(string kind)
+        /// <summary>The group's stored sync mark of a kind (kept in the first database), or "".</summary>
+        private static string Mark(long group, string kind)
         {
-            return SvcDb.Scalar(0, "select max(JdpModified) from SyncTimeMarkInfo where SyncType=@p0", kind) as string ?? "";
+            return SvcDb.Scalar(0, "select JdpModified from SyncTimeMarkInfo where GroupID=@p0 and SyncType=@p1", group, kind) as string ?? "";
         }
     }
 }
