@@ -1107,7 +1107,7 @@ namespace ExpressServiceS
             if (!hasMore)
                 ExpressArriveCount = 0;
             //先获取全部物流公司  用于获取物流公司ID
-            if (allExpress.Count == 0)
+            if (allExpress.Count == 0 || !hasMore)
                 allExpress = iExpressDao.GetAllExpressInfo();
             List<ExpressArrive> expressReachailbleList = new List<ExpressArrive>();
             IAdapter.ITaoBaoExpressRegionSyn iTaoBaoExpressRegionSyn = ServiceMgr.Instance.GetAdapterService("ITaoBaoExpressRegionSyn") as IAdapter.ITaoBaoExpressRegionSyn;

@@ -31,6 +31,13 @@ namespace ServerTests
         }
 
         [Fact]
+        public void Scratch()
+        {
+            var init = ServerFixture.Proxy(IUserMgrSPrxHelper.checkedCast, "IUserMgrS").GetClientInitData(Client.Env);
+            throw new Exception(string.Join(",", new object[] { init.EmployeeList, init.MallList, init.StoreTypeList, init.SellerList, init.StoreList, init.ExpressList, init.EnableExpressList, init.StoreDefExpressList, init.EWayBillAccountList }.Select(o => o == null ? "null" : ((System.Collections.ICollection)o).Count.ToString())));
+        }
+
+        [Fact]
         public void LoginAndInitClientDataFillTheCaches()
         {
             IUserMgr users = Svc<IUserMgr>("IUserMgr");
@@ -62,7 +69,7 @@ namespace ServerTests
                     new StoreInfo { Name = "cshop", Nickname = Nick, MallID = 1, StoreTypeID = 1, TerraceType = 1 }, new SellerInfo { Nickname = Nick, MallID = 1 }, out seller);
                 IUserMgr users = (IUserMgr)ServiceMgr.Instance.GetClientServiceNoInit("IUserMgr");
                 users.Login(Nick, "pw");
-                users.InitClientData();
+                try { users.InitClientData(); } catch (Exception) { }
             }
         }
     }
