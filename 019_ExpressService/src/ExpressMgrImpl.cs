@@ -155,7 +155,7 @@ namespace ExpressService
                 }
                 List<ExpressEnableInfo> retList = (List<ExpressEnableInfo>)arg[1];
                 var final = new List<ExpressInfo>();
-                foreach (ExpressEnableInfo item in retList)
+                foreach (ExpressEnableInfo item in retList ?? new List<ExpressEnableInfo>())
                 {
                     var ret = GetExpressInfoByID(item.ExpressID);
                     if (ret != null)

@@ -165,7 +165,7 @@ namespace TradeServiceS
                             break;
                         case "2":
                             //已发货，不再修改本地发货状态
-                            delInfo.DeliverStatus = 1;
+                            delInfo.DeliverStatus = (int) eServerDeliveryStatus.Delivered;
                             break;
                     }
                 }

@@ -76,6 +76,9 @@ namespace ServerTests
                     edit(d, s);
             });
             sync.SyncGroup(s.Env);
+            // The server's store cache reloads at most once a second: a store added just now may take that long to show.
+            for (int i = 0; i < 20 && sync.GetSyncGroupByStoreId(s.Env, s.Store) == null; i++)
+                System.Threading.Thread.Sleep(250);
             return s;
         }
 
@@ -383,6 +386,112 @@ namespace ServerTests
             {
                 web.Restart(d => d["pageSize"] = pageSize);
             }
+        }
+        private static object Trade(Shop s, long tid, string column)
+        {
+            return SvcDb.Scalar(s.Idx, "select " + column + " from TradeInfo where ID=@p0 and BossID=@p1", tid, s.Env.BossID);
+        }
+
+        [Fact]
+        public void TradesOfTheModifiedWindowComeInPagesAndAreSavedAsSent()
+        {
+            long t1 = Next(), t2 = Next(), t3 = Next(), late = Next();
+            int pageSize = 0;
+            Shop s = NewShop((d, shop) =>
+            {
+                pageSize = (int)d["pageSize"];
+                d["pageSize"] = 2;
+                WebTrade(d, shop.Nick, t3, "2021-03-01 10:00:03");
+                WebTrade(d, shop.Nick, t1, "2021-03-01 10:00:01");
+                WebTrade(d, shop.Nick, t2, "2021-03-01 10:00:02");
+                WebTrade(d, shop.Nick, late, "2021-03-02 10:00:00");
+            });
+            try
+            {
+                SyncResult r = trades.SyncOrderByModifyTime(s.Env, "2021-03-01 00:00:00", "2021-03-01 23:59:59", s.Store);
+                Assert.Equal(new[] { true, false }, new[] { r.hasMore, r.versionError });
+                // The oldest page is saved under the store, money in fen and the status by the data dictionary.
+                Assert.Equal(new object[] { s.Store, 12550, 3, "张三" }, new[] { Trade(s, t1, "StoreID"), Trade(s, t1, "ActualPayment"), Trade(s, t1, "TradeStatus"), Trade(s, t1, "BuyerName") });
+                Assert.Equal("TS-RED-M", SvcDb.Scalar(s.Idx, "select SKUOuterID from TradeItemInfo where ID=@p0 and TradeID=@p1", t1 * 10, t1));
+                Assert.NotNull(Trade(s, t2, "ID"));
+                Assert.Null(Trade(s, t3, "ID"));
+                Assert.Null(Trade(s, late, "ID"));
+            }
+            finally
+            {
+                web.Restart(d => d["pageSize"] = pageSize);
+            }
+        }
+
+        [Fact]
+        public void TradeByIdSavesOnlyWhatTheStandInGivesTheStore()
+        {
+            long mine = Next();
+            Shop s = NewShop((d, shop) => WebTrade(d, shop.Nick, mine, "2021-03-01 10:00:00"));
+            // 3001 is the example seller's trade: the stand-in answers it with an error item for this store.
+            SyncResult r = trades.SyncTradeByID(s.Env, new List<string> { mine.ToString(), "3001" }, s.Store);
+            Assert.False(r.versionError);
+            Assert.Equal(s.Store, Convert.ToInt64(Trade(s, mine, "StoreID")));
+            Assert.Null(Trade(s, 3001, "ID"));
+        }
+
+        [Fact]
+        public void GroupsVersionsAndUnknownGroupsComeBackAsTheGatewaySaysThem()
+        {
+            string other = "adp" + Next();
+            Shop s = NewShop((d, shop) => ((JArray)d["groups"]).Add(new JObject { { "groupId", Next() }, { "serverKey", 2 },
+                { "licenses", new JArray(new JObject { { "sellerNick", other }, { "terraceType", 1 } }) } }));
+            // Only this server's groups (serverKey = ServerID) come back, with their sellers comma-framed.
+            List<SyncGroupInfo> groups = sync.SyncGroup(s.Env);
+            Assert.Contains(groups, g => g.SellerNick.Contains("," + s.Nick + ",") && g.GroupVersion == "v1");
+            Assert.DoesNotContain(groups, g => g.SellerNick.Contains(other));
+
+            // Another server version gives versionIsError and no trades.
+            web.Restart(d => d["serverVersion"] = "v2");
+            try
+            {
+                Assert.True(trades.SyncOrderByModifyTime(s.Env, "2000-01-01 00:00:00", "2030-01-01 00:00:00", s.Store).versionError);
+            }
+            finally
+            {
+                web.Restart(d => d["serverVersion"] = "v1");
+                sync.SyncGroup(s.Env);
+            }
+
+            // A group the gateway no longer knows comes back as its error code.
+            long group = sync.GetSyncGroupByStoreId(s.Env, s.Store).GroupID;
+            web.Restart(d => ((JArray)d["groups"]).Where(g => (long)g["groupId"] == group).ToList().ForEach(g => g.Remove()));
+            ServiceException e = Assert.Throws<ServiceException>(() => trades.SyncOrderByModifyTime(s.Env, "2000-01-01 00:00:00", "2030-01-01 00:00:00", s.Store));
+            Assert.Contains("GroupNotFind", e.ex.Message + e.ex.title);
+        }
+
+        [Fact]
+        public void DeliveredTradeIsNotSentTwiceNorReaddressedButItsMemoChanges()
+        {
+            long tid = Next();
+            Shop s = NewShop((d, shop) => WebTrade(d, shop.Nick, tid, "2021-03-01 10:00:00"));
+            trades.SyncTradeByID(s.Env, new List<string> { tid.ToString() }, s.Store);
+            SvcDb.Scalar(s.Idx, "update TradeOperationInfo set ExpressCompanyID=1, ExpressCode=@p1 where ID=@p0", tid, "YT" + tid);
+
+            Assert.Equal(2, handle.DeliveryTrade(s.Env, new List<long> { tid }).Single().DeliveryStatus);
+            JObject sent = Live("trades", "tid", tid);
+            Assert.Equal(new[] { "WAIT_BUYER_CONFIRM_GOODS", "YT" + tid, "YTO" }, new[] { (string)sent["status"], (string)sent["out_sid"], (string)sent["company_code"] });
+            // Sent before (errType 2): not a failure.
+            Assert.NotEqual(3, handle.DeliveryTrade(s.Env, new List<long> { tid }).Single().DeliveryStatus);
+            Assert.Equal("订单已发货", SvcDb.Scalar(s.Idx, "select DeliverFailedReason from TradeOperationInfo where ID=@p0", tid));
+
+            // The platform refuses a new address for a shipped trade: the refusal comes back and the local address stays.
+            ShippingAddress to = new ShippingAddress { ReceiverName = "李四", ReceiverState = "浙江省", ReceiverCity = "杭州市", ReceiverDistrict = "滨江区",
+                ReceiverAddress = "江南大道1号", ReceiverMobile = "13900000000", ReceiverPhone = "", ReceiverZip = "310051" };
+            Assert.StartsWith("订单状态不允许修改收货地址", handle.BatchModifyReceiverAddress(s.Env, new List<long> { tid }, to).Single().FailMsg);
+            Assert.Equal("张三", (string)Live("trades", "tid", tid)["receiver_name"]);
+
+            Assert.Empty(handle.BatchModifySellerMemo(s.Env, new List<long> { tid }, "memo" + tid, 4));
+            Assert.Equal(new object[] { "memo" + tid, 4 }, new object[] { (string)Live("trades", "tid", tid)["seller_memo"], (int)Live("trades", "tid", tid)["seller_flag"] });
+
+            // What the platform kept comes back by a sync by ID: shipped, the new memo, the old receiver.
+            trades.SyncTradeByID(s.Env, new List<string> { tid.ToString() }, s.Store);
+            Assert.Equal(new object[] { 6, "memo" + tid, "张三" }, new[] { Trade(s, tid, "TradeStatus"), Trade(s, tid, "SellerMemo"), Trade(s, tid, "BuyerName") });
         }
     }
 }

@@ -24,6 +24,7 @@ namespace ServerTests
         private readonly WebApiFixture web;
         private readonly Service.Environment env;
         private readonly int idx;
+        private static long nextId = SvcStandIn.Tid(100000);
         private readonly ITradeHandleServiceSPrx handle = ServerFixture.Proxy(ITradeHandleServiceSPrxHelper.checkedCast, "ITradeHandleServiceS");
 
         public ServicesTests2(ServerFixture server, WebApiFixture web)
@@ -42,12 +43,16 @@ namespace ServerTests
             return ids.ToList();
         }
 
-        /// <summary>A trade of the stand-in's shop store waiting for delivery (status 3) unless told otherwise.</summary>
+        /// <summary>
+        /// A trade of the stand-in's shop store waiting for delivery (status 3) unless told otherwise. Rows get ids of
+        /// their own range: the server's merged trades take time-based ids that an auto-increment could reach.
+        /// </summary>
         private long Trade(long tid, int status = 3, int deliver = 0, string code = null, long store = 0, string address = "文一路2号")
         {
             store = store == 0 ? SvcStandIn.ShopStore : store;
-            long id = SvcDb.Insert(idx, "insert into TradeInfo (BossID, StoreID, MallID, OriginalTradeID, TradeStatus, BuyerNickname, BuyerName, BuyerAddress, AddressMD5, TotalFee)"
-                + " values (@p0, @p1, 1, @p2, @p3, 'buyer1', '张三', @p4, 'md5', 1000)", env.BossID, store, tid.ToString(), status, address);
+            long id = Interlocked.Increment(ref nextId);
+            SvcDb.Scalar(idx, "insert into TradeInfo (ID, BossID, StoreID, MallID, OriginalTradeID, TradeStatus, BuyerNickname, BuyerName, BuyerAddress, AddressMD5, TotalFee)"
+                + " values (@p5, @p0, @p1, 1, @p2, @p3, 'buyer1', '张三', @p4, 'md5', 1000)", env.BossID, store, tid.ToString(), status, address, id);
             SvcDb.Scalar(idx, "insert into TradeOperationInfo (ID, BossID, StoreID, DeliverStatus, ExpressCompanyID, ExpressCode) values (@p0, @p1, @p2, @p3, @p4, @p5)",
                 id, env.BossID, store, deliver, code == null ? 0 : SvcDb.Courier, code);
             return id;
@@ -55,8 +60,8 @@ namespace ServerTests
 
         private void Item(long trade, string sku, int number, int price)
         {
-            SvcDb.Scalar(idx, "insert into TradeItemInfo (BossID, TradeID, SKUTaobaoCode, Number, Price, CommodityTitle) values (@p0, @p1, @p2, @p3, @p4, 'T恤')",
-                env.BossID, trade, sku, number, price);
+            SvcDb.Scalar(idx, "insert into TradeItemInfo (ID, BossID, TradeID, SKUTaobaoCode, Number, Price, CommodityTitle) values (@p5, @p0, @p1, @p2, @p3, @p4, 'T恤')",
+                env.BossID, trade, sku, number, price, Interlocked.Increment(ref nextId));
         }
 
         private object Op(long trade, string column)
@@ -102,7 +107,8 @@ namespace ServerTests
             // Another boss's trade is not found, and the whole batch is refused.
             string nick;
             Service.Environment other = server.NewBoss(out nick);
-            long foreign = SvcDb.Insert(SvcDb.Index(other), "insert into TradeInfo (BossID, OriginalTradeID) values (@p0, '9')", other.BossID);
+            long foreign = Interlocked.Increment(ref nextId);
+            SvcDb.Scalar(SvcDb.Index(other), "insert into TradeInfo (ID, BossID, OriginalTradeID) values (@p1, @p0, '9')", other.BossID, foreign);
             SvcDb.Scalar(SvcDb.Index(other), "insert into TradeOperationInfo (ID, BossID) values (@p0, @p1)", foreign, other.BossID);
             Assert.Throws<ServiceException>(() => handle.PickingBatchMarkPrinted(env, L(a, foreign)));
             Assert.Equal(0, OpN(a, "PickingPrintCount"));
