@@ -36,9 +36,8 @@ namespace ImportExportDao
         /// <returns>配置列表</returns>
         public List<ImportConfigInfo> GetImportConfigInfo(string importType)
         {
-            // Import settings are read from the base configuration database, not from the session
-            // that holds the orders.
-            using (NHibernate.ISession session = NHDaoUtil.Instance.GetBaseConfigSession())
+            // Read from the session SaveImportConfigInfo writes to.
+            using (NHibernate.ISession session = NHDaoUtil.Instance.GetSession())
             {
 
                 using (IDbCommand dbCmd = session.Connection.CreateCommand())

@@ -8,6 +8,7 @@ using PriteLio.DbModel;
 using PriteLio.Service;
 using PriteLio.Service.Express;
 using ServerMgr;
+using Service;
 using Xunit;
 
 namespace ServerTests
@@ -28,18 +29,18 @@ namespace ServerTests
         private readonly ITradeHandleServiceSPrx handle = ServerFixture.Proxy(ITradeHandleServiceSPrxHelper.checkedCast, "ITradeHandleServiceS");
         private readonly ISyncCommonServiceSPrx sync = ServerFixture.Proxy(ISyncCommonServiceSPrxHelper.checkedCast, "ISyncCommonServiceS");
         private static long seq = 700000000000L + DateTime.Now.Ticks / TimeSpan.TicksPerSecond % 1000000 * 1000;
-        private const long Yto = 1, Htky = 2;
+        private const long Yto = 1, Htky = 2, Zto = 3;
 
         public AdapterTests(ServerFixture server, WebApiFixture web)
         {
             this.server = server;
             this.web = web;
-            // Couriers 1 (YTO) and 2 (HTKY) as 028 names them, and the YTO open-API account, in both server databases.
+            // Couriers 1 (YTO) and 2 (HTKY) as 028 names them, 3 (ZTO) of the generic waybill server, and the YTO open-API account, in both server databases.
             for (int i = 0; i < 2; i++)
             {
-                foreach (string code in new[] { "YTO", "HTKY" })
+                foreach (string code in new[] { "YTO", "HTKY", "ZTO" })
                     SvcDb.Scalar(i, "insert into ExpressInfo (ID, Name, ShortName, AssistCode) select @p0, @p1, @p1, @p1 from dual where not exists (select 1 from ExpressInfo where ID=@p0)",
-                        code == "YTO" ? Yto : Htky, code);
+                        code == "YTO" ? Yto : code == "HTKY" ? Htky : Zto, code);
                 SvcDb.Scalar(i, "insert into ExpressAccessAccount (ExpressCompanyID, UserID, AppKey, Secret) select 1, 'yto-user-01', 'yto-app-01', 'yto-secret-01'"
                     + " from dual where not exists (select 1 from ExpressAccessAccount where ExpressCompanyID=1)");
             }
@@ -98,11 +99,6 @@ namespace ServerTests
         private JObject Live(string list, string field, object value)
         {
             return (JObject)web.Store()[list].FirstOrDefault(o => (string)o[field] == Convert.ToString(value));
-        }
-
-        private static object Col(Shop s, string sql, params object[] args)
-        {
-            return SvcDb.Scalar(s.Idx, sql, args);
         }
 
         /// <summary>A trade of the shop in the boss's database, as a sync leaves it.</summary>
@@ -203,7 +199,7 @@ namespace ServerTests
             Shop s = new Shop { Env = server.NewBoss(out boss) };
             long sellerId;
             s.Store = ServerFixture.Proxy(IStoreMgrSPrxHelper.checkedCast, "IStoreMgrS").AddStoreSellerInfo(s.Env,
-                new StoreInfo { Name = "shop", Nickname = "adp" + Next(), MallID = 1, TerraceType = 1 }, new SellerInfo { Nickname = "adp" + Next(), MallID = 1 }, out sellerId);
+                new StoreInfo { ID = 1000000000 + Next() % 1000000000, Name = "shop", Nickname = "adp" + Next(), MallID = 1, TerraceType = 1 }, new SellerInfo { Nickname = "adp" + Next(), MallID = 1 }, out sellerId);
             s.Idx = SvcDb.Index(s.Env);
             return s;
         }
@@ -263,14 +259,14 @@ namespace ServerTests
             int idx = SvcDb.Index(env);
             List<string> left = ((JArray)web.Store()["waybillAccounts"][0]["codes"]).Select(c => (string)c).ToList();
             EWayBillApplyRequest ask = new EWayBillApplyRequest { logisticProviderId = "ZTO", customerCode = "C-100", parternId = "wb-pw-100", quantity = 2, cusite = "" };
-            Assert.Equal(2, express.ApplyExpressMailno(env, ask, 3));
+            Assert.Equal(2, express.ApplyExpressMailno(env, ask, Zto));
             Assert.Equal(string.Join(",", left.Take(2)), SvcDb.Scalar(idx, "select group_concat(Code order by Code) from EWayBillCode where BossID=@p0 and ExpressID=3", env.BossID));
             JObject apply = (JObject)web.Store()["waybillApplies"].Last();
             Assert.Equal(new object[] { env.BossID, true }, new object[] { (long)apply["bossId"], (bool)apply["confirmed"] });
 
             // A partner id that does not match the customer is refused by the service and nothing is kept.
             ask.parternId = "wrong";
-            Assert.Throws<ServiceException>(() => express.ApplyExpressMailno(env, ask, 3));
+            Assert.Throws<ServiceException>(() => express.ApplyExpressMailno(env, ask, Zto));
             Assert.Equal(2L, Convert.ToInt64(SvcDb.Scalar(idx, "select count(*) from EWayBillCode where BossID=@p0", env.BossID)));
         }
         /// <summary>A shop subscribed to Cainiao waybills of YTO in the stand-in, sending from 上海 青浦区 华新镇1号.</summary>
@@ -476,8 +472,8 @@ namespace ServerTests
             Assert.Equal(2, handle.DeliveryTrade(s.Env, new List<long> { tid }).Single().DeliveryStatus);
             JObject sent = Live("trades", "tid", tid);
             Assert.Equal(new[] { "WAIT_BUYER_CONFIRM_GOODS", "YT" + tid, "YTO" }, new[] { (string)sent["status"], (string)sent["out_sid"], (string)sent["company_code"] });
-            // Sent before (errType 2): not a failure.
-            Assert.NotEqual(3, handle.DeliveryTrade(s.Env, new List<long> { tid }).Single().DeliveryStatus);
+            // Sent before (errType 2): kept as delivered.
+            Assert.Equal(2, handle.DeliveryTrade(s.Env, new List<long> { tid }).Single().DeliveryStatus);
             Assert.Equal("订单已发货", SvcDb.Scalar(s.Idx, "select DeliverFailedReason from TradeOperationInfo where ID=@p0", tid));
 
             // The platform refuses a new address for a shipped trade: the refusal comes back and the local address stays.
@@ -492,6 +488,39 @@ namespace ServerTests
             // What the platform kept comes back by a sync by ID: shipped, the new memo, the old receiver.
             trades.SyncTradeByID(s.Env, new List<string> { tid.ToString() }, s.Store);
             Assert.Equal(new object[] { 6, "memo" + tid, "张三" }, new[] { Trade(s, tid, "TradeStatus"), Trade(s, tid, "SellerMemo"), Trade(s, tid, "BuyerName") });
+        }
+        /// <summary>The client's courier service (019 in the test process, logged in as ClientTests' boss), its couriers read again.</summary>
+        private IClient.IExpressMgr ClientExpress()
+        {
+            Client.Ensure(server);
+            IClient.IExpressMgr client = (IClient.IExpressMgr)ServiceMgr.Instance.GetClientService("IExpressMgr");
+            ((IInit)client).Refresh();
+            return client;
+        }
+
+        [Fact]
+        public void ParcelTraceComesFromTheWaybillServerInTimeOrder()
+        {
+            List<WaybillTraceInfo> trace = ClientExpress().GetWaybillTraceInfo(Zto, "730000000001");
+            Assert.Equal(new[] { "已揽收", "到达杭州分拨中心" }, trace.Select(t => t.Description));
+            Assert.Equal(new DateTime(2026, 1, 2, 18, 30, 0), trace[1].Time);
+            Assert.Empty(ClientExpress().GetWaybillTraceInfo(Zto, "730000000099"));
+        }
+
+        [Fact]
+        public void CainiaoSubscriptionIsReadIntoTheClientsAccounts()
+        {
+            IClient.IExpressMgr client = ClientExpress();
+            string branch = "B" + Next();
+            web.Restart(d => ((JArray)d["cainiaoAccounts"]).Add(new JObject
+            {
+                { "storeId", Client.Store }, { "cpCode", "YTO" }, { "cpType", 2 }, { "branchCode", branch }, { "branchName", "上海青浦" }, { "sellerId", 9001 },
+                { "quantity", 7 }, { "allocatedQuantity", 3 }, { "nextCode", Next() * 10 },
+                { "shippAddressCols", new JArray(new JObject { { "province", "上海" }, { "city", "上海市" }, { "area", "青浦区" }, { "addressDetail", "华新镇" + branch } }) }
+            }));
+            UserEWayBillInfo account = client.RefreshAccountInfo(Client.Env.BossID, Client.Store, 1, "").Single(a => a.BranchCode == branch);
+            Assert.Equal(new long[] { Yto, 7, 3 }, new long[] { account.ExpressID, account.Quantity, account.AllocatedQuantity });
+            Assert.Equal("华新镇" + branch, client.GetAddressList(account.AddressIdUnits.Split(';').ToList()).Single().Address);
         }
     }
 }

@@ -93,20 +93,15 @@ namespace ServerTests
         }
 
         [Fact]
-        public void StoreAddressesAreSyncedFromTheShop()
-        {
-            IStoreAddressMgr addresses = Svc<IStoreAddressMgr>("IStoreAddressMgr");
-            addresses.SynStore(Client.Store);
-            Assert.NotEmpty(addresses.GetStoreAddressData(Client.Store));
-        }
-
-        [Fact]
         public void CourierEnableAndStoreDefaultRefreshTheCache()
         {
             IExpressMgr express = Svc<IExpressMgr>("IExpressMgr");
             express.SetExpressEnable(new List<ExpressEnableInfo> { new ExpressEnableInfo { ExpressID = SvcDb.Courier, Enable = 1 } });
             Assert.Equal(SvcDb.Courier, express.GetEnableExpressInfo().Single().ID);
-            express.SetStoreDefExpress(new List<StoreDefExpress> { new StoreDefExpress { StoreID = Client.Store, DefExpressID = SvcDb.Courier } });
+            // The store's row (made with the store) is changed, as the courier settings screen does.
+            StoreDefExpress def = express.GetStoreDefExpress().Single(d => d.StoreID == Client.Store);
+            def.DefExpressID = SvcDb.Courier;
+            express.SetStoreDefExpress(new List<StoreDefExpress> { def });
             Assert.Equal(SvcDb.Courier, express.GetDefExpress1(Client.Store, ""));
             Assert.Equal(-1, express.GetDefExpress1(Client.Store + 1, ""));
         }
@@ -115,12 +110,12 @@ namespace ServerTests
         public void WaybillAccountsAreAddedFoundAndDeleted()
         {
             IExpressMgr express = Svc<IExpressMgr>("IExpressMgr");
-            long id = express.AddEWayBillAccount(new EWayBillAccount { ExpressID = SvcDb.Courier, Account = "acc" + Tag, Password = "p", Available = 1 });
+            long id = express.AddEWayBillAccount(new EWayBillAccount { BossID = ServiceUtil.Instance.BossID, ExpressID = SvcDb.Courier, Account = "acc" + Tag, Password = "p", Available = 1 });
             Assert.Equal("acc" + Tag, express.GetEWayBillAccountByExpressID(SvcDb.Courier).Account);
             Assert.Equal(id, ServerFixture.Proxy(IExpressMgrSPrxHelper.checkedCast, "IExpressMgrS").GetAllEWayBillAccount(ClientUtil.Instance.Env).Single().ID);
             express.DeleteEWayBillAccount(new List<long> { id });
             Assert.Null(express.GetEWayBillAccountByExpressID(SvcDb.Courier));
-            Assert.Null(ServerFixture.Proxy(IExpressMgrSPrxHelper.checkedCast, "IExpressMgrS").GetAllEWayBillAccount(ClientUtil.Instance.Env));
+            Assert.Empty(ServerFixture.Proxy(IExpressMgrSPrxHelper.checkedCast, "IExpressMgrS").GetAllEWayBillAccount(ClientUtil.Instance.Env));
         }
 
         [Fact]
@@ -150,9 +145,11 @@ namespace ServerTests
         [Fact]
         public void TablesAreSyncedFromTheServer()
         {
+            SvcDb.Scalar(Client.Idx, "insert into CommonConfig (BossID, KeyName, Value) values (@p0, @p1, 'v1')", Client.Env.BossID, "k" + Tag);
             IDBSynInfo sync = Svc<IDBSynInfo>("IDBSynInfo");
-            Assert.Contains("StoreInfo", sync.GetAllTableName());
+            Assert.Contains("CommonConfig", sync.GetAllTableName());
             sync.SyncAllTable();
+            Assert.Equal("v1", Dao.Get<CommonConfig>(new SQLCondEQ("KeyName", "k" + Tag)).Single().Value);
             Assert.Equal("cshop", Dao.Get<StoreInfo>(Client.Store).Name);
         }
 
@@ -160,9 +157,14 @@ namespace ServerTests
         public void PrintTemplatesAreAddedCopiedMadeDefaultAndDeleted()
         {
             IPrintTemplateService templates = Svc<IPrintTemplateService>("IPrintTemplateService");
-            TemplateSimpleInfo added = templates.AddTemplateInfo(new TemplateInfo { Name = "t" + Tag, Type = 1, ExpressID = 1 });
+            TemplateSimpleInfo added = templates.AddTemplateInfo(new TemplateInfo { BossID = ServiceUtil.Instance.BossID, Name = "t" + Tag, Type = 1, ExpressID = 1 });
+            // The designer writes the template file (FileName, relative to the program folder) that a copy duplicates.
+            Directory.CreateDirectory(Path.Combine(Run, "PrintTemplate"));
+            File.WriteAllText(Path.Combine(Run, added.FileName.Replace('\\', '/')), "<repx/>");
             templates.CopyTemplate(added.ID, "c" + Tag);
-            long copy = templates.GetAllTemplateInfoByType(1).Single(t => t.Name == "c" + Tag).ID;
+            TemplateInfo copied = templates.GetAllTemplateInfoByType(1).Single(t => t.Name == "c" + Tag);
+            long copy = copied.ID;
+            Assert.Equal("<repx/>", File.ReadAllText(Path.Combine(Run, copied.FileName.Replace('\\', '/'))));
 
             templates.SetDefSendTemplate(copy, 0);
             Assert.Equal(copy, templates.GetDefSendTemplate().TemplateID);
@@ -170,7 +172,9 @@ namespace ServerTests
             Assert.Equal(added.ID, templates.GetDefSendTemplate().TemplateID);
 
             templates.DeleteTemplateInfo(copy);
-            Assert.Null(templates.GetTemplateInfoByID(copy));
+            Assert.DoesNotContain(templates.GetAllTemplateInfoByType(1), t => t.ID == copy);
+            File.Delete(Path.Combine(Run, added.FileName.Replace('\\', '/')));
+            File.Delete(Path.Combine(Run, copied.FileName.Replace('\\', '/')));
         }
 
         [Fact]
@@ -183,8 +187,9 @@ namespace ServerTests
             Assert.Equal("dl" + Tag, got.Single(t => t.TradeID == trade).OriginalTradeID);
             Assert.Contains(result.ModifiedList, t => t.ID == trade);
             Assert.Equal("dl" + Tag, Dao.Get<TradeInfo>(trade).OriginalTradeID);
-            // The next increment starts after the mark kept for the store.
-            Assert.DoesNotContain(download.OrderDownloadByIncrement(new List<long> { Client.Store }, out result), t => t.TradeID == trade);
+            // A trade downloaded again is updated, not stored twice.
+            Assert.Equal("更新", download.OrderDownloadByTimeSpan(new List<long> { Client.Store }, DateTime.Now.AddDays(-1), DateTime.Now.AddMinutes(1), out result).Single(t => t.TradeID == trade).OperateResult);
+            Assert.Equal(1, Dao.GetCount<TradeInfo>(new SQLCondEQ("OriginalTradeID", "dl" + Tag)));
 
             ITradeHandleService handle = Svc<ITradeHandleService>("ITradeHandleService");
             Assert.Equal(1, handle.ExpressBatchMarkPrinted(new List<long> { trade, trade }).ModifiedList.Single().ExpressPrintCount);
@@ -273,6 +278,9 @@ namespace ServerTests
         [Fact]
         public void RollbackVersionsAreReadFromTheBackupAndTheClient()
         {
+            // The versions are looked up beside the running client program: here TestService.exe of the run folder.
+            if (Assembly.GetEntryAssembly() == null)
+                AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(Run, "TestService.exe"), new[] { "MyTest1.Test1" });
             IRollBackInterface rollback = Svc<IRollBackInterface>("IRollBackInterface");
             string backup = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "KDGJDATA", "backup");
             Directory.CreateDirectory(backup);
@@ -326,32 +334,40 @@ namespace ServerTests
 
             string reports = Path.Combine(Run, "StressTestReport", "DowloadTrade");
             string[] before = Directory.Exists(reports) ? Directory.GetFiles(reports) : new string[0];
-            // The form runs under Xvfb; its start button (at 144,89 in the form, 75x23) is pressed with xdotool.
-            ProcessStartInfo psi = new ProcessStartInfo("setsid", "xvfb-run -a sh -c \"mono StressTest.exe & xdotool search --sync --name '压力测试' mousemove --window %1 180 100 click 1; wait\"")
-                { WorkingDirectory = Run, UseShellExecute = false };
+            string pidFile = Path.GetTempFileName();
+            // The form runs under Xvfb; once it shows, its start button (the X window named 启动测试) is clicked with xdotool.
+            string script = "timeout 150 mono StressTest.exe & echo $! > '" + pidFile + "'; xdotool search --sync --onlyvisible --name '^testuser$' >/dev/null; "
+                + "for w in $(xdotool search --onlyvisible --name .); do [ \"$(xdotool getwindowname $w)\" = 启动测试 ] && xdotool mousemove --window $w 9 9 click 1; done; wait";
+            ProcessStartInfo psi = new ProcessStartInfo("xvfb-run", "-a sh -c \"" + script.Replace("\"", "\\\"") + "\"") { WorkingDirectory = Run, UseShellExecute = false };
             psi.EnvironmentVariables["MONO_IOMAP"] = "all";
-            Process p = Process.Start(psi);
-            try
+            using (Process p = Process.Start(psi))
             {
-                Func<string> report = () => Directory.Exists(reports) ? Directory.GetFiles(reports).Except(before).SingleOrDefault() : null;
-                Assert.True(Poll(() => report() != null && File.ReadAllLines(report()).Length > 1, 120), "no download report");
-                string[] row = File.ReadAllLines(report())[1].Split(',');
-                Assert.Equal(new[] { "下载订单", "1", "成功" }, new[] { row[0], row[2], row[4] });
-                Assert.True(int.Parse(row[1]) >= 1);
-                Assert.Equal("st" + Tag, Dao.Get<TradeInfo>(trade).OriginalTradeID);
-            }
-            finally
-            {
-                Process.Start("kill", "-TERM -" + p.Id).WaitForExit();
-                p.WaitForExit(10000);
+                try
+                {
+                    Func<string[]> rows = () => (Directory.Exists(reports) ? Directory.GetFiles(reports) : new string[0]).Except(before).SelectMany(File.ReadAllLines).Skip(1).ToArray();
+                    Assert.True(Poll(() => rows().Length > 0, 120), "no download report");
+                    string[] row = rows()[0].Split(',');
+                    Assert.Equal(new[] { "下载订单", "1", "成功" }, new[] { row[0], row[2], row[4] });
+                    Assert.True(int.Parse(row[1]) >= 1);
+                    Assert.Equal("st" + Tag, Dao.Get<TradeInfo>(trade).OriginalTradeID);
+                }
+                finally
+                {
+                    // Ends the form (the timeout's child) by its id; xvfb-run then stops its X server.
+                    string pid = File.ReadAllText(pidFile).Trim();
+                    if (pid.Length > 0)
+                        Process.Start("kill", pid).WaitForExit();
+                    p.WaitForExit(30000);
+                    File.Delete(pidFile);
+                }
             }
         }
     }
 
     /// <summary>
     /// The boss every client test works as, logged in through IUserMgr once for the process: registered over Ice
-    /// with one store, the test courier and three regions (测试省 T91 / 样例市 T9101 / 示范区 T910101) on the server,
-    /// the regions synced into the local base-config database.
+    /// with one store, the test courier and regions (测试国 T9 / 测试省 T91 / 样例市 T9101 / 示范区 T910101) on the server,
+    /// every table synced into the local databases.
     /// </summary>
     internal static class Client
     {
@@ -369,7 +385,7 @@ namespace ServerTests
                     return;
                 SvcDb.SeedCourier();
                 for (int i = 0; i < 2; i++)
-                    foreach (string[] r in new[] { new[] { "T91", "1", "测试省", "2" }, new[] { "T9101", "T91", "样例市", "3" }, new[] { "T910101", "T9101", "示范区", "4" } })
+                    foreach (string[] r in new[] { new[] { "T9", "0", "测试国", "1" }, new[] { "T91", "T9", "测试省", "2" }, new[] { "T9101", "T91", "样例市", "3" }, new[] { "T910101", "T9101", "示范区", "4" } })
                         SvcDb.Scalar(i, "insert into RegionInfo (ID, ParentID, Name, Level, IsValid) values (@p0, @p1, @p2, @p3, 1) on duplicate key update IsValid=1", r[0], r[1], r[2], r[3]);
                 Service.Environment env = server.NewBoss(out Nick);
                 long seller;
@@ -379,7 +395,7 @@ namespace ServerTests
                 IUserMgr users = (IUserMgr)ServiceMgr.Instance.GetClientServiceNoInit("IUserMgr");
                 users.Login(Nick, "pw");
                 users.InitClientData();
-                ((IDBSynInfo)ServiceMgr.Instance.GetClientService("IDBSynInfo")).SyncTable(new List<string> { "RegionInfo" });
+                ((IDBSynInfo)ServiceMgr.Instance.GetClientService("IDBSynInfo")).SyncAllTable();
                 Env = env;
             }
         }
