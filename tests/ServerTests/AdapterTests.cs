@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Model.Adapter.Taobao;
 using Newtonsoft.Json.Linq;
 using PriteLio.Adpater.Express;
 using PriteLio.DbModel;
@@ -62,8 +61,7 @@ namespace ServerTests
         /// <summary>A new boss with a store of a new seller nick that a new group of this server (serverKey 1) holds in the stand-in.</summary>
         private Shop NewShop(Action<JObject, Shop> edit = null)
         {
-            string boss;
-            Shop s = new Shop { Env = server.NewBoss(out boss), Nick = "adp" + Next() };
+            Shop s = new Shop { Env = server.NewBoss(out _), Nick = "adp" + Next() };
             long sellerId;
             s.Store = ServerFixture.Proxy(IStoreMgrSPrxHelper.checkedCast, "IStoreMgrS").AddStoreSellerInfo(s.Env,
                 new StoreInfo { ID = 1000000000 + Next() % 1000000000, Name = s.Nick, Nickname = s.Nick, MallID = 1, TerraceType = 1 },
@@ -124,22 +122,23 @@ namespace ServerTests
         [Fact]
         public void YtoApplyGivesOneMailNumberPerOrderAndRefusesAWrongDigest()
         {
+            Service.Environment env = server.NewBoss(out _);
             string tx = "T" + Next();
             string first = (string)web.Store()["ytoClients"][0]["codes"][0];
-            EWaybillYtoModeBApplyResponse r = express.DistributeYTOElectronicExpress(server.NewBoss(out _), YtoOrder(tx), new TradeExpressInfo { Password = "yto-pw-01" });
+            EWaybillYtoModeBApplyResponse r = express.DistributeYTOElectronicExpress(env, YtoOrder(tx), new TradeExpressInfo { Password = "yto-pw-01" });
             Assert.Equal(new[] { "true", first, "沪A" }, new[] { r.success, r.orderMessage.mailNo, r.orderMessage.bigPen });
             Assert.Equal("李四", (string)Live("ytoBills", "txLogisticID", tx)["receiver"]);
-            Assert.Equal(first, express.DistributeYTOElectronicExpress(server.NewBoss(out _), YtoOrder(tx), new TradeExpressInfo { Password = "yto-pw-01" }).orderMessage.mailNo);
+            Assert.Equal(first, express.DistributeYTOElectronicExpress(env, YtoOrder(tx), new TradeExpressInfo { Password = "yto-pw-01" }).orderMessage.mailNo);
 
             // The digest is Base64(MD5(xml + password)): another password is refused as the service reports it.
-            r = express.DistributeYTOElectronicExpress(server.NewBoss(out _), YtoOrder("T" + Next()), new TradeExpressInfo { Password = "wrong" });
+            r = express.DistributeYTOElectronicExpress(env, YtoOrder("T" + Next()), new TradeExpressInfo { Password = "wrong" });
             Assert.Equal(new[] { "false", "data_digest error" }, new[] { r.success, r.reason });
         }
+
         [Fact]
         public void YtoCancelWithdrawsTheNumberAndMarksTheBModeRow()
         {
-            string boss;
-            Service.Environment env = server.NewBoss(out boss);
+            Service.Environment env = server.NewBoss(out _);
             int idx = SvcDb.Index(env);
             string tx = "T" + Next();
             string mailNo = express.DistributeYTOElectronicExpress(env, YtoOrder(tx), new TradeExpressInfo { Password = "yto-pw-01" }).orderMessage.mailNo;
@@ -160,8 +159,7 @@ namespace ServerTests
         [Fact]
         public void YtoDestinationCentreIsLookedUpWithTheSignedAppKey()
         {
-            string boss;
-            Service.Environment env = server.NewBoss(out boss);
+            Service.Environment env = server.NewBoss(out _);
             YtoDestinationCenterRequest shanghai = new YtoDestinationCenterRequest { Province = "上海", City = "上海市", District = "浦东新区" };
             YtoDestinationCenterResponse r = express.GetDestinationCenterInfo(env, shanghai);
             Assert.Equal(new[] { "021900", "上海转运中心", "" }, new[] { r.TransferCenterCode, r.TransferCenterName, r.error });
@@ -195,8 +193,7 @@ namespace ServerTests
 
         private Shop PlainShop()
         {
-            string boss;
-            Shop s = new Shop { Env = server.NewBoss(out boss) };
+            Shop s = new Shop { Env = server.NewBoss(out _) };
             long sellerId;
             s.Store = ServerFixture.Proxy(IStoreMgrSPrxHelper.checkedCast, "IStoreMgrS").AddStoreSellerInfo(s.Env,
                 new StoreInfo { ID = 1000000000 + Next() % 1000000000, Name = "shop", Nickname = "adp" + Next(), MallID = 1, TerraceType = 1 }, new SellerInfo { Nickname = "adp" + Next(), MallID = 1 }, out sellerId);
@@ -254,13 +251,12 @@ namespace ServerTests
         [Fact]
         public void GenericWaybillNumbersAreAppliedKeptAndConfirmed()
         {
-            string boss;
-            Service.Environment env = server.NewBoss(out boss);
+            Service.Environment env = server.NewBoss(out _);
             int idx = SvcDb.Index(env);
             List<string> left = ((JArray)web.Store()["waybillAccounts"][0]["codes"]).Select(c => (string)c).ToList();
             EWayBillApplyRequest ask = new EWayBillApplyRequest { logisticProviderId = "ZTO", customerCode = "C-100", parternId = "wb-pw-100", quantity = 2, cusite = "" };
             Assert.Equal(2, express.ApplyExpressMailno(env, ask, Zto));
-            Assert.Equal(string.Join(",", left.Take(2)), SvcDb.Scalar(idx, "select group_concat(Code order by Code) from EWayBillCode where BossID=@p0 and ExpressID=3", env.BossID));
+            Assert.Equal(string.Join(",", left.Take(2)), SvcDb.Scalar(idx, "select group_concat(Code order by Code) from EWayBillCode where BossID=@p0 and ExpressID=@p1", env.BossID, Zto));
             JObject apply = (JObject)web.Store()["waybillApplies"].Last();
             Assert.Equal(new object[] { env.BossID, true }, new object[] { (long)apply["bossId"], (bool)apply["confirmed"] });
 
@@ -269,6 +265,7 @@ namespace ServerTests
             Assert.Throws<ServiceException>(() => express.ApplyExpressMailno(env, ask, Zto));
             Assert.Equal(2L, Convert.ToInt64(SvcDb.Scalar(idx, "select count(*) from EWayBillCode where BossID=@p0", env.BossID)));
         }
+
         /// <summary>A shop subscribed to Cainiao waybills of YTO in the stand-in, sending from 上海 青浦区 华新镇1号.</summary>
         private Shop CainiaoShop()
         {
@@ -337,8 +334,7 @@ namespace ServerTests
         [Fact]
         public void RegionsCouriersAndReachabilityAreSyncedAfterTheLatestKept()
         {
-            string boss;
-            Service.Environment env = server.NewBoss(out boss);
+            Service.Environment env = server.NewBoss(out _);
             int idx = SvcDb.Index(env);
             // What the stand-in holds already is taken first; then rows newer than anything either database keeps, a minute apart.
             express.SynRegionFromTaoBao(env);
@@ -383,6 +379,7 @@ namespace ServerTests
                 web.Restart(d => d["pageSize"] = pageSize);
             }
         }
+
         private static object Trade(Shop s, long tid, string column)
         {
             return SvcDb.Scalar(s.Idx, "select " + column + " from TradeInfo where ID=@p0 and BossID=@p1", tid, s.Env.BossID);
@@ -489,6 +486,7 @@ namespace ServerTests
             trades.SyncTradeByID(s.Env, new List<string> { tid.ToString() }, s.Store);
             Assert.Equal(new object[] { 6, "memo" + tid, "张三" }, new[] { Trade(s, tid, "TradeStatus"), Trade(s, tid, "SellerMemo"), Trade(s, tid, "BuyerName") });
         }
+
         /// <summary>The client's courier service (019 in the test process, logged in as ClientTests' boss), its couriers read again.</summary>
         private IClient.IExpressMgr ClientExpress()
         {
