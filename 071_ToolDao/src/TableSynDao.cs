@@ -74,7 +74,14 @@ namespace ToolDao
                         continue;
                     }
 
-                    TableSynOut oneData = GetTableData(conn, dbVersion, onePeer);
+                    TableSynOut oneData;
+                    // Employees are kept with the bosses in the BossInfo database (UserDao), not in
+                    // the boss's own database.
+                    if (onePeer.name == "EmployeeInfo")
+                        using (ISession bossDb = NHDaoUtil.Instance.GetBossInfoDB())
+                            oneData = GetTableData(bossDb.Connection, dbVersion, onePeer);
+                    else
+                        oneData = GetTableData(conn, dbVersion, onePeer);
                     if(oneData == null)
                         continue;
 

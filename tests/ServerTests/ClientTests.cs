@@ -240,9 +240,6 @@ namespace ServerTests
         public void EmployeesAreAddedNamedModifiedAndRemoved()
         {
             IUserMgr users = Svc<IUserMgr>("IUserMgr");
-            // The table sync's window ends at the database clock in whole seconds: a row written in
-            // the same second as the last sync would fall before the next window.
-            System.Threading.Thread.Sleep(1100);
             long id = users.AddEmployee(new RegisterInfo { NickName = "e" + Tag, Password = "e1", RoleID = 1, Name = "员工甲" });
             Assert.Throws<OperException>(() => users.AddEmployee(new RegisterInfo { NickName = "e" + Tag, Password = "e1", RoleID = 1 }));
             Svc<IDBSynInfo>("IDBSynInfo").SyncTable(new List<string> { "EmployeeInfo" });
