@@ -1909,7 +1909,8 @@ namespace TradeServiceS
                 }
                 iCommonDao.Add<EWayBillCode>(localEntityList);
             }
-            localEntityList = iCommonDao.GetAll<EWayBillCode>();
+            // The caller's boss only: on the server the table holds every boss's codes.
+            localEntityList = iCommonDao.Get<EWayBillCode>(new SQLCondEQ("BossID", ServiceUtil.Instance.BossID));
             if (localEntityList != null && localEntityList.Count > 0)
             {
                 recycleList = new List<EWaybillRecycleParam>();
