@@ -150,5 +150,10 @@ namespace JalviRen
         {
             return appTmpDataLocation;
         }
+
+        public String getDALMETRAUserDataLocation()
+        {
+            return appTmpDataLocation;
+        }
     }
 }

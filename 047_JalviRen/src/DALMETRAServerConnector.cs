@@ -127,9 +127,8 @@ namespace JalviRen {
                     // lines.
                     info.versionMsg = wedVo.description.Split(new char[] { ',' });
                 }
-                // Every entry gets the same download URL built from the query URL, e.g.
-                // host/querryVersion/downloadVersion.
-                info.packageUrl = host + "/downloadVersion";
+                // Every entry gets the same download URL, host/downloadVersion.
+                info.packageUrl = UsrInfoConstants.getHost() + "/downloadVersion";
                 infoList.Add(info);
             }
             return size;

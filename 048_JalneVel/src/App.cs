@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows;
 
+using JalviRen;
 namespace JalneVel
 {
     /// <summary>
@@ -46,6 +47,7 @@ namespace JalneVel
             optLong.installItem(new UItem());
             optLong.installItem(new WItem());
             optLong.installItem(new DItem());
+            optLong.installItem(new MItem());
             try
             {
                 optLong.getOpt(e.Args);
@@ -69,7 +71,7 @@ namespace JalneVel
             base.OnStartup(e);
         }
 
-        private void StartMainWindow()
+        internal void StartMainWindow()
         {
             List<VersionInfo> versionInfoList = new List<VersionInfo>();
             VersionInfo versionInfo = new VersionInfo();

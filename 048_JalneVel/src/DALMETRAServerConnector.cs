@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
 
+using JalviRen;
 namespace JalneVel {
     class DALMETRAServerConnector {
 
@@ -58,8 +59,7 @@ namespace JalneVel {
                 // two.
                 info.versionMsg = versionRecv.description.Split(',');
             }
-            // Built from the query URL, e.g. host + "/querryVersion/downloadVersion".
-            info.packageUrl = url + "/downloadVersion";
+            info.packageUrl = UsrInfoConstants.getHost() + "/downloadVersion";
             infoList.Add(info);
         }
     }

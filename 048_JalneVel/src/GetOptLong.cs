@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 
+using JalviRen;
 namespace JalneVel {
 /// <summary>
 /// Parses short options ("-abc", with a parameter in the next argument) and long options ("--name",

@@ -5,6 +5,7 @@ using System.Net;
 using System.Text;
 using System.Threading;
 
+using JalviRen;
 namespace JalneVel
 {
     //http下载. 完成断点续传的http下载  

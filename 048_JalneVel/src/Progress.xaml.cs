@@ -8,6 +8,7 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.IO;
 
+using JalviRen;
 namespace JalneVel
 {
     /// <summary>

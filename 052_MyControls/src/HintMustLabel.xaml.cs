@@ -1,8 +1,5 @@
-using DevExpress.Xpf.Bars;
-using DevExpress.Xpf.Core;
 using System.Windows;
 using System.Windows.Controls;
-using DevExpress.Xpf.Editors;
 
 namespace MyControls
 {

@@ -348,7 +348,7 @@ namespace JalviRen
                         // The destination is dstDir plus the last path segment taken with its
                         // leading backslash, so dstDir must not end in a backslash. Example:
                         // "C:\\src\\Lib" into "D:\\dst" gives "D:\\dst\\Lib".
-                        _copyFile(dir, dstDir + dir.Substring(dir.LastIndexOf("\\")));
+                        _copyFile(dir, dstDir + "\\" + Path.GetFileName(dir));
                     }
                 }
             }
@@ -357,7 +357,7 @@ namespace JalviRen
 
             foreach (string srcfile in src_files)
             {
-                string dstfile = dstDir + srcfile.Substring(srcfile.LastIndexOf("\\"));
+                string dstfile = dstDir + "\\" + Path.GetFileName(srcfile);
                 if (File.Exists(dstfile))
                 {
 
@@ -412,7 +412,7 @@ namespace JalviRen
                 foreach (string dir in directors)
                 {
 
-                    _copyFile(dir, dstDir + dir.Substring(dir.LastIndexOf("\\")));
+                    _copyFile(dir, dstDir + "\\" + Path.GetFileName(dir));
 
                 }
             }
@@ -421,7 +421,7 @@ namespace JalviRen
 
             foreach (string srcfile in src_files)
             {
-                string dstfile = dstDir + srcfile.Substring(srcfile.LastIndexOf("\\"));
+                string dstfile = dstDir + "\\" + Path.GetFileName(srcfile);
                 if (File.Exists(dstfile))
                 {
 
@@ -476,7 +476,7 @@ namespace JalviRen
                 foreach (string dir in directors)
                 {
 
-                    _copyFileForReplace(dir, dstDir + dir.Substring(dir.LastIndexOf("\\")), DirFilesNoNeedReplace);
+                    _copyFileForReplace(dir, dstDir + "\\" + Path.GetFileName(dir), DirFilesNoNeedReplace);
 
                 }
             }
@@ -485,7 +485,7 @@ namespace JalviRen
 
             foreach (string srcfile in src_files)
             {
-                string dstfile = dstDir + srcfile.Substring(srcfile.LastIndexOf("\\"));
+                string dstfile = dstDir + "\\" + Path.GetFileName(srcfile);
                 bool need_replace = true;
                 if (File.Exists(dstfile))
                 {
@@ -585,7 +585,7 @@ namespace JalviRen
 
                     // The exclusion list is not passed on, so it applies only to files directly in
                     // srcDir.
-                    copyFiles(dir, dstDir + dir.Substring(dir.LastIndexOf("\\")));
+                    copyFiles(dir, dstDir + "\\" + Path.GetFileName(dir));
 
                 }
             }
@@ -620,7 +620,7 @@ namespace JalviRen
             foreach (string f in copyFileList)
             {
                 string srcfile = f;
-                dstfile = dstDir + srcfile.Substring(srcfile.LastIndexOf("\\"));
+                dstfile = dstDir + "\\" + Path.GetFileName(srcfile);
                 // Delete then Copy is not atomic; a failed Copy leaves the target missing.
                 try
                 {
@@ -661,7 +661,7 @@ namespace JalviRen
                 foreach (string dir in directors)
                 {
 
-                    _rollback(dir, dstDir + dir.Substring(dir.LastIndexOf("\\")));
+                    _rollback(dir, dstDir + "\\" + Path.GetFileName(dir));
 
                 }
             }
@@ -672,7 +672,7 @@ namespace JalviRen
 
             foreach (string srcfile in src_files)
             {
-                dstfile = dstDir + srcfile.Substring(srcfile.LastIndexOf("\\"));
+                dstfile = dstDir + "\\" + Path.GetFileName(srcfile);
                 Console.Out.WriteLine("before delete:" + dstfile);
                 try
                 {
@@ -748,7 +748,7 @@ namespace JalviRen
                 foreach (string dir in directors)
                 {
 
-                    _rollback(dir, dstDir + dir.Substring(dir.LastIndexOf("\\")));
+                    _rollback(dir, dstDir + "\\" + Path.GetFileName(dir));
 
                 }
             }
@@ -758,7 +758,7 @@ namespace JalviRen
             string dstfile = null;
             foreach (string srcfile in src_files)
             {
-                dstfile = dstDir + srcfile.Substring(srcfile.LastIndexOf("\\"));
+                dstfile = dstDir + "\\" + Path.GetFileName(srcfile);
                 try
                 {
                     if (File.Exists(dstfile))

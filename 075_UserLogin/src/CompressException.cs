@@ -1,5 +1,4 @@
 using System;
-using KdgjControls.Message;
 using System.Windows;
 using System.Windows.Controls;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using KdgjControls.Message;
 using KDGJTools.Tools;
 using System.IO;
 using System.Windows;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Newtonsoft.Json;
 using KDGJTools.Tools;
-using KDGJTools.Exceptions;
-using KDGJTools.Constants;
 
 namespace UserLogin
 {

@@ -1,0 +1,2 @@
+// Lets tests/UpdaterTests call the internal rollback helpers.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("UpdaterTests")]

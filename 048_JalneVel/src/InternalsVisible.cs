@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The updater tests call the download class directly.
+[assembly: InternalsVisibleTo("UpdaterTests")]

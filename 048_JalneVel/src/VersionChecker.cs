@@ -1,0 +1,26 @@
+using System;
+
+namespace JalneVel {
+    /// <summary>
+    /// JalviRen's version rules, applied to this updater's client, KdgjClient.exe.
+    /// </summary>
+    class VersionChecker {
+        private static readonly string KDGJ_EXCUTE_FILE_PATH = JalviRen.ApplicationConstants.instance().getExeFileDirectory() + "\\KdgjClient.exe";
+
+        public static string getLocalVersionStr() {
+            return getVersionFromFile(KDGJ_EXCUTE_FILE_PATH);
+        }
+
+        public static string getVersionFromFile(string filePath) {
+            return JalviRen.VersionChecker.getVersionFromFile(filePath);
+        }
+
+        public static bool isToVersionOk(string toVersionStr) {
+            return JalviRen.VersionChecker.getVersionNum(toVersionStr) > JalviRen.VersionChecker.getVersionNum(getLocalVersionStr());
+        }
+
+        public static string getLocalVersionForUser() {
+            return JalviRen.VersionChecker.getVersionStrFroUser(getLocalVersionStr());
+        }
+    }
+}
