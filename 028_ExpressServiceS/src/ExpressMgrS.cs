@@ -782,12 +782,14 @@ namespace ExpressServiceS
         {
             List<ExpressArrivalCheckResult> result = new List<ExpressArrivalCheckResult>();
             ExpressArrivalCheckResult data;
-            // Every area is reported as reachable; no lookup is made.
             foreach (ExpressArrivalCheckCond info in list)
             {
+                long rid = 0;
+                long.TryParse(info.RegionID, out rid);
                 data = new ExpressArrivalCheckResult();
                 data.ID = info.ID;
-                data.Arrival = true;
+                data.Arrival = rid > 0 && info.ExpressCompanyID > 0
+                    && iRegionDao.GetAllExpressArrive(rid, info.ExpressCompanyID).Select(a => a.Status).FirstOrDefault() == (int)PriteLio.EnumYesOrNo.Yes;
                 result.Add(data);
             }
             return result;
@@ -869,6 +871,7 @@ namespace ExpressServiceS
         /// <returns>表主键</returns>
         public long AddEWayBillAccount(EWayBillAccount data)
         {
+            data.BossID = ServiceUtil.Instance.BossID;
             return iExpressDao.AddEWayBillAccount(data);
         }
 

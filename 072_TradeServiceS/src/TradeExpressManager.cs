@@ -1628,7 +1628,8 @@ namespace TradeServiceS
         /// <returns></returns>
         public List<ExpressArrivalCheckResult> GetExpressAirArrivalStatus(List<ExpressArrivalCheckCond> epressList)
         {
-            return null;
+            return epressList.Select(e => new ExpressArrivalCheckResult() { ID = e.ID,
+                Arrival = GetExpressAirArrivalStatus(e.ExpressCompanyID, e.RegionID) == (int)EnumYesOrNo.Yes }).ToList();
 
         }
         /// <summary>
@@ -1666,7 +1667,8 @@ namespace TradeServiceS
         /// <returns></returns>
         public List<ExpressArrivalCheckResult> GetExpressArrivalStatus(List<ExpressArrivalCheckCond> epressList)
         {
-            return null;
+            return epressList.Select(e => new ExpressArrivalCheckResult() { ID = e.ID,
+                Arrival = GetExpressArrivalStatus(e.ExpressCompanyID, e.RegionID) == (int)EnumYesOrNo.Yes }).ToList();
         }
         /// <summary>
         /// 获取订单默认快递公司
@@ -1774,8 +1776,8 @@ namespace TradeServiceS
         /// <returns></returns>
         public List<DefExpressQueryResult> GetDefaultExpressCompany(List<DefExpressQueryCond> epressList)
         {
-
-            return null;
+            return epressList.Select(e => new DefExpressQueryResult() { ID = e.ID,
+                DefExpressID = GetDefaultExpressCompany(e.StoreID, e.RegionID) }).ToList();
         }
         /// <summary>
         /// 验证热敏单号

@@ -373,6 +373,15 @@ namespace ServerTests
                 Assert.Equal(3, express.SynArriveFromTaoBao(env, false));
                 Assert.Equal(2L, Convert.ToInt64(SvcDb.Scalar(idx, "select count(*) from ExpressArrive where RegionID in (@p0, @p1) and ExpressID=@p2", r1, r2, courier)));
                 Assert.Equal(0, express.SynArriveFromTaoBao(env, false));
+
+                // The synced rows answer the reachability checks, one result per condition: the first courier reaches r2, the second has no row there.
+                long courier2 = Convert.ToInt64(SvcDb.Scalar(idx, "select ID from ExpressInfo where AssistCode=@p0", c2));
+                List<ExpressArrivalCheckCond> conds = new List<ExpressArrivalCheckCond> { new ExpressArrivalCheckCond(5, courier, r2), new ExpressArrivalCheckCond(6, courier2, r2) };
+                Assert.Equal(new[] { true, false }, express.CheckExpressArrival(env, conds).Select(r => r.Arrival));
+                Assert.Equal(new[] { "5True", "6False" }, handle.GetExpressArrivalStatus(env, conds).Select(r => r.ID + "" + r.Arrival));
+                Assert.Equal(new long[] { 5, 6 }, handle.GetExpressAirArrivalStatus(env, conds).Select(r => r.ID));
+                Assert.Equal(new long[] { 7, 8 }, handle.GetExpressAirReachStatus(env, new List<DefExpressQueryCond> {
+                    new DefExpressQueryCond { ID = 7, RegionID = r1 }, new DefExpressQueryCond { ID = 8, RegionID = r2 } }).Select(r => r.ID));
             }
             finally
             {

@@ -178,6 +178,16 @@ namespace ServerTests
         }
 
         [Fact]
+        public void WaybillAccountsAreListedForTheBossThatAddedThem()
+        {
+            string nick;
+            Service.Environment boss = server.NewBoss(out nick), other = server.NewBoss(out _);
+            long id = express.AddEWayBillAccount(boss, new EWayBillAccount { ExpressID = SvcDb.Courier, Account = "a" + nick, Password = "p", Available = 1 });
+            Assert.Equal(id, express.GetAllEWayBillAccount(boss).Single().ID);
+            Assert.Empty(express.GetAllEWayBillAccount(other));
+        }
+
+        [Fact]
         public void PrintTemplatesAreAddedUpdatedAndCopied()
         {
             string nick;
