@@ -244,6 +244,7 @@ namespace TradeServiceS
                     tradeInfo.StoreID = modelStore.ID;
                     tradeInfo.MallID = modelStore.MallID;
                     tradeInfo.BossID = modelStore.BossID;
+                    tradeInfo.AddressMD5 = Tools.GetMD5(tradeInfo.BuyerName, tradeInfo.BuyerPhoneNumber, tradeInfo.BuyerMobile, tradeInfo.BuyerProvince, tradeInfo.BuyerCity, tradeInfo.BuyerArea, tradeInfo.BuyerAddress);
 
                     //tradeId特殊处理
                     tradeInfo.ID = GetTradeIdByOrigId(tradeInfo.OriginalTradeID);
