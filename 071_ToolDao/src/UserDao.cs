@@ -204,6 +204,7 @@ namespace ToolDao
                         SesssionID = res.SessionID
                     };
                     ServiceUtil.Instance.SessionCache.Add(res.SessionID, env);
+                    ServiceUtil.Instance.AddEmployeeName(res.EmployeeID, res.EmployeeName);
                     tran.Commit();
                     return res;
                 }
