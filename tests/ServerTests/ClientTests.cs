@@ -241,7 +241,7 @@ namespace ServerTests
         {
             IUserMgr users = Svc<IUserMgr>("IUserMgr");
             long id = users.AddEmployee(new RegisterInfo { NickName = "e" + Tag, Password = "e1", RoleID = 1, Name = "员工甲" });
-            Assert.Throws<OperException>(() => users.AddEmployee(new RegisterInfo { NickName = "e" + Tag, Password = "e1", RoleID = 1 }));
+            Assert.Equal("用户名【e" + Tag + "】已存在", Assert.Throws<OperException>(() => users.AddEmployee(new RegisterInfo { NickName = "e" + Tag, Password = "e1", RoleID = 1 })).Message);
             Svc<IDBSynInfo>("IDBSynInfo").SyncTable(new List<string> { "EmployeeInfo" });
             Assert.Equal("员工甲", Svc<IEmployeeService>("IEmployeeService").GetEmployeeNameByID(id));
             Assert.Equal("员工甲", Svc<ITradeViewConverterService>("ITradeViewConverterService").EmployeeConverter(id));

@@ -23,6 +23,7 @@ namespace ServerTests
         private readonly ServerFixture server;
         private readonly WebApiFixture web;
         private readonly Service.Environment env;
+        private readonly string nick;
         private readonly int idx;
         private static long nextId = SvcStandIn.Tid(100000);
         private readonly ITradeHandleServiceSPrx handle = ServerFixture.Proxy(ITradeHandleServiceSPrxHelper.checkedCast, "ITradeHandleServiceS");
@@ -33,7 +34,6 @@ namespace ServerTests
             this.web = web;
             SvcDb.SeedCourier();
             SvcStandIn.Ensure(server, web);
-            string nick;
             env = server.NewBoss(out nick);
             idx = SvcDb.Index(env);
         }
@@ -244,7 +244,17 @@ namespace ServerTests
             log.AddTradeOperationLog(env, new PriteLio.DbModel.TradeOperLog { TradeID = a, Description = op, Result = "操作成功", Remark = "" });
             for (int i = 0; i < 100; i++)
                 log.AddTradeOperLog(env, a, op, true, "r" + i);
-            Assert.InRange(Convert.ToInt64(SvcDb.Scalar(idx, "select count(*) from TradeOperLog where TradeID=@p0 and Description=@p1 and Result='操作成功' and BossID=@p2", a, op, env.BossID)), 1, 101);
+            Assert.InRange(Convert.ToInt64(SvcDb.Scalar(idx, "select count(*) from TradeOperLog where TradeID=@p0 and Description=@p1 and Result='操作成功' and BossID=@p2 and Operator=@p3", a, op, env.BossID, nick)), 1, 101);
+        }
+
+        [Fact]
+        public void AutoMergeJoinsOnlyTradesOfOneBuyerAndAddress()
+        {
+            SvcStandIn.Shop s = SvcStandIn.MergeShop;
+            ServerFixture.Proxy(ISyncCommonServiceSPrxHelper.checkedCast, "ISyncCommonServiceS").SyncGroup(s.Env);
+            ServerFixture.Proxy(ITradeServiceSPrxHelper.checkedCast, "ITradeServiceS").SyncTradeByID(s.Env,
+                new List<string> { SvcStandIn.Tid(10).ToString(), SvcStandIn.Tid(11).ToString(), SvcStandIn.Tid(12).ToString() }, s.Store);
+            Assert.Equal(L(SvcStandIn.Tid(10), SvcStandIn.Tid(11)), handle.AutoMerge(s.Env).ModifiedTradeIdList.OrderBy(id => id).ToList());
         }
 
         [Fact]
@@ -305,9 +315,10 @@ namespace ServerTests
 
     /// <summary>
     /// What these tests add to the web stand-in's data, once a run (names and numbers unique to the run): a shop
-    /// (ShopStore, ShopNick) with trades Tid(1..4) for the handling jobs, the courier code SVC9001, and two sellers
-    /// licensed in the first sync group: GroupNick (no data) and SyncNick, whose store is made first, with trades
-    /// Tid(5) (by id), Tid(6) (by window), Tid(7) (new, for the sync task) and item Tid(8) with SKU Tid(9).
+    /// (ShopStore, ShopNick) with trades Tid(1..4) for the handling jobs, the courier code SVC9001, and three sellers
+    /// licensed in the first sync group: GroupNick (no data), SyncNick, whose store is made first, with trades
+    /// Tid(5) (by id), Tid(6) (by window), Tid(7) (new, for the sync task) and item Tid(8) with SKU Tid(9), and
+    /// MergeNick, whose store (of its own boss) is made first, with trades Tid(10..12), Tid(12) of another buyer.
     /// </summary>
     internal static class SvcStandIn
     {
@@ -319,10 +330,10 @@ namespace ServerTests
         }
 
         private static readonly string Tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-        public static readonly string GroupNick = "svcg-" + Tag, SyncNick = "svcs-" + Tag, ShopNick = "svch-" + Tag;
+        public static readonly string GroupNick = "svcg-" + Tag, SyncNick = "svcs-" + Tag, ShopNick = "svch-" + Tag, MergeNick = "svcm-" + Tag;
         private static readonly long Base = 500000000000L + new Random().Next(1, 90000) * 1000000L;
         public static readonly long ShopStore = Base / 1000;
-        public static Shop SyncShop;
+        public static Shop SyncShop, MergeShop;
         private static bool done;
 
         public static long Tid(int n)
@@ -336,16 +347,23 @@ namespace ServerTests
             {
                 if (done)
                     return;
-                string nick;
-                SyncShop = new Shop { Env = server.NewBoss(out nick) };
-                long sellerId;
-                SyncShop.Store = ServerFixture.Proxy(IStoreMgrSPrxHelper.checkedCast, "IStoreMgrS").AddStoreSellerInfo(SyncShop.Env,
-                    new PriteLio.DbModel.StoreInfo { ID = ShopStore + 10, Name = "sync", Nickname = SyncNick, MallID = 1, TerraceType = 1 },
-                    new PriteLio.DbModel.SellerInfo { Nickname = SyncNick, MallID = 1 }, out sellerId);
-                SyncShop.Idx = SvcDb.Index(SyncShop.Env);
+                SyncShop = NewShop(server, SyncNick, ShopStore + 10);
+                MergeShop = NewShop(server, MergeNick, ShopStore + 20);
                 web.Restart(Edit);
                 done = true;
             }
+        }
+
+        private static Shop NewShop(ServerFixture server, string sellerNick, long storeId)
+        {
+            string nick;
+            Shop s = new Shop { Env = server.NewBoss(out nick) };
+            long sellerId;
+            s.Store = ServerFixture.Proxy(IStoreMgrSPrxHelper.checkedCast, "IStoreMgrS").AddStoreSellerInfo(s.Env,
+                new PriteLio.DbModel.StoreInfo { ID = storeId, Name = "sync", Nickname = sellerNick, MallID = 1, TerraceType = 1 },
+                new PriteLio.DbModel.SellerInfo { Nickname = sellerNick, MallID = 1 }, out sellerId);
+            s.Idx = SvcDb.Index(s.Env);
+            return s;
         }
 
         private static void Edit(JObject data)
@@ -357,16 +375,20 @@ namespace ServerTests
             now = DateTime.Parse(now).AddSeconds(1).ToString("yyyy-MM-dd HH:mm:ss");
             ((JArray)data["shops"]).Add(new JObject { { "storeId", ShopStore }, { "sellerNick", ShopNick } });
             ((JArray)data["shops"]).Add(new JObject { { "storeId", SyncShop.Store }, { "sellerNick", SyncNick } });
+            ((JArray)data["shops"]).Add(new JObject { { "storeId", MergeShop.Store }, { "sellerNick", MergeNick } });
             ((JArray)data["couriers"]).Add(new JObject { { "code", "SVC9001" } });
             JArray licenses = (JArray)data["groups"][0]["licenses"];
             licenses.Add(new JObject { { "sellerNick", GroupNick }, { "terraceType", 1 } });
             licenses.Add(new JObject { { "sellerNick", SyncNick }, { "terraceType", 1 } });
+            licenses.Add(new JObject { { "sellerNick", MergeNick }, { "terraceType", 1 } });
             JObject sample = (JObject)data["trades"][0];
-            for (int n = 1; n <= 7; n++)
+            foreach (int n in new[] { 1, 2, 3, 4, 5, 6, 7, 10, 11, 12 })
             {
                 JObject t = (JObject)sample.DeepClone();
                 t["tid"] = Tid(n);
-                t["seller_nick"] = n <= 4 ? ShopNick : SyncNick;
+                t["seller_nick"] = n <= 4 ? ShopNick : n <= 7 ? SyncNick : MergeNick;
+                if (n == 12)
+                    t["receiver_name"] = "李四";
                 t["status"] = "WAIT_SELLER_SEND_GOODS";
                 t["modified"] = n == 7 ? now : n == 6 ? "2020-01-01 11:00:00" : "2020-01-01 10:00:00";
                 t["jdp_modified"] = n == 7 ? now : "2020-01-01 10:00:01";
