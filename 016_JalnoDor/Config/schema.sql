@@ -1257,6 +1257,30 @@ INSERT IGNORE INTO DefDataTypeField (ID, DefDataTypeID, Name, Value, DisplayOrde
  (1021, 102, 'NO_REFUND', '0', 1), (1022, 102, 'WAIT_SELLER_AGREE', '1', 2), (1023, 102, 'WAIT_BUYER_RETURN_GOODS', '3', 3),
  (1024, 102, 'WAIT_SELLER_CONFIRM_GOODS', '4', 4), (1025, 102, 'SELLER_REFUSE_BUYER', '5', 5), (1026, 102, 'CLOSED', '6', 6),
  (1027, 102, 'SUCCESS', '7', 7);
+-- Texts of the trade views (034 TradeViewConverterService through DataHelper.GetDataValue): DefDataTypeInfo 201-210,
+-- DefDataTypeField 2101-2299. Name = the number of the PriteLio.Enums enum of the field (EnumOrderTradeStatus,
+-- EnumTradeDeliveryStatus, EnumExpressBillType, EnumTradeAuditStatus, EnumTradeDeciliterStatus, EnumOrderItemRefundStatus,
+-- EnumIsHaveInStock, EnumExpressArriveType, EnumIsHaveAudit); OrderType = the Taobao trade types of 040 TradeBoday.type.
+INSERT IGNORE INTO DefDataTypeInfo (ID, Name, Value) VALUES
+ (201, 'TradeStatus', '交易状态'), (202, 'DeliverStatus', '发货状态'), (203, 'ExpressType', '快递类别'), (204, 'AuditStatus', '审核状态'), (205, 'DeciliterStatus', '拆分合并状态'),
+ (206, 'ItemRefundStatus', '退款子订单的状态'), (207, 'StockStatus', '入库状态'), (208, 'ExpressArrivalStatus', '快递到货状态'), (209, 'ExamineStatus', '审查状态'), (210, 'OrderType', '交易类型');
+INSERT IGNORE INTO DefDataTypeField (ID, DefDataTypeID, Name, Value, DisplayOrder) VALUES
+ (2101, 201, '0', '未付款', 1), (2102, 201, '1', '交易被电商关闭', 2), (2103, 201, '2', '未付款前交易关闭', 3), (2104, 201, '3', '已付款待发货', 4), (2105, 201, '4', '已付款全部退款交易关闭', 5),
+ (2106, 201, '5', '已部分发货', 6), (2107, 201, '6', '已发货待确认', 7), (2108, 201, '10', '交易成功', 8),
+ (2111, 202, '0', '未发货', 1), (2112, 202, '1', '已标记发货', 2), (2113, 202, '2', '发货成功', 3), (2114, 202, '3', '发货失败', 4),
+ (2121, 203, '0', '未分配', 1), (2122, 203, '1', '普通快递单', 2), (2123, 203, '2', '普通热敏', 3), (2124, 203, '3', '菜鸟热敏', 4), (2125, 203, '4', '圆通B模式', 5),
+ (2131, 204, '0', '未审核', 1), (2132, 204, '1', '审核通过', 2), (2133, 204, '2', '挂起', 3),
+ (2141, 205, '0', '无', 1), (2142, 205, '1', '已合单', 2), (2143, 205, '2', '已分单', 3), (2144, 205, '3', '拆分子订单', 4), (2145, 205, '4', '合并订单', 5),
+ (2151, 206, '0', '无', 1), (2152, 206, '1', '买家已经申请退款等待卖家同意', 2), (2153, 206, '2', '卖家已经同意退款无需退货', 3), (2154, 206, '3', '卖家已经同意退款等待买家退货', 4), (2155, 206, '4', '买家已经退货等待卖家确认收货', 5),
+ (2156, 206, '5', '卖家拒绝退款', 6), (2157, 206, '6', '退款关闭', 7), (2158, 206, '7', '退款成功', 8),
+ (2161, 207, '0', '未入库', 1), (2162, 207, '1', '已入库', 2),
+ (2171, 208, '0', '不可达', 1), (2172, 208, '1', '可达', 2), (2173, 208, '2', '不确定', 3), (2174, 208, '3', '未配置', 4), (2175, 208, '4', '空', 5),
+ (2181, 209, '0', '未处理', 1), (2182, 209, '1', '已处理', 2),
+ (2201, 210, 'fixed', '一口价', 1), (2202, 210, 'auction', '拍卖', 2), (2203, 210, 'guarantee_trade', '一口价、拍卖', 3), (2204, 210, 'auto_delivery', '自动发货', 4), (2205, 210, 'independent_simple_trade', '旺店入门版交易', 5),
+ (2206, 210, 'independent_shop_trade', '旺店标准版交易', 6), (2207, 210, 'ec', '直冲', 7), (2208, 210, 'cod', '货到付款', 8), (2209, 210, 'fenxiao', '分销', 9), (2210, 210, 'game_equipment', '游戏装备', 10),
+ (2211, 210, 'shopex_trade', 'ShopEX交易', 11), (2212, 210, 'netcn_trade', '万网交易', 12), (2213, 210, 'external_trade', '统一外部交易', 13), (2214, 210, 'instant_trade', '即时到账', 14), (2215, 210, 'hotel_trade', '酒店交易', 15),
+ (2216, 210, 'super_market_trade', '商超交易', 16), (2217, 210, 'flight_trade', '机票交易', 17), (2218, 210, 'eticket_ultimate_trade', '电子凭证全款购买', 18), (2219, 210, 'measure_make_trade', '自助下料机选裁交易', 19), (2220, 210, 'taohua', '淘花', 20),
+ (2221, 210, 'waimai', '淘点点', 21), (2222, 210, 'nopaid', '无付款订单', 22);
 -- Express helper: AdaptorInterfaceURL IDs 131-139, ErrorInfo IDs 2001-2019.
 -- YTO B-mode (XML form post), YTO open API (yto.BaseData.TransferInfo), HTKY e-bill service (through stubs/EbillSdk),
 -- and the generic waybill server (gateway envelope cmds) on the stand-in.

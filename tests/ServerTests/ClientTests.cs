@@ -199,6 +199,8 @@ namespace ServerTests
             ITradeViewConverterService view = Svc<ITradeViewConverterService>("ITradeViewConverterService");
             Assert.Equal("cshop", view.StoreConverter(Client.Store));
             Assert.Equal("导入的订单", view.StoreConverter(0));
+            Assert.Equal("已付款待发货", view.TradeFullInfoConverter("TradeStatus", Dao.Get<TradeInfo>(trade).TradeStatus));
+            Assert.Equal("未发货", view.TradeFullInfoConverter("DeliverStatus", Dao.Get<TradeOperationInfo>(trade).DeliverStatus));
         }
 
         [Fact]
