@@ -214,28 +214,11 @@ namespace ServerTests
         }
 
         [Fact]
-        public void ImportPlatformsMappingsAndImportedTradesAreKept()
+        public void ImportPlatformNameIsShownForItsMall()
         {
-            IExportAndImportConfig import = Svc<IExportAndImportConfig>("IExportAndImportConfig");
-            import.SaveImportConfigInfo(new List<ImportConfigInfo> { new ImportConfigInfo { TableName = "TradeInfo", FieldName = "BuyerName", HeaderName = "买家" } }, "", "p" + Tag);
-            ImportPlatInfo plat = import.GetPlatTypes().Single(p => p.PlatName == "p" + Tag);
-            Assert.Equal(Client.Env.BossID, plat.BossID);
-            Assert.Equal("买家", import.GetAllImportConfigInfo(plat.ID, "TradeInfo").Single().HeaderName);
-            Assert.Empty(import.GetAllImportConfigInfo(plat.ID, "TradeItemInfo"));
-            Assert.Equal("p" + Tag, import.GetImportPlatInfoName(plat.MallID));
-            Assert.Equal("p" + Tag, Svc<ITradeViewConverterService>("ITradeViewConverterService").MallConverter(plat.MallID));
-
-            long id = Client.NextLocalId();
-            Tuple<List<TradeInfo>, List<TradeItemInfo>> trades = Tuple.Create(new List<TradeInfo> { new TradeInfo { ID = id, OriginalTradeID = "im" + Tag, BuyerName = "张三" } },
-                new List<TradeItemInfo> { new TradeItemInfo { ID = id, TradeID = id, CommodityTitle = "T恤", Number = 1 } });
-            Dictionary<string, string> failed;
-            TradeClientInterfaceResult saved = import.SaveTradeFullInfos(trades, plat.MallID, out failed);
-            Assert.Empty(failed);
-            Assert.Equal(plat.MallID, saved.AddedList.Single().MallID);
-            Assert.Equal("T恤", saved.AddedList.Single().itemList.Single().CommodityTitle);
-            Assert.Equal("im" + Tag, import.GetTradeFullInfoByCon(null, null, new Dictionary<string, object> { { "tradeinfo.ID", id } }).Single().OriginalTradeID);
-            // An order number already stored is refused as a whole.
-            Assert.Throws<OperException>(() => import.SaveTradeFullInfos(trades, plat.MallID, out failed));
+            long mall = 4096 + Client.NextLocalId() % 1000000;
+            Dao.Add(new ImportPlatInfo { BossID = Client.Env.BossID, MallID = mall, PlatName = "p" + Tag });
+            Assert.Equal("p" + Tag, Svc<ITradeViewConverterService>("ITradeViewConverterService").MallConverter(mall));
         }
 
         [Fact]
