@@ -77,13 +77,6 @@ namespace TestService
 
         static void Main(string[] args)
         {
-            // "Class.Method" (e.g. YtoTest.test, MyTest1.Test2, Program.Test1) runs that test instead.
-            if (args.Length > 0)
-            {
-                string[] p = args[0].Split('.');
-                Type.GetType("TestService." + p[0]).GetMethod(p[1], System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Invoke(null, null);
-                return;
-            }
             // Only the data-config reload runs; the other tests must be called here by hand.
             MyTest1.Test();
         }

@@ -263,9 +263,13 @@ namespace ServerTests
         [Fact]
         public void RollbackVersionsAreReadFromTheBackupAndTheClient()
         {
-            // The versions are looked up beside the running client program: here TestService.exe of the run folder.
+            // The versions are looked up beside the running client program: here TestService.exe of the run folder,
+            // whose Main reloads the server's data config and then waits for a line (none comes here).
             if (Assembly.GetEntryAssembly() == null)
-                AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(Run, "TestService.exe"), new[] { "MyTest1.Test1" });
+            {
+                Console.SetIn(new StringReader(""));
+                AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(Run, "TestService.exe"));
+            }
             IRollBackInterface rollback = Svc<IRollBackInterface>("IRollBackInterface");
             string backup = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "KDGJDATA", "backup");
             Directory.CreateDirectory(backup);
