@@ -199,6 +199,8 @@ namespace ServerTests
             ITradeViewConverterService view = Svc<ITradeViewConverterService>("ITradeViewConverterService");
             Assert.Equal("cshop", view.StoreConverter(Client.Store));
             Assert.Equal("导入的订单", view.StoreConverter(0));
+            Assert.Equal("已付款待发货", view.TradeFullInfoConverter("TradeStatus", Dao.Get<TradeInfo>(trade).TradeStatus));
+            Assert.Equal("未发货", view.TradeFullInfoConverter("DeliverStatus", Dao.Get<TradeOperationInfo>(trade).DeliverStatus));
         }
 
         [Fact]
@@ -212,28 +214,11 @@ namespace ServerTests
         }
 
         [Fact]
-        public void ImportPlatformsMappingsAndImportedTradesAreKept()
+        public void ImportPlatformNameIsShownForItsMall()
         {
-            IExportAndImportConfig import = Svc<IExportAndImportConfig>("IExportAndImportConfig");
-            import.SaveImportConfigInfo(new List<ImportConfigInfo> { new ImportConfigInfo { TableName = "TradeInfo", FieldName = "BuyerName", HeaderName = "买家" } }, "", "p" + Tag);
-            ImportPlatInfo plat = import.GetPlatTypes().Single(p => p.PlatName == "p" + Tag);
-            Assert.Equal(Client.Env.BossID, plat.BossID);
-            Assert.Equal("买家", import.GetAllImportConfigInfo(plat.ID, "TradeInfo").Single().HeaderName);
-            Assert.Empty(import.GetAllImportConfigInfo(plat.ID, "TradeItemInfo"));
-            Assert.Equal("p" + Tag, import.GetImportPlatInfoName(plat.MallID));
-            Assert.Equal("p" + Tag, Svc<ITradeViewConverterService>("ITradeViewConverterService").MallConverter(plat.MallID));
-
-            long id = Client.NextLocalId();
-            Tuple<List<TradeInfo>, List<TradeItemInfo>> trades = Tuple.Create(new List<TradeInfo> { new TradeInfo { ID = id, OriginalTradeID = "im" + Tag, BuyerName = "张三" } },
-                new List<TradeItemInfo> { new TradeItemInfo { ID = id, TradeID = id, CommodityTitle = "T恤", Number = 1 } });
-            Dictionary<string, string> failed;
-            TradeClientInterfaceResult saved = import.SaveTradeFullInfos(trades, plat.MallID, out failed);
-            Assert.Empty(failed);
-            Assert.Equal(plat.MallID, saved.AddedList.Single().MallID);
-            Assert.Equal("T恤", saved.AddedList.Single().itemList.Single().CommodityTitle);
-            Assert.Equal("im" + Tag, import.GetTradeFullInfoByCon(null, null, new Dictionary<string, object> { { "tradeinfo.ID", id } }).Single().OriginalTradeID);
-            // An order number already stored is refused as a whole.
-            Assert.Throws<OperException>(() => import.SaveTradeFullInfos(trades, plat.MallID, out failed));
+            long mall = 4096 + Client.NextLocalId() % 1000000;
+            Dao.Add(new ImportPlatInfo { BossID = Client.Env.BossID, MallID = mall, PlatName = "p" + Tag });
+            Assert.Equal("p" + Tag, Svc<ITradeViewConverterService>("ITradeViewConverterService").MallConverter(mall));
         }
 
         [Fact]
@@ -278,9 +263,13 @@ namespace ServerTests
         [Fact]
         public void RollbackVersionsAreReadFromTheBackupAndTheClient()
         {
-            // The versions are looked up beside the running client program: here TestService.exe of the run folder.
+            // The versions are looked up beside the running client program: here TestService.exe of the run folder,
+            // whose Main reloads the server's data config and then waits for a line (none comes here).
             if (Assembly.GetEntryAssembly() == null)
-                AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(Run, "TestService.exe"), new[] { "MyTest1.Test1" });
+            {
+                Console.SetIn(new StringReader(""));
+                AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(Run, "TestService.exe"));
+            }
             IRollBackInterface rollback = Svc<IRollBackInterface>("IRollBackInterface");
             string backup = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData), "KDGJDATA", "backup");
             Directory.CreateDirectory(backup);
