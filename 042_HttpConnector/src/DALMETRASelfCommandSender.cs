@@ -54,7 +54,7 @@ namespace HttpConnector
             // A method with no registered address fails here before any request is sent.
             if (null == url)
             {
-                throw new OperException("NotFind", "接口描述[{0}]", method);
+                throw new OperException("NotFind", string.Format("接口描述[{0}]", method));
             }
             return _connector.getInfo<T, D>(url, method, args, nowPage, pageSize);
         }
