@@ -12,8 +12,8 @@ using Xunit;
 namespace UpdaterTests
 {
     /// <summary>
-    /// 045 PriviRex started as the README says (MONO_IOMAP=all mono PriviRex.exe -console) in a copy of the run folder
-    /// with its JalnoDor running, against the update stand-in offering version 2 of the package.
+    /// 045 PriviRex started as the README says (MONO_IOMAP=all mono-service PriviRex.exe, with its own lock file) in a copy
+    /// of the run folder with its JalnoDor running, against the update stand-in offering version 2 of the package.
     /// </summary>
     [Collection("update")]
     public class PriviRexTests : IDisposable
@@ -22,15 +22,17 @@ namespace UpdaterTests
         private readonly UpdateServerFixture server;
         private readonly string root = Path.Combine(Path.GetTempPath(), "privirex-" + Guid.NewGuid().ToString("N"));
         private readonly string run;
+        private readonly string lockFile;
         private readonly string table = "privirex_" + Guid.NewGuid().ToString("N").Substring(0, 8);
         private readonly int icePort = UpdateServerFixture.FreePort();
         private readonly StringBuilder output = new StringBuilder();
-        private Process jalnoDor, priviRex;
+        private Process jalnoDor;
 
         public PriviRexTests(UpdateServerFixture server)
         {
             this.server = server;
             run = Path.Combine(root, "run");
+            lockFile = Path.Combine(root, "privirex.lock");
             string src = UpdateServerFixture.RunRoot;
             Copy(Path.Combine(src, "Common"), Path.Combine(run, "Common"));
             Copy(Path.Combine(src, "Config"), Path.Combine(run, "Config"));
@@ -46,7 +48,7 @@ namespace UpdaterTests
             auto.SelectSingleNode("//BackupPath").InnerText = Path.Combine(root, "backup");
             auto.SelectSingleNode("//CurrentVesion").InnerText = "1";
             auto.Save(Path.Combine(run, "AutoUpgrade.xml"));
-            jalnoDor = Start("JalnoDor.exe");
+            jalnoDor = Start("mono", "JalnoDor.exe");
             Assert.True(WaitFor(IcePortOpen, 90), "JalnoDor did not start:\n" + Output);
         }
 
@@ -54,7 +56,7 @@ namespace UpdaterTests
         public void UpgradeInstallsPackageModulesAndSqlThenRestartsServer()
         {
             Offer("INSERT INTO " + table + " VALUES (7);");
-            priviRex = Start("PriviRex.exe -console");
+            Start("mono-service", "-l:" + lockFile + " PriviRex.exe");
 
             Assert.True(WaitFor(() => Setting("CurrentVesion") == "2", 90), "no upgrade recorded:\n" + Output);
             Assert.True(File.Exists(Path.Combine(run, "Common", "UpgradeMarker.txt")));
@@ -74,7 +76,7 @@ namespace UpdaterTests
         {
             string clientSql = File.ReadAllText(Path.Combine(run, "Config", "ClientData.sql"));
             Offer("INSERT INTO no_such_table_privirex VALUES (1);");
-            priviRex = Start("PriviRex.exe -console");
+            Start("mono-service", "-l:" + lockFile + " PriviRex.exe");
 
             Assert.True(WaitFor(() => PriviRexLog().Contains("更新数据库失败"), 90), "update did not fail:\n" + Output);
             Assert.True(WaitFor(() => jalnoDor.HasExited && IcePortOpen(), 90), "JalnoDor not restarted:\n" + Output);
@@ -154,9 +156,9 @@ namespace UpdaterTests
             }
         }
 
-        private Process Start(string args)
+        private Process Start(string program, string args)
         {
-            ProcessStartInfo psi = new ProcessStartInfo("mono", args);
+            ProcessStartInfo psi = new ProcessStartInfo(program, args);
             psi.WorkingDirectory = run;
             psi.UseShellExecute = false;
             psi.RedirectStandardOutput = true;
@@ -198,10 +200,12 @@ namespace UpdaterTests
 
         public void Dispose()
         {
-            foreach (Process p in new[] { priviRex, jalnoDor })
+            if (!jalnoDor.HasExited)
+                jalnoDor.Kill();
+            // mono-service runs in the background; its pid is in the lock file.
+            if (File.Exists(lockFile) && WaitFor(() => File.ReadAllText(lockFile).Trim() != "", 5))
             {
-                if (p != null && !p.HasExited)
-                    p.Kill();
+                try { Process.GetProcessById(int.Parse(File.ReadAllText(lockFile).Trim())).Kill(); } catch (ArgumentException) { }
             }
             // The JalnoDor that PriviRex started: the one whose command line names this copy's exe.
             string exe = Path.Combine(run, "JalnoDor.exe");

@@ -38,7 +38,7 @@ namespace PriviRex
         private string FullName(string name)
         {
             string str = AppDomain.CurrentDomain.BaseDirectory;
-            str += name;
+            str = Path.Combine(str, name);
             return str;
         }
 

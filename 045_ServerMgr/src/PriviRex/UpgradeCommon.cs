@@ -218,7 +218,7 @@ namespace PriviRex
                 string curPath = AppDomain.CurrentDomain.BaseDirectory;
                 string bkPath = BackUpDir + "//" + DateTime.Now.ToString("yyMMddHHmmss");
 
-                string excePath = curPath + Mainexe;
+                string excePath = System.IO.Path.Combine(curPath, Mainexe);
                 string sqlPath = tarPath + "//" + UpdateSql;
 
                 string zipfileName = VersionModelResult.fileName;
