@@ -72,7 +72,7 @@ namespace UpdateServer
                     string file = Path.Combine(folder, (string)next["file"] ?? "");
                     if (File.Exists(file))
                     {
-                        if (item["md5sum"] == null) item["md5sum"] = Md5(file);
+                        item["md5sum"] = Md5(file);
                         item["size"] = new System.IO.FileInfo(file).Length;
                     }
                     chain.Add(item);

@@ -1,11 +1,14 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Reflection.Emit;
+using System.Resources;
 using System.Runtime.Serialization;
 using System.Threading;
+using System.Xml.Linq;
 using ICSharpCode.SharpZipLib.Zip;
 using JalviRen;
 using Xunit;
@@ -80,11 +83,11 @@ namespace UpdaterTests
         public void JalviRen_WrongMd5IsCaughtByTheCheck()
         {
             Exe(Client, "DalmetraClient.exe", "expressage_C1.0.0.0");
-            Package("jr2.zip", "DalmetraClient.exe", null, "changed", "0123456789abcdef0123456789abcdef");
+            Package("jr2.zip", "DalmetraClient.exe", null, "changed");
             UsrInfoConstants.setHost(server.Url);
 
             VersionInfo info = Query();
-            Assert.Equal("0123456789abcdef0123456789abcdef", info.packageMd5);
+            File.AppendAllText(Path.Combine(server.Folder, "jr2.zip"), "x"); // the package changes after the query
             string zip = Download(info);
             // UpdateVerWindow.downloadThreadProc: a differing MD5 deletes the file and stops with DOWNLOAD_PACKAGE_ERROR
             Assert.NotEqual(info.packageMd5, Md5Creator.getMd5SumForFile(zip));
@@ -141,6 +144,15 @@ namespace UpdaterTests
             Assert.Equal("new", File.ReadAllText(Path.Combine(Client, "new.txt")));
         }
 
+        [Fact]
+        public void JalneVel_StartWindowIsBuiltWhereAppsStartupUriNamesIt()
+        {
+            string app = Path.Combine(UpdateServerFixture.RunRoot, "..", "048_JalneVel", "src", "App.xaml");
+            string baml = Path.ChangeExtension(XDocument.Load(app).Root.Attribute("StartupUri").Value, ".baml").ToLowerInvariant();
+            using (var r = new ResourceReader(typeof(JalneVel.GetOptLong).Assembly.GetManifestResourceStream("JalneVel.g.resources")))
+                Assert.Contains(baml, r.Cast<DictionaryEntry>().Select(e => (string)e.Key));
+        }
+
         private VersionInfo Query()
         {
             var list = new List<VersionInfo>();
@@ -176,7 +188,7 @@ namespace UpdaterTests
         }
 
         /// <summary>Writes a package zip into the stand-in's folder and offers it (1.0.0.0 -> 1.0.0.1); returns its MD5.</summary>
-        private string Package(string name, string exe, string sql, string oldTxt, string md5sum = null)
+        private string Package(string name, string exe, string sql, string oldTxt)
         {
             string dir = Path.Combine(Root, "pkg-" + name);
             Directory.CreateDirectory(Path.Combine(dir, "files"));
@@ -193,10 +205,7 @@ namespace UpdaterTests
             File.WriteAllText(Path.Combine(dir, "update.xml"), xml + "</package>");
             string zip = Path.Combine(server.Folder, name);
             new FastZip().CreateZip(zip, dir, true, null);
-            if (md5sum == null)
-                server.Offer(new { versionFrom = "expressage_C1.0.0.0", versionTo = "expressage_C1.0.0.1", updateWay = 2, description = "a,b", file = name });
-            else
-                server.Offer(new { versionFrom = "expressage_C1.0.0.0", versionTo = "expressage_C1.0.0.1", updateWay = 2, description = "a,b", file = name, md5sum });
+            server.Offer(new { versionFrom = "expressage_C1.0.0.0", versionTo = "expressage_C1.0.0.1", updateWay = 2, description = "a,b", file = name });
             using (var md5 = System.Security.Cryptography.MD5.Create())
                 return BitConverter.ToString(md5.ComputeHash(File.ReadAllBytes(zip))).Replace("-", "").ToLowerInvariant();
         }
