@@ -55,7 +55,7 @@ namespace ServerTests
             Assert.Equal(new[] { "员工", "老板" }, users.GetAllRole(boss).OrderBy(r => r.ID).Select(r => r.Name));
 
             long id = users.AddEmployee(boss, new RegisterInfo { NickName = nick + "e", Password = Enc("e1"), RoleID = 1, Name = "Emp1" });
-            Assert.Throws<ServiceException>(() => users.AddEmployee(boss, new RegisterInfo { NickName = nick + "e", Password = Enc("x"), RoleID = 1 }));
+            Assert.Equal("用户名【" + nick + "e】已存在", Assert.Throws<ServiceException>(() => users.AddEmployee(boss, new RegisterInfo { NickName = nick + "e", Password = Enc("x"), RoleID = 1 })).ex.Message);
             users.ModifyEmployee(boss, new List<RegisterInfo> { new RegisterInfo { EmployeeID = id, NickName = nick + "e", RoleID = 1, Name = "Emp2", Password = Enc("e2") } });
             EmployeeData data = users.GetAllEmployee(boss).Single(e => e.ID == id);
             Assert.Equal("Emp2", data.Name);
