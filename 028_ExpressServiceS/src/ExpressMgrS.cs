@@ -881,6 +881,7 @@ namespace ExpressServiceS
         /// <param name="data">被修改的对象</param>
         public void SetEWayBillAccount(EWayBillAccount data)
         {
+            data.BossID = ServiceUtil.Instance.BossID;
             iExpressDao.SetEWayBillAccount(data);
         }
 

@@ -185,6 +185,9 @@ namespace ServerTests
             long id = express.AddEWayBillAccount(boss, new EWayBillAccount { ExpressID = SvcDb.Courier, Account = "a" + nick, Password = "p", Available = 1 });
             Assert.Equal(id, express.GetAllEWayBillAccount(boss).Single().ID);
             Assert.Empty(express.GetAllEWayBillAccount(other));
+            // A change sent as the client holds the account (no boss) keeps it listed.
+            express.SetEWayBillAccount(boss, new EWayBillAccount { ID = id, ExpressID = SvcDb.Courier, Account = "b" + nick, Password = "p", Available = 1 });
+            Assert.Equal("b" + nick, express.GetAllEWayBillAccount(boss).Single().Account);
         }
 
         [Fact]
