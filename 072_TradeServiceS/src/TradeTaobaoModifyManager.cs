@@ -93,7 +93,7 @@ namespace TradeServiceS
         /// </summary>        
         static readonly List<string> UPDATE_MODIFY_ADDRESS_FIELDS = new List<string>()
         {
-            "BuyerAddress","BuyerArea","BuyerCity","BuyerMobile","BuyerName","BuyerPhoneNumber","BuyerProvince","BuyerZipCode"
+            "BuyerAddress","BuyerArea","BuyerCity","BuyerMobile","BuyerName","BuyerPhoneNumber","BuyerProvince","BuyerZipCode","RegionID","AddressMD5"
 
         };
         /// <summary>
@@ -169,9 +169,8 @@ namespace TradeServiceS
                 ti.BuyerPhoneNumber = address.ReceiverPhone;
                 ti.BuyerProvince = address.ReceiverState;
                 ti.BuyerZipCode = address.ReceiverZip;
-                // Region ID and address hash are filled only off the server side;
-                // UPDATE_MODIFY_ADDRESS_FIELDS lists neither, so the Update call below writes only
-                // the address fields.
+                // The region ID is looked up only off the server side (the region service is a
+                // client service).
                 if (!ServiceUtil.Instance.IsRunAsService)
                 {
                     IRegionService iRegionService = ServiceMgr.Instance.GetClientService("IRegionService") as IRegionService;
@@ -180,8 +179,8 @@ namespace TradeServiceS
                     {
                         ti.RegionID = ri.ID;
                     }
-                    ti.AddressMD5 = Tools.GetMD5(ti.BuyerName, ti.BuyerPhoneNumber, ti.BuyerMobile, ti.BuyerProvince, ti.BuyerCity, ti.BuyerArea, ti.BuyerAddress);
                 }
+                ti.AddressMD5 = Tools.GetMD5(ti.BuyerName, ti.BuyerPhoneNumber, ti.BuyerMobile, ti.BuyerProvince, ti.BuyerCity, ti.BuyerArea, ti.BuyerAddress);
 
                 tfiList.Add(ti);
             }

@@ -154,6 +154,8 @@ namespace ServerTests
             Assert.Empty(handle.BatchModifyReceiverAddress(env, L(a), to));
             Assert.Equal(new object[] { "江南大道1号", "李四" }, new[] { Col(a, "BuyerAddress"), Col(a, "BuyerName") });
             Assert.Equal("江南大道1号", (string)WebTrade(tid)["receiver_address"]);
+            // The new address is the one auto merge groups by: the trade no longer joins the other at the old address.
+            Assert.Empty(handle.AutoMerge(env).ModifiedTradeIdList);
         }
 
         [Fact]
