@@ -127,6 +127,9 @@ namespace ServerTests
             Assert.Equal("T910101", regions.GetRegionInfoByName("测试省", "样例市", "示范区", "").ID);
             Assert.Equal(new[] { "示范区" }, regions.GetAllSubRegion("T9101").Select(r => r.Name));
             Assert.Null(regions.GetRegionInfoByAdrress("无此地址"));
+            // The courier's city mark comes from the client's base-config database.
+            Dao.BaseConfigAdd(new RegionMapInfo { ExpressCompanyID = SvcDb.Courier, RegionID = "R" + Tag, CityMark = "杭" + Tag, IsValid = 1 });
+            Assert.Equal("杭" + Tag, regions.GetCityMark(SvcDb.Courier, "R" + Tag).CityMark);
         }
 
         [Fact]
