@@ -906,11 +906,13 @@ namespace TradeServiceS
             List<ManualResetEvent> resetList = new List<ManualResetEvent>();
             _desAddList = new ConcurrentBag<DestinationCenterInfo>();
             _desModifyList = new ConcurrentBag<DestinationCenterInfo>();
+            // In the server the workers' pool threads carry no environment of their own: each takes the caller's.
+            Service.Environment env = ServiceUtil.Instance.IsRunAsService ? ServiceUtil.Instance.ServerEnv : null;
             for (int i = 0; i < tradeFullList.Count; i++)
             {
                 ManualResetEvent rest = new ManualResetEvent(false);
                 resetList.Add(rest);
-                Tuple<TradeFullInfo, TradeExpressInfo, ManualResetEvent> current = new Tuple<TradeFullInfo, TradeExpressInfo, ManualResetEvent>(tradeFullList[i], expressInfo, rest);
+                Tuple<TradeFullInfo, TradeExpressInfo, ManualResetEvent, Service.Environment> current = new Tuple<TradeFullInfo, TradeExpressInfo, ManualResetEvent, Service.Environment>(tradeFullList[i], expressInfo, rest, env);
                 ThreadPool.QueueUserWorkItem(new WaitCallback(HandleYtoAlllot), current);
                 if (resetList.Count == YTOALLOT_AMOUNT)
                 {
@@ -958,8 +960,12 @@ namespace TradeServiceS
         /// </summary>
         private void HandleYtoAlllot(object param)
         {
-            Tuple<TradeFullInfo, TradeExpressInfo, ManualResetEvent> parame = param as Tuple<TradeFullInfo, TradeExpressInfo, ManualResetEvent>;
+            Tuple<TradeFullInfo, TradeExpressInfo, ManualResetEvent, Service.Environment> parame = param as Tuple<TradeFullInfo, TradeExpressInfo, ManualResetEvent, Service.Environment>;
             if (parame == null) return;
+            if (parame.Item4 != null)
+            {
+                ServiceUtil.Instance.ServerEnv = parame.Item4;
+            }
             TradeFullInfo item = parame.Item1;
             TradeExpressInfo expressInfo = parame.Item2;
             ManualResetEvent manual = parame.Item3;

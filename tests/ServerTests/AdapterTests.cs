@@ -332,6 +332,18 @@ namespace ServerTests
         }
 
         [Fact]
+        public void YtoBModeAllotGivesTheTradeAMailNumberAndKeepsTheBModeRow()
+        {
+            Shop s = PlainShop();
+            SenderAddress(s);
+            long a = DbTrade(s);
+            handle.AllotTradeExpressCode(s.Env, new TradeExpressInfo { TradeIdList = new List<long> { a }, ExpressCompanyID = Yto, ExpressType = 4, Account = "K-TEST-01", Password = "yto-pw-01" });
+            string code = Code(s, a);
+            Assert.Equal("张三", (string)Live("ytoBills", "mailNo", code)["receiver"]);
+            Assert.Equal(a, Convert.ToInt64(SvcDb.Scalar(s.Idx, "select TradeID from EWayBillBMode where BossID=@p0 and BillCode=@p1 and Status=0", s.Env.BossID, code)));
+        }
+
+        [Fact]
         public void RegionsCouriersAndReachabilityAreSyncedAfterTheLatestKept()
         {
             Service.Environment env = server.NewBoss(out _);
