@@ -70,11 +70,10 @@ namespace Ice
         public OperationNotExistException(Identity id, string facet, string operation) : base(id, facet, operation) { }
     }
 
-    // The server failed in a way it cannot describe to the client; unknown holds its text.
+    // The server failed in a way it cannot describe to the client; the message holds its text.
     public class UnknownException : LocalException
     {
-        public string unknown;
-        public UnknownException(string unknown, System.Exception inner = null) : base(unknown, inner) { this.unknown = unknown; }
+        public UnknownException(string unknown, System.Exception inner = null) : base(unknown, inner) { }
     }
 
     public class UnknownLocalException : UnknownException

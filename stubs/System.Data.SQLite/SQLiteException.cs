@@ -8,8 +8,6 @@ namespace System.Data.SQLite
     [Serializable]
     public class SQLiteException : DbException
     {
-        public SQLiteException(int errorCode, string message) : base(message, errorCode) { }
-
         // Carries a Mono.Data.Sqlite error over with its SQLite result code (19 = constraint).
         internal SQLiteException(SqliteException inner) : base(inner.Message, (int)inner.ErrorCode) { }
 

@@ -170,7 +170,7 @@ namespace WebApiStub
                 JArray subs = new JArray(store.List("cainiaoAccounts").Where(a => (string)a["storeId"] == (string)r["storeId"]
                     && (string.IsNullOrEmpty(cp) || (string)a["cpCode"] == cp)).Select(a => new JObject
                 {
-                    { "cpCode", a["cpCode"] }, { "cpType", a["cpType"] }, { "result", 1 },
+                    { "cpCode", a["cpCode"] }, { "cpType", a["cpType"] },
                     { "branchAccountCols", new JArray(new JObject
                     {
                         { "branchCode", a["branchCode"] }, { "cpCode", a["cpCode"] }, { "sellerId", a["sellerId"] }, { "quantity", a["quantity"] },
@@ -182,7 +182,7 @@ namespace WebApiStub
             }
         }
 
-        /// <summary>Counts a print of each live code; unknown or cancelled codes are named in error_waybill_code.</summary>
+        /// <summary>Counts a print of each live code and of its subscription; unknown or cancelled codes are named in error_waybill_code.</summary>
         private IEnumerable<object> Print(EnvCall c)
         {
             foreach (JObject r in c.Data)
@@ -198,6 +198,8 @@ namespace WebApiStub
                         continue;
                     }
                     w["printQuantity"] = ((long?)w["printQuantity"] ?? 0) + 1;
+                    JObject acc = Account(w, (string)w["cp_code"]);
+                    acc["printQuantity"] = ((long?)acc["printQuantity"] ?? 0) + 1;
                     infos.Add(new JObject { { "waybillCode", w["waybill_code"] }, { "printQuantity", w["printQuantity"] } });
                 }
                 yield return new JObject
