@@ -5,7 +5,9 @@ using Newtonsoft.Json.Linq;
 using PriteLio.Adpater.Express;
 using PriteLio.DbModel;
 using PriteLio.Service;
+using PriteLio.Service.Address;
 using PriteLio.Service.Express;
+using PriteLio.Service.Store;
 using ServerMgr;
 using Service;
 using Xunit;
@@ -540,6 +542,66 @@ namespace ServerTests
             UserEWayBillInfo account = client.RefreshAccountInfo(Client.Env.BossID, Client.Store, 1, "").Single(a => a.BranchCode == branch);
             Assert.Equal(new long[] { Yto, 7, 3 }, new long[] { account.ExpressID, account.Quantity, account.AllocatedQuantity });
             Assert.Equal("华新镇" + branch, client.GetAddressList(account.AddressIdUnits.Split(';').ToList()).Single().Address);
+        }
+
+        [Fact]
+        public void StoreAddressesAreSyncedFromTheSellersAddressBook()
+        {
+            Client.Ensure(server);
+            long contact = Next();
+            web.Restart(d =>
+            {
+                // First, so the stand-in finds this seller for the store even where the example shop has its ID.
+                ((JArray)d["shops"]).Insert(0, new JObject { { "storeId", Client.Store }, { "sellerNick", Client.Nick } });
+                JObject a = (JObject)d["sellerAddresses"][0].DeepClone();
+                a["sellerNick"] = Client.Nick;
+                a["contactId"] = contact;
+                a["addr"] = "文三路" + contact;
+                ((JArray)d["sellerAddresses"]).Add(a);
+            });
+            IClient.IStoreAddressMgr book = (IClient.IStoreAddressMgr)ServiceMgr.Instance.GetClientService("IStoreAddressMgr");
+            book.SynStore(Client.Store);
+            StoreAddressData got = book.GetStoreAddressData(Client.Store).Single(a => a.Address == "文三路" + contact);
+            Assert.Equal(new object[] { "王五", "西湖区", "13700000000", 1 }, new object[] { got.ContactName, got.Area, got.Mobile, got.IsDefaultSend });
+        }
+
+        [Fact]
+        public void ShopAuthorisationAddsTheStoreAndItsRenewalMovesTheDeadline()
+        {
+            Client.Ensure(server);
+            long sid = 1000000000 + Next() % 1000000000;
+            string nick = "auth" + sid;
+            web.Restart(d =>
+            {
+                foreach (string[] code in new[] { new[] { "A" + sid, "2027-01-01 00:00:00" }, new[] { "B" + sid, "2028-06-30 12:00:00" } })
+                {
+                    JObject a = (JObject)d["shopAuths"][0].DeepClone();
+                    a["code"] = code[0];
+                    a["deadline"] = code[1];
+                    a["sid"] = sid;
+                    a["nick"] = a["title"] = nick;
+                    ((JArray)d["shopAuths"]).Add(a);
+                }
+            });
+            IClient.IStoreMgr stores = (IClient.IStoreMgr)ServiceMgr.Instance.GetClientService("IStoreMgr");
+            try
+            {
+                Assert.Equal(sid, stores.RequstAuthStore(new StoreAuthorizationRequest { bossId = Client.Env.BossID, code = "A" + sid }));
+                StoreInfo got = stores.GetStoreInfoByID(sid);
+                Assert.Equal(new object[] { nick, 1L, 1L, new DateTime(2027, 1, 1) }, new object[] { got.Nickname, got.MallID, got.StoreTypeID, got.AuthOutOfDate });
+
+                stores.UpdateStoreAuthState(new UpdateAuthorizationRequest { bossId = Client.Env.BossID, storeId = sid, senderNick = nick, code = "B" + sid });
+                Assert.Equal(new DateTime(2028, 6, 30, 12, 0, 0), stores.GetStoreInfoByID(sid).AuthOutOfDate);
+                Assert.Equal(new DateTime(2028, 6, 30, 12, 0, 0), SvcDb.Scalar(Client.Idx, "select AuthOutOfDate from StoreInfo where ID=@p0", sid));
+                Assert.Equal("B" + sid, (string)Live("shops", "storeId", sid)["code"]);
+            }
+            finally
+            {
+                // The client's boss keeps its one store for ClientTests.
+                SvcDb.Scalar(Client.Idx, "delete from EmployeeStore where StoreID=@p0", sid);
+                SvcDb.Scalar(Client.Idx, "delete from StoreInfo where ID=@p0", sid);
+                ((IInit)stores).Refresh();
+            }
         }
     }
 }
