@@ -10,6 +10,5 @@ namespace IAdapter
         List<TaobaoWayBillCancelReturn> TaoBaoWayBillCancel(List<TaobaoWayCancel> data);
         List<TaobaoWayBillUpdateReturn> TaoBaoWayBillUpdate(List<TaobaoWayBillUpdate> data);
         List<TaobaoWaybillApplySubscriptionInfoUnits> GetTaoBaoWayBillFeeStatus(List<TaobaoWayBillSearch> data);
-        List<TaobaoWayBillIPrintResultVO> CheckTaoBaoWayBillPrintInfo(List<TaobaoWayBillIPrintVO> data);
     }
 }

@@ -1,12 +1,8 @@
 // Written from its implementation (025 EmployeeDao), which looks for it in namespace Service;
 // 041 EmployeeService holds one but calls no member yet.
-using System.Collections.Generic;
-using PriteLio.DbModel;
-
 namespace Service
 {
     public interface IEmployeeDao : IService
     {
-        List<EmployeeInfo> GetAllEmployeeInfo();
     }
 }

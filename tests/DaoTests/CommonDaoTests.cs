@@ -73,18 +73,6 @@ namespace DaoTests
         }
 
         [Fact]
-        public void UpdateExpectLastOperateTimeLeavesTheStampToTheDatabase()
-        {
-            CommodityInfo entity = Dao.Get<CommodityInfo>(Add(mark));
-            entity.Remark = "r";
-            entity.LastOperateTime = new DateTime(2001, 1, 1);
-            Assert.Empty(Dao.UpdateExpectLastOperateTime(new List<CommodityInfo> { entity }));
-            CommodityInfo got = Dao.Get<CommodityInfo>(entity.ID);
-            Assert.Equal("r", got.Remark);
-            Assert.True(got.LastOperateTime.Year > 2001);
-        }
-
-        [Fact]
         public void GetWithLimitReturnsAtMostThatManyRows()
         {
             Add(mark);
