@@ -165,16 +165,13 @@ namespace PriteLio.Enums
         成功 = 1,
         部分成功 = 2,
         需要用户确认 = 3,
-        Fail = 失败,
         Failed = 失败,
         Failure = 失败,
         e_Failed = 失败,
         SUCCESS = 成功,
         Success = 成功,
         e_Success = 成功,
-        OK = 成功,
         PartlySuccess = 部分成功,
-        PartialOk = 部分成功,
         CONFIRM = 需要用户确认,
     }
 
@@ -282,7 +279,6 @@ namespace PriteLio.Enums
         审核通过 = 1,
         挂起 = 2,
         Normal = 未审核,
-        订单审核后挂起 = 挂起,
     }
 
     /// <summary>
