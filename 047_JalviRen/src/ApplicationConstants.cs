@@ -150,10 +150,5 @@ namespace JalviRen
         {
             return appTmpDataLocation;
         }
-
-        public String getDALMETRAUserDataLocation()
-        {
-            return appTmpDataLocation;
-        }
     }
 }
