@@ -46,7 +46,7 @@ namespace DBConvertor
 
         public IDbConnection GetMySqlConnection()
         {
-            Console.WriteLine("Mysql Copy to Sqlite");
+            Console.WriteLine("Csv to Mysql");
 
             var connectstring = "server=" + base.GetServerIP()
                 + ";user=" + GetServerUser()
@@ -388,7 +388,7 @@ namespace DBConvertor
                     return areaInfo.ID;
                 }
 
-                RegionInfo streetInfo = _streetDictionary[areaInfo.ID].FirstOrDefault(t => areaName.Contains(t.Name));
+                RegionInfo streetInfo = _streetDictionary[areaInfo.ID].FirstOrDefault(t => streetName.Contains(t.Name));
                 if (null == streetInfo)
                     return areaInfo.ID;
 
