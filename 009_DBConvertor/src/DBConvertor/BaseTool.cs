@@ -46,7 +46,7 @@ namespace DBConvertor
             Console.WriteLine("You entered: " + ip);
             if (string.IsNullOrEmpty(ip))
             {
-                ip = "127.0.0.1";
+                ip = "10.10.27.144";
                 Console.WriteLine("Default: " + ip);
             }
             return ip;
