@@ -46,9 +46,7 @@ namespace Adapter.Taobao
         */
         public string GetName()
         { 
-            // This returns "ITaobaoTradeSyncAdapter", not this class's interface name, so anything
-            // that looks the adapter up by name must use that string.
-            return "ITaobaoTradeSyncAdapter";
+            return "ITaobaoGroupSyncAdapter";
         }
 
         [DataContract]

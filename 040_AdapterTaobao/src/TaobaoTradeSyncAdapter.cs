@@ -156,13 +156,13 @@ namespace Adapter.Taobao
                 retTrade.Commission = CashHelper.ConvertToSystemCash(trade.commission_fee);
                 retTrade.CreditCardPayment = CashHelper.ConvertToSystemCash(trade.credit_card_fee);
                 retTrade.GetIntegral = trade.buyer_obtain_point_fee;
-                retTrade.HasShipInsurance = trade.has_post_fee ? 1 : 0;
+                retTrade.HasShipInsurance = trade.has_yfx ? 1 : 0;
                 retTrade.PayNumber = trade.alipay_no;
                 retTrade.Postage = CashHelper.ConvertToSystemCash(trade.post_fee);
                 retTrade.SellerAdjustFee = CashHelper.ConvertToSystemCash(trade.adjust_fee);
                 retTrade.SellerPayAccount = string.IsNullOrEmpty(trade.seller_alipay_no) ? "" : trade.seller_alipay_no;
                 retTrade.ShipCharge = CashHelper.ConvertToSystemCash(trade.yfx_fee);
-                retTrade.ShipInsuranceType = trade.shipping_type;
+                retTrade.ShipInsuranceType = trade.yfx_type;
                 retTrade.TotalFee = CashHelper.ConvertToSystemCash(trade.total_fee);
                 retTrade.UseIntegral = trade.real_point_fee;
                 retTrade.TradeStatus = GetTradeStatus(trade.status);

@@ -418,7 +418,7 @@ namespace ServerTests
                 pageSize = (int)d["pageSize"];
                 d["pageSize"] = 2;
                 WebTrade(d, shop.Nick, t3, "2021-03-01 10:00:03");
-                WebTrade(d, shop.Nick, t1, "2021-03-01 10:00:01");
+                WebTrade(d, shop.Nick, t1, "2021-03-01 10:00:01").Merge(new JObject { { "has_yfx", true }, { "yfx_type", "taobao" }, { "shipping_type", "express" } });
                 WebTrade(d, shop.Nick, t2, "2021-03-01 10:00:02");
                 WebTrade(d, shop.Nick, late, "2021-03-02 10:00:00");
             });
@@ -429,6 +429,8 @@ namespace ServerTests
                 // The oldest page is saved under the store, money in fen and the status by the data dictionary.
                 Assert.Equal(new object[] { s.Store, 12550, 3, "张三" }, new[] { Trade(s, t1, "StoreID"), Trade(s, t1, "ActualPayment"), Trade(s, t1, "TradeStatus"), Trade(s, t1, "BuyerName") });
                 Assert.Equal("TS-RED-M", SvcDb.Scalar(s.Idx, "select SKUOuterID from TradeItemInfo where ID=@p0 and TradeID=@p1", t1 * 10, t1));
+                // Shipping insurance is the freight-insurance (yfx) fields, not postage nor the shipping way.
+                Assert.Equal(new object[] { 1, "taobao", 0 }, new[] { Trade(s, t1, "HasShipInsurance"), Trade(s, t1, "ShipInsuranceType"), Trade(s, t2, "HasShipInsurance") });
                 Assert.NotNull(Trade(s, t2, "ID"));
                 Assert.Null(Trade(s, t3, "ID"));
                 Assert.Null(Trade(s, late, "ID"));
