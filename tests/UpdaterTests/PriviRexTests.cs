@@ -7,6 +7,7 @@ using System.Text;
 using System.Threading;
 using System.Xml;
 using MySql.Data.MySqlClient;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace UpdaterTests
@@ -58,7 +59,7 @@ namespace UpdaterTests
             Offer("INSERT INTO " + table + " VALUES (7);");
             Start("mono-service", "-l:" + lockFile + " PriviRex.exe");
 
-            Assert.True(WaitFor(() => Setting("CurrentVesion") == "2", 90), "no upgrade recorded:\n" + Output);
+            Assert.True(WaitFor(() => Setting("CurrentVesion") == "2", 150), "no upgrade recorded:\n" + Output);
             Assert.True(File.Exists(Path.Combine(run, "Common", "UpgradeMarker.txt")));
             Assert.Equal("-- version 2", File.ReadAllText(Path.Combine(run, "Config", "ClientData.sql")));
             Assert.NotNull(NewModule());
@@ -78,16 +79,26 @@ namespace UpdaterTests
             Offer("INSERT INTO no_such_table_privirex VALUES (1);");
             Start("mono-service", "-l:" + lockFile + " PriviRex.exe");
 
-            Assert.True(WaitFor(() => PriviRexLog().Contains("更新数据库失败"), 90), "update did not fail:\n" + Output);
+            Assert.True(WaitFor(() => PriviRexLog().Contains("更新数据库失败"), 150), "update did not fail:\n" + Output);
             Assert.True(WaitFor(() => jalnoDor.HasExited && IcePortOpen(), 90), "JalnoDor not restarted:\n" + Output);
             Assert.Equal(clientSql, File.ReadAllText(Path.Combine(run, "Config", "ClientData.sql")));
             Assert.Null(NewModule());
             Assert.Equal("1", Setting("CurrentVesion"));
         }
 
+        [Fact]
+        public void UnreadableReplyIsLogged()
+        {
+            // A field name with no XML form: the reply can't be turned into the version model.
+            server.Offer(JObject.Parse("{\"versionFrom\":\"1\",\"versionTo\":\"2\",\"\":0}"));
+            Start("mono-service", "-l:" + lockFile + " PriviRex.exe");
+
+            Assert.True(WaitFor(() => PriviRexLog().Contains("升级失败"), 60), "failure not logged:\n" + Output);
+        }
+
         /// <summary>
         /// Version 1 → 2: Bin/ with a new file and a changed one, update.sql after a CREATE of the test table, one module;
-        /// upTime in the coming seconds (at least 15 s into its minute, so one of the 10 s ticks falls in that minute before it).
+        /// upTime on the coming whole minute at least 15 s away.
         /// </summary>
         private void Offer(string sql)
         {
@@ -99,9 +110,8 @@ namespace UpdaterTests
             File.WriteAllText(Path.Combine(pkg, "update.sql"), "CREATE TABLE " + table + " (id INT);\n" + sql + "\n");
             string zip = table + ".zip";
             ZipFile.CreateFromDirectory(pkg, Path.Combine(server.Folder, zip));
-            DateTime upTime = DateTime.Now.AddSeconds(15);
-            if (upTime.Second < 15)
-                upTime = upTime.AddSeconds(15 - upTime.Second);
+            DateTime upTime = DateTime.Now.AddSeconds(75);
+            upTime = upTime.AddSeconds(-upTime.Second);
             server.Offer(new
             {
                 versionFrom = "1", versionTo = "2", updateWay = 2, description = "privirex", file = zip,
@@ -228,7 +238,8 @@ namespace UpdaterTests
             using (MySqlConnection conn = new MySqlConnection(Db))
             {
                 conn.Open();
-                new MySqlCommand("DROP TABLE IF EXISTS " + table, conn).ExecuteNonQuery();
+                // no note for a table the test never made: MySql.Data 6.9 fails on it
+                new MySqlCommand("SET sql_notes = 0; DROP TABLE IF EXISTS " + table, conn).ExecuteNonQuery();
             }
             Thread.Sleep(500);
             try { Directory.Delete(root, true); } catch (Exception) { }

@@ -154,8 +154,8 @@ namespace PriviRex
                 }
                 catch(Exception ex)
                 {
-                    Log.Instance.InfoLog(string.Format("服务器升级*****：升级失败,异常信息：{2}***请求报文：{0}，返回结果为：{1}",
-                                  PostParams, req, ex.Message));
+                    Log.Instance.InfoLog("服务器升级*****：升级失败,异常信息：{2}***请求报文：{0}，返回结果为：{1}",
+                                  PostParams, req, ex.Message);
                 }
             }          
         }
@@ -174,7 +174,7 @@ namespace PriviRex
         private void Timer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
             DateTime upTime = VersionModelResult.upTime;
-            if (upTime > DateTime.Now)
+            if (upTime > DateTime.Now.AddMinutes(-1))
             {
                 int upminute = upTime.Day;
                 int uphour = upTime.Month;
@@ -228,7 +228,7 @@ namespace PriviRex
                 if (string.IsNullOrEmpty(zipfileName))
                 {
                     string zipfile = HandleHeper.GetFileName(tarPath, ".zip");
-                    zipfileName = zipfile.Substring(HandleHeper.GetFileName(tarPath, ".zip").LastIndexOf("\\"));
+                    zipfileName = System.IO.Path.GetFileName(zipfile);
                 }    
                 // 解压
                 isok = ZipFileClass.UnZipFile(tarPath + "\\" + zipfileName, ref tarPath);
