@@ -36,13 +36,14 @@ namespace ImportExportDao
         /// <returns>配置列表</returns>
         public List<ImportConfigInfo> GetImportConfigInfo(string importType)
         {
-            // Read from the session SaveImportConfigInfo writes to.
-            using (NHibernate.ISession session = NHDaoUtil.Instance.GetSession())
+            // Import settings are read from the base configuration database, not from the session
+            // that holds the orders.
+            using (NHibernate.ISession session = NHDaoUtil.Instance.GetBaseConfigSession())
             {
 
                 using (IDbCommand dbCmd = session.Connection.CreateCommand())
                 {
-                    dbCmd.CommandText = "select TableName, FieldName, HeaderName from ImportConfigInfo where PlatID=@ImportType and IsDelete=0";
+                    dbCmd.CommandText = "select TableName, FieldName, HeaderName from ImportConfigInfo where ImportType=@ImportType and IsDelete=0";
 
                     DBExt.AddParameter(dbCmd, "ImportType", importType);
                     using (IDataReader reader = dbCmd.ExecuteReader())
@@ -361,6 +362,10 @@ namespace ImportExportDao
             cmdtxtField.Append(");");
 
             cmd.CommandText = cmdtxtField.ToString();
+            foreach (String fieldName in fieldNameValueDict.Keys)
+            {
+                DBExt.AddParameter(cmd, fieldName, fieldNameValueDict[fieldName]);
+            }
 
             return cmd.ExecuteNonQuery();
         }
@@ -402,6 +407,10 @@ namespace ImportExportDao
             cmdtxtField.Append(");");
 
             cmd.CommandText = cmdtxtField.ToString();
+            foreach (String fieldName in fieldNameValueDict.Keys)
+            {
+                DBExt.AddParameter(cmd, fieldName, fieldNameValueDict[fieldName]);
+            }
             return cmd.ExecuteNonQuery();
         }
 

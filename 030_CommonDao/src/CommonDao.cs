@@ -744,11 +744,10 @@ namespace CommonDao
 
                 i++;
             }
-            // As in Update, ID is bound only when the set list does not already bind it (a null
-            // list means every field, ID included).
+            // Here ID is added unconditionally. A caller's field list that also names "ID" would
+            // bind it twice, so pass null or leave ID out.
             strSql.Append(" where ID = @ID");
-            if (!(fieldNameList.Contains("ID")))
-                iDbCommand.AddParameter("ID", entity.GetFieldValue("ID"));
+            iDbCommand.AddParameter("ID", entity.GetFieldValue("ID"));
 
             iDbCommand.CommandText = strSql.ToString();
             return iDbCommand.ExecuteNonQuery();
