@@ -204,24 +204,24 @@ namespace PriviRex
         }
 
         /// <summary>
-        /// The text is always passed to string.Format, so a literal brace must be doubled even with
-        /// no arguments.
+        /// The text is passed to string.Format only with arguments, so a text formatted by the caller
+        /// (braces of a reply or an exception message included) is written as it is.
         /// </summary>
         public void DebugLog(string format, params object[] args)
         {
-            string str = string.Format(format, args);
+            string str = args.Length == 0 ? format : string.Format(format, args);
             this.DebugLog(2, str, this.logWriter);
         }
 
         public void InfoLog(string format, params object[] args)
         {
-            string str = string.Format(format, args);
+            string str = args.Length == 0 ? format : string.Format(format, args);
             this.DebugLog(3, str, this.logWriter);
         }
 
         public void ErrorLog(string format, params object[] args)
         {
-            string str = string.Format(format, args);
+            string str = args.Length == 0 ? format : string.Format(format, args);
             this.DebugLog(1, str, this.logWriter);
         }
 

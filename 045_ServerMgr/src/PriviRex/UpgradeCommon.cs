@@ -154,8 +154,8 @@ namespace PriviRex
                 }
                 catch(Exception ex)
                 {
-                    Log.Instance.InfoLog("服务器升级*****：升级失败,异常信息：{2}***请求报文：{0}，返回结果为：{1}",
-                                  PostParams, req, ex.Message);
+                    Log.Instance.InfoLog(string.Format("服务器升级*****：升级失败,异常信息：{2}***请求报文：{0}，返回结果为：{1}",
+                                  PostParams, req, ex.Message));
                 }
             }          
         }
