@@ -1,7 +1,7 @@
-// Written from its implementation (071 OperationLogDao); no caller in the repo.
 namespace IDao
 {
     public interface IOperationLogDao : Service.IService
     {
+        void Add(PriteLio.DbModel.OperLog dat);
     }
 }

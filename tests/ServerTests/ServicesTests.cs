@@ -69,6 +69,21 @@ namespace ServerTests
         }
 
         [Fact]
+        public void EachCallLeavesAnOperationLogRowOfItsEmployee()
+        {
+            string nick;
+            Service.Environment boss = server.NewBoss(out nick);
+            users.AddEmployee(boss, new RegisterInfo { NickName = nick + "e", Password = Enc("e1"), RoleID = 1 });
+            Service.Environment emp = Login(nick + "e", "e1");
+            users.GetAllEmployee(emp);
+            Assert.Throws<ServiceException>(() => users.AddEmployee(emp, new RegisterInfo { NickName = nick + "e", Password = Enc("x"), RoleID = 1 }));
+
+            string rows = "select count(*) from OperLog where BossID=@p0 and NickName=@p1 and ModuleName=@p2 and Result=@p3";
+            Assert.Equal(1L, Convert.ToInt64(SvcDb.Scalar(SvcDb.Index(emp), rows, emp.BossID, nick + "e", "IUserMgrS.GetAllEmployee", "操作成功")));
+            Assert.Equal(1L, Convert.ToInt64(SvcDb.Scalar(SvcDb.Index(emp), rows, emp.BossID, nick + "e", "IUserMgrS.AddEmployee", "操作失败")));
+        }
+
+        [Fact]
         public void StoreAndSellerAreAddedReadAndUpdated()
         {
             string nick;

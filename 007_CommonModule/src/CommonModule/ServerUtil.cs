@@ -122,8 +122,29 @@ namespace CommonModule
         }
 
 
+        /// <summary>
+        /// Writes one OperLog row to the caller's boss database. Runs in the servants' try and catch
+        /// paths, so a failure to write (no environment, no boss database yet) is only logged.
+        /// </summary>
         public void WriteOperLog(string interfaceName, string method, bool isSuccess, string logDesc = null, string logRemark = null)
         {
+            try
+            {
+                PriteLio.DbModel.OperLog log = new PriteLio.DbModel.OperLog();
+                log.BossID = ServiceUtil.Instance.BossID;
+                log.NickName = ServiceUtil.Instance.EmployeeName;
+                log.OperTime = DateTime.Now;
+                log.ModuleName = DefServerMethodMgr.Instance().GetDescription(interfaceName + "." + method);
+                log.Result = isSuccess ? "操作成功" : "操作失败";
+                log.Description = logDesc;
+                log.Remark = logRemark;
+                IOperationLogDao dao = ServiceMgr.Instance.GetDAOService("IOperationLogDao") as IOperationLogDao;
+                dao.Add(log);
+            }
+            catch (Exception ex)
+            {
+                Log.Instance.LogException(ex);
+            }
         }
 
         //Invoke the service and get the reference of the service
