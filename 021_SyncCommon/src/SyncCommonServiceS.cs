@@ -41,9 +41,13 @@ namespace SyncCommon
             //缓存获得的列表信息
             List<SyncGroupInfo> groupList = GroupSyncAdapter.SyncGroupInfo(result);
             // Replaces the cached list with whatever the adapter returned, including null or
-            // empty; GetAllSyncGroup will then retry on its next call. The result is not written
-            // back through SaveSyncGroup.
+            // empty; GetAllSyncGroup will then retry on its next call. Only a non-empty result is
+            // written back through SaveSyncGroup.
             SyncGroupList = groupList;
+            if (groupList != null && groupList.Count > 0)
+            {
+                SaveSyncGroup(groupList);
+            }
             return groupList;
         }
 

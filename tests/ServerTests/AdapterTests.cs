@@ -463,6 +463,10 @@ namespace ServerTests
             List<SyncGroupInfo> groups = sync.SyncGroup(s.Env);
             Assert.Contains(groups, g => g.SellerNick.Contains("," + s.Nick + ",") && g.GroupVersion == "v1");
             Assert.DoesNotContain(groups, g => g.SellerNick.Contains(other));
+            // What was fetched is kept in every server database: group, seller nicks and platform.
+            SyncGroupInfo mine = groups.Single(g => g.SellerNick == "," + s.Nick + ",");
+            for (int i = 0; i < 2; i++)
+                Assert.Equal(mine.SellerNick + "/1", SvcDb.Scalar(i, "select concat(SellerNick, '/', TerraceID) from SyncGroupInfo where GroupID=@p0", mine.GroupID));
 
             // Another server version gives versionIsError and no trades.
             web.Restart(d => d["serverVersion"] = "v2");
