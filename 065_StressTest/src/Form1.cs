@@ -16,8 +16,8 @@ using System.Diagnostics;
 namespace StressTest
 {
     /// <summary>
-    /// Form that logs in and runs timed download-order tests. Each run is recorded to a CSV per
-    /// test kind and to the on-screen log.
+    /// Form that logs in and runs timed order tests (download, e-waybill numbers, seller memo/flag,
+    /// delivery). Each run is recorded to a CSV per test kind and to the on-screen log.
     /// </summary>
     public class Form1 : Form
     {
@@ -217,6 +217,18 @@ namespace StressTest
                 // sleeps.
                 Task taskDkownLoad = new Task(DownLoadTrade);
                 taskDkownLoad.Start();
+            }
+            if (_isDistrRun == 1)
+            {
+                new Task(DistributeTrade).Start();
+            }
+            if (_isModifyRun == 1)
+            {
+                new Task(ModifyTrade).Start();
+            }
+            if (_isDeliverRun == 1)
+            {
+                new Task(DeliverTrade).Start();
             }
         }
 
@@ -502,7 +514,7 @@ namespace StressTest
 
         private void AddProcess(string msg, params object[] objs)
         {
-            // AddProcess is called from the background download task, so the text box is updated
+            // AddProcess is called from the background test tasks, so the text box is updated
             // through Invoke on the UI thread. Invoke blocks the caller until the text is
             // appended.
             this.Invoke(new Action(() =>

@@ -324,8 +324,8 @@ namespace ServerTests
                 store = stores.AddStoreSellerInfo(env, new StoreInfo { Name = "stress", Nickname = "testuser", MallID = 1, TerraceType = 1 }, new SellerInfo { Nickname = "testuser", MallID = 1 }, out seller);
             long trade = Client.ServerTrade(SvcDb.Index(env), env.BossID, store, "st" + Tag);
 
-            string reports = Path.Combine(Run, "StressTestReport", "DowloadTrade");
-            string[] before = Directory.Exists(reports) ? Directory.GetFiles(reports) : new string[0];
+            string reports = Path.Combine(Run, "StressTestReport");
+            string[] before = Directory.Exists(reports) ? Directory.GetFiles(reports, "*", SearchOption.AllDirectories) : new string[0];
             string pidFile = Path.GetTempFileName();
             // The form runs under Xvfb; once it shows, its start button (the X window named 启动测试) is clicked with xdotool.
             string script = "timeout 150 mono StressTest.exe & echo $! > '" + pidFile + "'; xdotool search --sync --onlyvisible --name '^testuser$' >/dev/null; "
@@ -336,12 +336,15 @@ namespace ServerTests
             {
                 try
                 {
-                    Func<string[]> rows = () => (Directory.Exists(reports) ? Directory.GetFiles(reports) : new string[0]).Except(before).SelectMany(File.ReadAllLines).Skip(1).ToArray();
-                    Assert.True(Poll(() => rows().Length > 0, 120), "no download report");
-                    string[] row = rows()[0].Split(',');
+                    Func<string, string[]> rows = dir => (Directory.Exists(Path.Combine(reports, dir)) ? Directory.GetFiles(Path.Combine(reports, dir)) : new string[0]).Except(before).SelectMany(File.ReadAllLines).Skip(1).ToArray();
+                    Assert.True(Poll(() => rows("DowloadTrade").Length > 0, 120), "no download report");
+                    string[] row = rows("DowloadTrade")[0].Split(',');
                     Assert.Equal(new[] { "下载订单", "1", "成功" }, new[] { row[0], row[2], row[4] });
                     Assert.True(int.Parse(row[1]) >= 1);
                     Assert.Equal("st" + Tag, Dao.Get<TradeInfo>(trade).OriginalTradeID);
+                    // The other three tests start with it; only their first rows are checked, as their results may be failures.
+                    foreach (string[] test in new[] { new[] { "DistributeTradeExpressCode", "分配电子面单号" }, new[] { "ModifyTrade", "修改备注/旗帜" }, new[] { "Delivery", "电子面单标记打印" } })
+                        Assert.True(Poll(() => rows(test[0]).Length > 0, 60) && rows(test[0])[0].StartsWith(test[1] + ","), "no first row in " + test[0]);
                 }
                 finally
                 {
