@@ -1301,6 +1301,14 @@ INSERT IGNORE INTO ErrorInfo (ID, ErrorType, ErrorKey, ErrorValue) VALUES
  (2006, 2002, 'ConnectFailure', '连接百世汇通服务器失败'),
  (2007, 2002, 'Timeout', '连接百世汇通服务器超时');
 
+-- Courier base config: the client's 019 ExpressMgrImpl.InitData (after a login) reads every ExpressInfo row and
+-- needs at least one. YTO is ID 1 (PriteLio.Service.Express.ExpressCompny.YTO, 065 StressTest), HTKY ID 2
+-- (PriteLio.EnumExpressID.HTKY); the rest are the couriers 072 TradeExpressManager.parseExpressCompany looks up by
+-- AssistCode. Enable stays 0, so 027 ExpressDao's default enabled list (Enable>0) is unchanged.
+INSERT IGNORE INTO ExpressInfo (ID, Name, ShortName, AssistCode) VALUES
+ (1, '圆通速递', '圆通', 'YTO'), (2, '百世汇通', '汇通', 'HTKY'), (3, '中通快递', '中通', 'ZTO'), (4, '申通快递', '申通', 'STO'),
+ (5, '顺丰速运', '顺丰', 'SF'), (6, 'EMS', 'EMS', 'EMS'), (7, '韵达快递', '韵达', 'YUNDA');
+
 -- Seed rows the server needs. RoleInfo: ServiceUtil.BossRoleID is 2 (the boss); login reads Name and
 -- Permissions as strings, so neither may be NULL.
 INSERT IGNORE INTO RoleInfo (ID, Name, Permissions) VALUES (1, '员工', ''), (2, '老板', '');

@@ -64,6 +64,7 @@ namespace ServerTests
             Assert.Equal("cshop", Svc<IStoreMgr>("IStoreMgr").GetAllOperableStoreInfo().Single().Name);
             Assert.Equal(Client.Nick, Svc<IStoreMgr>("IStoreMgr").GetSellerNameByID(Svc<IStoreMgr>("IStoreMgr").GetAllOperableStoreInfo().Single().SellerID));
             Assert.Equal("SVC测试快递", Svc<IExpressMgr>("IExpressMgr").GetExpressNameByID(SvcDb.Courier));
+            Assert.Equal("圆通速递", Svc<IExpressMgr>("IExpressMgr").GetExpressNameByID(1));
             Assert.Contains(users.GetAllEmployee(), e => e.NickName == Client.Nick);
         }
 
