@@ -1304,10 +1304,14 @@ INSERT IGNORE INTO ErrorInfo (ID, ErrorType, ErrorKey, ErrorValue) VALUES
 -- Courier base config: the client's 019 ExpressMgrImpl.InitData (after a login) reads every ExpressInfo row and
 -- needs at least one. YTO is ID 1 (PriteLio.Service.Express.ExpressCompny.YTO, 065 StressTest), HTKY ID 2
 -- (PriteLio.EnumExpressID.HTKY); the rest are the couriers 072 TradeExpressManager.parseExpressCompany looks up by
--- AssistCode. Enable stays 0, so 027 ExpressDao's default enabled list (Enable>0) is unchanged.
-INSERT IGNORE INTO ExpressInfo (ID, Name, ShortName, AssistCode) VALUES
- (1, '圆通速递', '圆通', 'YTO'), (2, '百世汇通', '汇通', 'HTKY'), (3, '中通快递', '中通', 'ZTO'), (4, '申通快递', '申通', 'STO'),
- (5, '顺丰速运', '顺丰', 'SF'), (6, 'EMS', 'EMS', 'EMS'), (7, '韵达快递', '韵达', 'YUNDA');
+-- AssistCode. Enable stays 0, so 027 ExpressDao's default enabled list (Enable>0) is unchanged. ShortName is the
+-- courier code, the key 071 RegionDao.SaveData joins the platform's couriers on (028 SynExpressFromTaoBao sets it
+-- to the code), and LastOperateTime is older than any platform data, so the first courier sync (after 071
+-- TableSynDao's max(LastOperateTime)) still fetches the platform's whole list and gives these rows their IDInMall.
+INSERT IGNORE INTO ExpressInfo (ID, Name, ShortName, AssistCode, LastOperateTime) VALUES
+ (1, '圆通速递', 'YTO', 'YTO', '2000-01-01'), (2, '百世汇通', 'HTKY', 'HTKY', '2000-01-01'), (3, '中通快递', 'ZTO', 'ZTO', '2000-01-01'),
+ (4, '申通快递', 'STO', 'STO', '2000-01-01'), (5, '顺丰速运', 'SF', 'SF', '2000-01-01'), (6, 'EMS', 'EMS', 'EMS', '2000-01-01'),
+ (7, '韵达快递', 'YUNDA', 'YUNDA', '2000-01-01');
 
 -- Seed rows the server needs. RoleInfo: ServiceUtil.BossRoleID is 2 (the boss); login reads Name and
 -- Permissions as strings, so neither may be NULL.

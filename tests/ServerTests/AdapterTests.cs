@@ -368,6 +368,7 @@ namespace ServerTests
                 ((JArray)d["regions"]).Add(new JObject { { "ID", r2 }, { "ParentID", r1 }, { "Name", "乙市" }, { "Level", 3 }, { "IsValid", 1 }, { "LastOperateTime", at(1) }, { "IsDelete", 0 } });
                 ((JArray)d["couriers"]).Add(new JObject { { "id", n0 }, { "code", c1 }, { "name", "甲快递" }, { "regMailNo", "^[0-9]{12}$" }, { "bussinessType", 1 }, { "isSupplyWaybill", 1 }, { "isSupplyTbWaybill", 0 }, { "lastOperateTime", at(0) }, { "isDelete", 0 } });
                 ((JArray)d["couriers"]).Add(new JObject { { "id", n0 + 1 }, { "code", c2 }, { "name", "乙快递" }, { "regMailNo", "" }, { "bussinessType", 1 }, { "isSupplyWaybill", 0 }, { "isSupplyTbWaybill", 1 }, { "lastOperateTime", at(1) }, { "isDelete", 0 } });
+                ((JArray)d["couriers"]).Add(new JObject { { "id", n0 + 2 }, { "code", "YTO" }, { "name", "圆通速递" }, { "lastOperateTime", at(1) }, { "isDelete", 0 } });
                 for (int i = 0; i < 3; i++)
                     ((JArray)d["reachability"]).Add(new JObject { { "id", new JObject { { "regionId", i == 2 ? r2 : r1 }, { "partnerId", n0 + i % 2 } } }, { "partnerCode", i % 2 == 0 ? c1 : c2 },
                         { "serviceType", 1 }, { "reachable", 1 }, { "lastOperateTime", at(i) }, { "isDelete", 0 } });
@@ -378,10 +379,13 @@ namespace ServerTests
                 Assert.Equal(new[] { r1, r2 }, express.SynRegionFromTaoBao(env).Select(r => r.ID));
                 Assert.Equal("乙市", SvcDb.Scalar(1 - idx, "select Name from RegionInfo where ID=@p0", r2));
                 Assert.Empty(express.SynRegionFromTaoBao(env));
-                Assert.Equal(new[] { c1, c2 }, express.SynExpressFromTaoBao(env).Select(e => e.AssistCode));
+                Assert.Equal(new[] { c1, c2, "YTO" }, express.SynExpressFromTaoBao(env).Select(e => e.AssistCode));
                 Assert.Empty(express.SynExpressFromTaoBao(env));
                 long courier = Convert.ToInt64(SvcDb.Scalar(idx, "select ID from ExpressInfo where AssistCode=@p0", c1));
                 Assert.Equal(n0.ToString(), SvcDb.Scalar(idx, "select IDInMall from ExpressInfo where ID=@p0", courier));
+                // The platform's YTO joins the shipped row 1 by code instead of standing on a row of its own.
+                Assert.Equal(new object[] { (n0 + 2).ToString(), 1L }, new object[] { SvcDb.Scalar(idx, "select IDInMall from ExpressInfo where ID=@p0", Yto),
+                    Convert.ToInt64(SvcDb.Scalar(idx, "select count(*) from ExpressInfo where AssistCode='YTO'")) });
 
                 // Reachability comes in pages of two; every page is saved and counted, and a second sync finds nothing newer.
                 Assert.Equal(3, express.SynArriveFromTaoBao(env, false));
