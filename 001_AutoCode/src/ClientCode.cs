@@ -165,6 +165,8 @@ namespace AutoCode
             }
             if (isVoid)
                 csWriter.Write(pad4 + "proxObject." + funcName + "(Env");
+            else if (hasOutId)
+                csWriter.Write(pad4 + strReturnType + " __ret = proxObject." + funcName + "(Env");
             else
                 csWriter.Write(pad4 + "return proxObject." + funcName + "(Env");
             for (int i = 0; i < piArray.Length; ++i)
@@ -182,6 +184,8 @@ namespace AutoCode
             {
                 csWriter.WriteLine(pad4 + " for (int i = 0; i < outIDList.Length; i++)");
                 csWriter.WriteLine(pad5 + "{0}[i].id = outIDList[i];", outIdName);
+                if (!isVoid)
+                    csWriter.WriteLine(pad4 + "return __ret;");
             }
 
             csWriter.WriteLine(pad3+"}");
