@@ -153,6 +153,9 @@ namespace ClientDataUpgrade
         private void DoUpgrade()
         {
             var srcConn = OpenConnection(OldFile);
+            SQLiteConnection destConn = null;
+            try
+            {
 
             List<TemplateInfo> allTemplates = new List<TemplateInfo>();
 
@@ -253,7 +256,7 @@ MapRealWidth,MapRealHeight,FileStream from TemplateInfo where IsDelete = 0";
             }
 
             // This is opened only after all reads and file writes have finished.
-            var destConn = OpenConnection(NewFile);
+            destConn = OpenConnection(NewFile);
 
             SQLCondInsert cmdInsert = null;
             
@@ -338,6 +341,13 @@ MapRealWidth,MapRealHeight,FileStream from TemplateInfo where IsDelete = 0";
             {
                 if (trans != null)
                     trans.Dispose();
+            }
+            }
+            finally
+            {
+                srcConn.Dispose();
+                if (destConn != null)
+                    destConn.Dispose();
             }
         }
 
