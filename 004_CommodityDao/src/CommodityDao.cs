@@ -362,7 +362,7 @@ namespace CommodityDao
                 // returned.
                 cmd.CommandText = "Select CommodityInfo.ID, " + CommodityDataMap +","+ SKUDataMap + 
                     " from \r\n                    CommodityInfo inner join SKUInfo on CommodityInfo.ID=SKUInfo.CommodityID\r\n                    where CommodityInfo.BossID=@BossID ";
-                if (storeId == 0)
+                if (storeId <= 0)
                 {
                     cmd.CommandText += "order by CommodityInfo.ID";
                 }
