@@ -44,17 +44,17 @@ namespace CommodityManager
         {
             set
             {
-                // A null selection empties the SKU list but leaves the previous selectCommodity in
-                // place.
+                // A null selection empties the SKU list and clears the previous selectCommodity.
                 if (value == null)
                 {
+                    selectCommodity = null;
                     SKUDataList = new List<SKUDataVm>();
                 }
                 else
                 {
-                    // Choosing the same ID again returns early, so the SKU list is neither rebuilt
+                    // Choosing the same item again returns early, so the SKU list is neither rebuilt
                     // nor re-announced.
-                    if (selectCommodity != null && selectCommodity.ID == value.ID)
+                    if (selectCommodity != null && ReferenceEquals(selectCommodity, value))
                     {
                         return;
                     }
