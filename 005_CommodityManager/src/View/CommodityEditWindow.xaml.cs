@@ -45,8 +45,8 @@ namespace CommodityManager.View
 
 		private void OnPreviouse(int index)
 		{
-			// Pending edits go to the service before the next item loads; the result is dropped,
-			// so a failure here shows no message.
+			// Pending edits go to the service before the next item loads; only a failure
+			// shows a message here.
 			this.save(false);
 			this.Init(index);
 		}
@@ -59,6 +59,8 @@ namespace CommodityManager.View
 
 		private void save(bool isBack)
 		{
+			string oldShortName = null;
+			string oldTitle = null;
 			if (commodityInfo != null)
 			{
 				// Unchanged text skips the service call, yet Save still shows the success notice.
@@ -70,17 +72,20 @@ namespace CommodityManager.View
 					}
 					return;
 				}
+				oldShortName = commodityInfo.ShortName;
+				oldTitle = commodityInfo.Title;
 				commodityInfo.ShortName = this.ShortNameEdit.Text;
 				commodityInfo.Title = this.TitleEdit.Text;
 			}
-			if (isBack)
+			object obj = SaveProcess(commodityInfo);
+			if (obj is string && commodityInfo != null)
 			{
-				object obj = SaveProcess(commodityInfo);
-				this.SaveComplete(obj);
+				commodityInfo.ShortName = oldShortName;
+				commodityInfo.Title = oldTitle;
 			}
-			else
+			if (isBack || obj is string)
 			{
-				this.SaveProcess(commodityInfo);
+				this.SaveComplete(obj);
 			}
 		}
 
