@@ -64,6 +64,7 @@ namespace CommodityManager.View
     /// </summary>
     private void save(bool isBack)
     {
+      string oldWarehouseName = null, oldShelfName = null, oldPositionName = null;
       if (null != skuInfo) {
         // Unchanged: skip the remote call, though the Save button still shows the success notice.
         if (skuInfo.WarehouseName == this.WarehouseNameEdit.Text
@@ -74,19 +75,25 @@ namespace CommodityManager.View
           }
           return;
         }
-        // The list entry takes the new values before the remote call and keeps them whatever it
-        // returns.
+        // The list entry takes the new values before the remote call and gets its old values back
+        // if the call fails.
+        oldWarehouseName = skuInfo.WarehouseName;
+        oldShelfName = skuInfo.ShelfName;
+        oldPositionName = skuInfo.PositionName;
         skuInfo.WarehouseName = this.WarehouseNameEdit.Text;
         skuInfo.ShelfName = this.ShelfNameEdit.Text;
         skuInfo.PositionName = this.PositionNameEdit.Text;
       }
 
       // With no current variant, SaveProcess returns null and SaveComplete shows nothing.
+      var execResult = SaveProcess(skuInfo);
+      if (execResult is string && null != skuInfo) {
+        skuInfo.WarehouseName = oldWarehouseName;
+        skuInfo.ShelfName = oldShelfName;
+        skuInfo.PositionName = oldPositionName;
+      }
       if (isBack) {
-        var execResult = SaveProcess(skuInfo);
         SaveComplete(execResult);      // 此處一定執行
-      } else {
-        SaveProcess(skuInfo);
       }      
     }
                 
