@@ -14,6 +14,7 @@ namespace ServerMgr
         private static ClientUtil instance = null;
         private static object lockObj = new object();
         private Service.Environment _env = new Service.Environment();
+        private Dictionary<string, string> _templateProperties = null;
 
         public static ClientUtil Instance
         {
@@ -58,7 +59,9 @@ namespace ServerMgr
         /// </summary>
         private void ResetProperties(Ice.Properties properties, string serverAddr)
         {
-            Dictionary<string, string> dicProperties = properties.getPropertiesForPrefix("");
+            if (_templateProperties == null)
+                _templateProperties = properties.getPropertiesForPrefix("");
+            Dictionary<string, string> dicProperties = _templateProperties;
             foreach (KeyValuePair<string, string> property in dicProperties)
             {
                 string value = property.Value;
