@@ -371,8 +371,8 @@ namespace CommonTaskMgrS
     {
       try
       {
-        // A short delay before the first round, followed by an endless loop. Stop() has no effect
-        // on this loop because it never checks IsRuning.
+        // A short delay before the first round, followed by a loop that ends after Stop() clears
+        // IsRuning.
         Thread.Sleep(1 * 1000);
       }
       catch (Exception ex)
@@ -381,7 +381,7 @@ namespace CommonTaskMgrS
       }
       Service.Environment env = new Service.Environment() { BossID = -1, EmployeeID = 0, };
       ServiceUtil.Instance.ServerEnv = env;
-      while (true)
+      while (IsRuning)
       {
         try
         {
@@ -575,7 +575,7 @@ namespace CommonTaskMgrS
       ICommonDao iCommonDao = ServiceMgr.Instance.GetDAOService("ICommonDao") as ICommonDao;
       Thread.Sleep(10 * 1000);
 
-      // Unlike the sync tasks, this loop ends after Stop() clears IsRuning. That can take up to a
+      // Like the sync tasks, this loop ends after Stop() clears IsRuning. That can take up to a
       // minute, or longer during a backup.
       while (this.IsRuning)
       {
@@ -653,7 +653,7 @@ namespace CommonTaskMgrS
       }
       Service.Environment env = new Service.Environment() { BossID = -1, EmployeeID = 0, };
       ServiceUtil.Instance.ServerEnv = env;
-      while (true)
+      while (IsRuning)
       {
         try
         {
