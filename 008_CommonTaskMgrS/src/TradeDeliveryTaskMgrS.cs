@@ -244,7 +244,7 @@ namespace CommonTaskMgrS
         public long getSyncIntervalTicks()
         {
             //实际间隔时间为任务间隔时间的两倍
-            return 2 * GetTaskInterval() * 1000 * 1000 * 10L;
+            return 2L * GetTaskInterval() * TimeSpan.TicksPerMillisecond;
         }
 
         private int getOnceSendCount()
