@@ -193,6 +193,7 @@ namespace DBSynService
                 catch (Exception ex)
                 {
                     Log.Instance.LogException(ex);
+                    continue;
                 }
                 TableSynIn full_tableIn = GetTableIn(tableIn.name, tableNameList);
                 // The lastSynTime returned by the server replaces the local value, so the next
