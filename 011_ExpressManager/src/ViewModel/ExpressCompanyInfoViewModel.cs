@@ -91,7 +91,7 @@ namespace ExpressManager.ViewModel
                 CompanyInfoCollection.Clear();
                 // Case-insensitive match on Name or ShortName; a null Name or ShortName throws
                 // here.
-                var list = _list.Where(f => f.Name.ToUpper().Contains(QueryCondition.ToUpper()) ||
+                var list = (_list ?? Enumerable.Empty<ExpressInfoVm>()).Where(f => f.Name.ToUpper().Contains(QueryCondition.ToUpper()) ||
                                             (f.ShortName.ToUpper().Contains(QueryCondition.ToUpper())));
                 SetInfoCollection(list);
             }
