@@ -20,6 +20,7 @@ namespace ExpressManager.ViewModel
             resultMsg = "未启动更新";
             worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);
+            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
             window = new UpdateExpressWindow();
             window.DataContext = this;
             // Modal, so the worker and the initial status text must be set before this line.
@@ -65,6 +66,12 @@ namespace ExpressManager.ViewModel
             iDBSynInfo.SyncTable(new List<string>(){"ExpressRange"});
             
             ResultMsg = "更新完成！";
+        }
+
+        private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+                ResultMsg = e.Error.Message;
         }
 
 
