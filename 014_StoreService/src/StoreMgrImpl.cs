@@ -511,10 +511,12 @@ namespace StoreService
             {
                 if (!storeInfoDict.ContainsKey( ret ))
                 {
+                    store.SellerID = sellerID;
                     storeInfoDict.Add( ret, store );
                 }
                 if (!sellerInfoDict.ContainsKey( sellerID ))
                 {
+                    seller.ID = sellerID;
                     sellerInfoDict.Add( sellerID, seller );
                 }
             }
