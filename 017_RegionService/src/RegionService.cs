@@ -65,6 +65,8 @@ namespace RegionService
 
         private readonly object LockObj = new object();
 
+        private volatile bool isRegionLoaded = false;
+
         #endregion
 
         #region IRegionService 成员
@@ -82,7 +84,7 @@ namespace RegionService
         public void IniData()
         {
             // Cheap check outside the lock so calls after the first load skip locking.
-            if (CountryList.Count > 0)
+            if (isRegionLoaded)
                 return;
 
             lock (LockObj) //线程安全+双判断，保证该段代码被执行一次
@@ -152,6 +154,9 @@ namespace RegionService
                             break;
                     }
                 }
+                // With no country loaded the table is read again on the next call, as a later
+                // sync may fill it.
+                isRegionLoaded = CountryList.Count > 0;
             }
         }
 
@@ -563,9 +568,9 @@ namespace RegionService
                 {
                     RegionMapCahe[info.ExpressCompanyID] = new Dictionary<string, RegionMapInfo>();
                 }
-                // Add throws on a repeated region ID for the same courier, leaving the cache
-                // partly filled; later calls then skip loading because it is non-empty.
-                RegionMapCahe[info.ExpressCompanyID].Add(info.RegionID, info);
+                // A repeated region ID for the same courier is skipped, so the first row read wins.
+                if (!RegionMapCahe[info.ExpressCompanyID].ContainsKey(info.RegionID))
+                    RegionMapCahe[info.ExpressCompanyID].Add(info.RegionID, info);
             }
         }
 
