@@ -118,7 +118,11 @@ namespace ImportExportDao
                             if (oldPlatName != newPlatName)
                             {
                                 //更改平台，更新对应infos里面的PlatID
-                                ImportPlatInfo platInfo = new ImportPlatInfo();
+                                ImportPlatInfo platInfo = infos[0].PlatID != 0 ? session.Get<ImportPlatInfo>(infos[0].PlatID) : null;
+                                if (platInfo == null)
+                                {
+                                    platInfo = new ImportPlatInfo();
+                                }
                                 platInfo.BossID = ServiceUtil.Instance.BossID;
                                 platInfo.PlatName = newPlatName;
                                 // Reusing the existing ID lets SaveOrUpdate update that platform
@@ -362,10 +366,6 @@ namespace ImportExportDao
             cmdtxtField.Append(");");
 
             cmd.CommandText = cmdtxtField.ToString();
-            foreach (String fieldName in fieldNameValueDict.Keys)
-            {
-                DBExt.AddParameter(cmd, fieldName, fieldNameValueDict[fieldName]);
-            }
 
             return cmd.ExecuteNonQuery();
         }
@@ -407,10 +407,6 @@ namespace ImportExportDao
             cmdtxtField.Append(");");
 
             cmd.CommandText = cmdtxtField.ToString();
-            foreach (String fieldName in fieldNameValueDict.Keys)
-            {
-                DBExt.AddParameter(cmd, fieldName, fieldNameValueDict[fieldName]);
-            }
             return cmd.ExecuteNonQuery();
         }
 
