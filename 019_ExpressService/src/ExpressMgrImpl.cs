@@ -96,10 +96,13 @@ namespace ExpressService
             InnerRefreshExpressInfo();
             this.storeDefExpressList.Clear();
             this.storeDefExpressList = this.GetExpressMgrS().GetStoreDefExpress();
+            if (this.storeDefExpressList == null)
+            {
+                this.storeDefExpressList = new List<StoreDefExpress>();
+            }
             this.eWayBillAccountList.Clear();
-            // Whatever GetStoreDefExpress returns is stored as is, including null. The readers of
-            // storeDefExpressList therefore null-check it, while SetStoreDefExpress calls Clear on
-            // it and would throw if it is null.
+            // A null from GetStoreDefExpress is replaced by an empty list, so SetStoreDefExpress
+            // and InitData can call Clear on storeDefExpressList safely.
             this.eWayBillAccountList = this.GetExpressMgrS().GetAllEWayBillAccount();
             if (this.eWayBillAccountList == null)
             {
