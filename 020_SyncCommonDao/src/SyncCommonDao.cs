@@ -101,6 +101,7 @@ namespace SyncCommonDao
                     bossStoreId.StoreID = Convert.ToInt64(o[1]);
                     storeDict[Convert.ToString(o[2])] = bossStoreId;
                 }
+                iSessions[i].Close();
             }
             return storeDict;
         }
@@ -110,6 +111,7 @@ namespace SyncCommonDao
             // Raw SQL on the session connection; the table name is taken from the class name, so
             // the table must be named the same as the entity.
             IDbCommand dc = iSession.Connection.CreateCommand();
+            iSession.Transaction.Enlist((System.Data.Common.DbCommand)dc);
             StringBuilder sb = new StringBuilder();
             sb.Append("delete from ");
             sb.Append(typeof(SyncGroupInfo).Name);
