@@ -44,6 +44,10 @@ namespace ExpressDao
 
         public List<AddressInfo> GetAddressList(List<string> addressIdList)
         {
+            if (addressIdList.Count == 0)
+            {
+                return new List<AddressInfo>();
+            }
             using (var session = NHDaoUtil.Instance.GetSession())
             {
                 var dbCmd = session.Connection.CreateCommand();
