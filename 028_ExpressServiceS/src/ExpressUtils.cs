@@ -63,7 +63,7 @@ namespace ExpressServiceS
             // Duplicate requested IDs are each checked, so a missing ID listed twice appears twice
             // in the message.
             List<long> exsitesTradeId = dataList.Select(t => t.ID).ToList();
-            foreach (long tradeId in tradeIdList)
+            foreach (long tradeId in tradeIdList ?? new List<long>())
             {
                 if (!exsitesTradeId.Contains(tradeId))
                 {
@@ -94,6 +94,7 @@ namespace ExpressServiceS
             SQLCondition noDeleteCond = new SQLCondEQ("tradeinfo.IsDelete", 0);
             if (tradeIdList == null)
             {
+                tradeIdList = new List<long>();
                 SQLCondition expressTypeCond_yto = new SQLCondEQ("ExpressType", (int)EnumExpressType.EMS);//圆通一排
                 SQLCondition expressTypeCond = new SQLCondNotNull("ExpressCode");
                 SQLCondition deliverStatusCond = new SQLCondEQ("DeliverStatus", (int)EnumDeliverStatus.UNDELIVER);
