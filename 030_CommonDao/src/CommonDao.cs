@@ -744,10 +744,11 @@ namespace CommonDao
 
                 i++;
             }
-            // Here ID is added unconditionally. A caller's field list that also names "ID" would
-            // bind it twice, so pass null or leave ID out.
+            // The ID parameter is added only when it is not already in the set list, so that the
+            // same parameter is never bound twice.
             strSql.Append(" where ID = @ID");
-            iDbCommand.AddParameter("ID", entity.GetFieldValue("ID"));
+            if (!(fieldNameList.Contains("ID")))
+                iDbCommand.AddParameter("ID", entity.GetFieldValue("ID"));
 
             iDbCommand.CommandText = strSql.ToString();
             return iDbCommand.ExecuteNonQuery();
