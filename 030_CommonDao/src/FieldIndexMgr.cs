@@ -137,8 +137,8 @@ namespace CommonDao
                         ret = new TableFieldIndex();
                         ret.tableName = tableName;
                         DataTable schema = GetReaderSchema(tableName, conn);
-                        // A rejected name or failed schema read still caches an empty entry, so
-                        // later calls return no fields and count 0 without querying again.
+                        // A rejected name or failed schema read returns an empty entry that is not
+                        // cached, so the next call reads the schema again.
                         if (schema != null)
                         {
                             foreach (DataRow row in schema.Rows)
@@ -150,7 +150,10 @@ namespace CommonDao
                             }
                         }
 
-                        tableMap.Add(tableName, ret);
+                        if (schema != null)
+                        {
+                            tableMap.Add(tableName, ret);
+                        }
                     }
                 }
 
