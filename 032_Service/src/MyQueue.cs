@@ -23,24 +23,34 @@ namespace Service
         /// </summary>
         public T Receive(int millisecondsTimeout)
         {
-            lock (lockObj)
+            int start = System.Environment.TickCount;
+            while (true)
             {
-                if (queue.Count > 0)
+                lock (lockObj)
                 {
-                    return queue.Dequeue();
+                    if (queue.Count > 0)
+                    {
+                        T item = queue.Dequeue();
+                        if (queue.Count > 0)
+                        {
+                            queueEvent.Set();
+                        }
+                        return item;
+                    }
                 }
-            }
-            if (!queueEvent.WaitOne(millisecondsTimeout))
-            {
-                return default(T);
-            }
-            lock (lockObj)
-            {
-                if (queue.Count == 0)
+                int wait = millisecondsTimeout;
+                if (millisecondsTimeout != Timeout.Infinite)
+                {
+                    wait = millisecondsTimeout - (System.Environment.TickCount - start);
+                    if (wait < 0)
+                    {
+                        wait = 0;
+                    }
+                }
+                if (!queueEvent.WaitOne(wait))
                 {
                     return default(T);
                 }
-                return queue.Dequeue();
             }
         }
 
