@@ -25,7 +25,7 @@ namespace Service
             string query = sqlCon9.ToString();//查询字符串
 
             List<string> sqlOrName=new List<string>();
-            IList<object> sqlOrValue=(IList<object>)(object)sqlOrName;//查询结果（如果查到，每一条记录为一个IList<object>）
+            IList<object> sqlOrValue=new List<object>(sqlOrName);//查询结果（如果查到，每一条记录为一个IList<object>）
         }
 
         public void Test2()
