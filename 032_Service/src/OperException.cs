@@ -9,8 +9,9 @@ namespace Service
     {
         /// <summary>
         /// This static field carries the title out of ConvertMsg into the constructor body, because
-        /// a base() call cannot return two values. The title is shared across threads.
+        /// a base() call cannot return two values. Each thread has its own copy of the title.
         /// </summary>
+        [ThreadStatic]
         private static String _title;
 
         public override void GetObjectData(SerializationInfo info, StreamingContext context)
@@ -58,7 +59,10 @@ namespace Service
                 // When wrapping another OperException, its already localised message is reused,
                 // and type and descList are ignored.
                 if (opEx != null)
+                {
+                    _title = opEx.title;
                     return opEx.Message;
+                }
 
                 return ServiceUtil.Instance.GetDescString( type, descList, out _title );
             }
