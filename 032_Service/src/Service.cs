@@ -9,7 +9,7 @@ namespace Service
 	using System.Security.Cryptography;
 
 	/// <summary>
-	/// Runs one delegate on a thread-pool thread. Exactly one of the two delegates is set,
+	/// Runs one delegate on a background thread. Exactly one of the two delegates is set,
 	/// depending on which constructor was used.
 	/// </summary>
 	[Serializable]
@@ -31,14 +31,18 @@ namespace Service
 		}
 		public void Start()
 		{
-			// Queued with a null state, so a ParameterizedThreadStart started through this
+			// Started with a null parameter, so a ParameterizedThreadStart started through this
 			// overload receives null.
-			ThreadPool.QueueUserWorkItem(new WaitCallback(CallThread), null);
+			_thread = new Thread(new ParameterizedThreadStart(CallThread));
+			_thread.IsBackground = true;
+			_thread.Start(null);
 		}
 
 		public void Start(object parameter)
 		{
-            ThreadPool.QueueUserWorkItem(new WaitCallback(CallThread), parameter);
+            _thread = new Thread(new ParameterizedThreadStart(CallThread));
+            _thread.IsBackground = true;
+            _thread.Start(parameter);
 		}
 
 		private void CallThread(object param)
@@ -59,7 +63,7 @@ namespace Service
 		{
 			threadCounter++;
 			// Exceptions from the delegate are logged and swallowed. An unhandled exception on a
-			// pool thread would end the process, and the counter decrement and the manager removal
+			// thread would end the process, and the counter decrement and the manager removal
 			// below still need to run.
 			try
 			{
@@ -513,6 +517,8 @@ namespace Service
 				if (reader.Read())
 				{
 					// When there are no rows, the result is an empty string, not null.
+					if (reader.IsDBNull(0))
+						return null;
 					return (String)reader[0];
 				}
 			}
