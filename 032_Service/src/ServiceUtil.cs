@@ -454,6 +454,8 @@ namespace Service
             }
             catch
             {
+                if (File.Exists(LocalConfigPath))
+                    throw;
             }
             XmlNode config = doc.SelectSingleNode("Config");
             if (config == null)
