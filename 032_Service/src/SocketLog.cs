@@ -48,7 +48,6 @@ namespace Service
 
         void Run()
         {
-            IPAddress ip = IPAddress.Any;     
             Socket fSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
             fSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             int port = 9500;
@@ -59,7 +58,7 @@ namespace Service
             if (!ServiceUtil.Instance.IsRunAsService)
                 port++;
 
-            IPEndPoint localEndPoint = new IPEndPoint(IPAddress.Any, port);
+            IPEndPoint localEndPoint = new IPEndPoint(IPAddress.Loopback, port);
             fSocket.Bind(localEndPoint);
             fSocket.Listen(100); 
            
