@@ -994,8 +994,7 @@ namespace TradeService
         {
             string value = ServiceUtil.Instance.GetLocalConfig("TradeKeepDays","7");
             int days = -1;
-            int.TryParse(value, out days);
-            if (days < 0)
+            if (!int.TryParse(value, out days) || days < 0)
             {
                 days = 7;
             }
