@@ -64,6 +64,19 @@ namespace ModelConvert
             return ParseType(typ.FullName);
         }
 
+        private static int IndexOfTopLevelComma(string s, int start)
+        {
+            int depth = 0;
+            for (int i = start; i < s.Length; i++)
+            {
+                char c = s[i];
+                if (c == '[') depth++;
+                else if (c == ']') depth--;
+                else if (c == ',' && depth == 0) return i;
+            }
+            return -1;
+        }
+
         /// <summary>
         /// 处理为System.Collections.Generic.List<***>类型 
         /// </summary>
@@ -72,9 +85,9 @@ namespace ModelConvert
         private TypeInfo ParseListType(string typeFullName)
         {
             // Generic full names read "List`1[[System.Int32, mscorlib, ...]]". The element name
-            // runs from just after "[[" up to the first comma, for example "System.Int32".
+            // runs from just after "[[" up to the first comma outside nested brackets, for example "System.Int32".
             int beginIndex = typeFullName.IndexOf("[[", 0);
-            int endIndex = typeFullName.IndexOf(",", beginIndex);
+            int endIndex = IndexOfTopLevelComma(typeFullName, beginIndex + 2);
             //filter [[ pattern
             beginIndex += 2;
             typeFullName = typeFullName.Substring(beginIndex, endIndex - beginIndex);
