@@ -178,6 +178,7 @@ namespace ModelConvert
                             if (ChildTypeList[i].Name != ot.ChildTypeList[i].Name
                                 || ChildTypeList[i].FullName != ot.ChildTypeList[i].FullName
                                 || ChildTypeList[i].TypeClass != ot.ChildTypeList[i].TypeClass
+                                || !ChildTypeList[i].Equals(ot.ChildTypeList[i])
                                 ) return false;
                         }
                         return true;
