@@ -45,9 +45,10 @@ namespace Adapter.Taobao
             }
             catch (Exception e)
             {
-                // Cancel failures are only logged and not rethrown, so the caller gets the empty
-                // list created above and cannot tell a failed call from a call with no results.
+                // Cancel failures are logged and not rethrown; the caller gets null, as with
+                // update and print checks, so a failed call differs from one with no results.
                 Log.CaiNiao.E(e, "注销菜鸟热敏号失败，原因{0} ", e.Message);
+                operRes = null;
             }
             return operRes;
         }
