@@ -266,6 +266,10 @@ namespace TradeDao
             }
             sb.Append(" where ID = @ID");
             IDbCommand idbCmd = iSession.Connection.CreateCommand();
+            if (iSession.Transaction != null && iSession.Transaction.IsActive)
+            {
+                iSession.Transaction.Enlist((System.Data.Common.DbCommand)idbCmd);
+            }
             idbCmd.CommandText = sb.ToString();
             foreach (string name in keyValDict.Keys)
             {
