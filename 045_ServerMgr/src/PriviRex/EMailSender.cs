@@ -124,7 +124,7 @@ namespace PriviRex
             }
 
             //抄送人地址
-            string[] ccAddresses = this.MailCcArray.Split(';');
+            string[] ccAddresses = this.MailCcArray.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             if (ccAddresses != null)
             {
                 for (int i = 0; i < ccAddresses.Length; i++)
