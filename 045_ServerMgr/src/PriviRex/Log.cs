@@ -196,6 +196,7 @@ namespace PriviRex
                 {
                     return;
                 }
+                logWriter = this.logWriter;
                 string str = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + ": " + msg;
                 this.WriteLine(logWriter, str);
                 logWriter.Flush();
