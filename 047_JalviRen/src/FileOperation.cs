@@ -330,14 +330,18 @@ namespace JalviRen
             {
                 srcFile = tempMyFilePaths;
                 dstFile = dstDir + tempMyFilePaths.Substring(tempMyFilePaths.LastIndexOf("\\"));
-                // When the checksums match, the existing copy is deleted before the copy below.
-                // When they differ, it is kept, and File.Copy then throws because it does not
-                // overwrite.
+                // When the checksums match, the existing copy is kept and the file is skipped.
+                // When they differ, it is deleted before the copy below, because File.Copy does
+                // not overwrite.
                 if (File.Exists(dstFile))
                 {
                     srcMd5Result = Md5Creator.getMd5SumForFile(srcFile);
                     dstMd5Result = Md5Creator.getMd5SumForFile(dstFile);
                     if (srcMd5Result.Equals(dstMd5Result))
+                    {
+                        continue;
+                    }
+                    else
                     {
                         try
                         {
