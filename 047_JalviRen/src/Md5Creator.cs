@@ -16,7 +16,7 @@ namespace JalviRen
             {
                 throw new Md5Exception(Md5Exception.FILE_NOT_FOUND_ERROR);
             }
-            FileStream file = new FileStream(fileName, FileMode.Open);
+            FileStream file = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             String md5Result = getMd5Sum(file);
             file.Close();
             return md5Result;
