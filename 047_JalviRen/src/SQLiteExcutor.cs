@@ -8,8 +8,8 @@ using System.IO;
 namespace JalviRen {
     class SQLiteExcutor {
         /// <summary>
-        /// ReadLine drops line breaks, so lines are joined without separators; a "--" comment would
-        /// swallow the rest of the script, and statements need their own semicolons.
+        /// Each line is followed by a line break, so statements may span lines and "--" comments
+        /// end at the line break; statements need their own semicolons.
         /// </summary>
         private static string loadFile(string file) {
             Stream stream = null;
@@ -19,7 +19,7 @@ namespace JalviRen {
                 StreamReader reader = new StreamReader(stream, encoding);
                 StringBuilder sb = new StringBuilder();
                 while (!reader.EndOfStream) {
-                    sb.Append(reader.ReadLine());
+                    sb.AppendLine(reader.ReadLine());
                 }
                 return sb.ToString();
             } catch (Exception) {
