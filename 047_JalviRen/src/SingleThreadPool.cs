@@ -19,6 +19,7 @@ namespace JalviRen
             // The thread is created here but only starts when start() is called; calling start()
             // twice throws.
             _thread = new Thread(threadProc);      
+            _thread.IsBackground = true;
         }
 
         public void start()
