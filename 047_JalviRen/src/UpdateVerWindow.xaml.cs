@@ -364,7 +364,7 @@ namespace JalviRen
                 displayInfo(CLEAN_TMP_FLIES, INSTALL_PROGRESS_LEN * 10 / 12, INSTALL_PROGRESS_LEN);
 
                 displayInfo(INSTALL_SUCCESS, INSTALL_PROGRESS_LEN * 12 / 12, INSTALL_PROGRESS_LEN);
-                if (0 == this.threadPool.getWaitingTaskNum())
+                if (false == tagetFile.hasNext)
                 {
                     this.finishBtn.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new Action<bool>(this.setFinishBtnEnable), true);
                 }
