@@ -29,9 +29,28 @@ namespace JalviRen {
         }
 
         public static bool isToVersionOk(string toVersionStr) {
-            long toVersionNum = getVersionNum(toVersionStr);
-            long curVersionNum = getVersionNum(getLocalVersionStr());
-            return toVersionNum > curVersionNum;
+            return compareVersionParts(toVersionStr, getLocalVersionStr()) > 0;
+        }
+
+        /// <summary>
+        /// Compares two versions part by part, so "expressage_C1.0.1.0" is above
+        /// "expressage_C1.0.0.10"; a missing part counts as 0. Both go through getVersionNum
+        /// first, so a malformed version throws VersionException.
+        /// </summary>
+        public static int compareVersionParts(string a, string b) {
+            getVersionNum(a);
+            getVersionNum(b);
+            string[] pa = a.Trim().Substring(VERSION_HEADERS.Length).Split(new char[] { '.' });
+            string[] pb = b.Trim().Substring(VERSION_HEADERS.Length).Split(new char[] { '.' });
+            int n = Math.Max(pa.Length, pb.Length);
+            for (int i = 0; i < n; i++) {
+                long x = i < pa.Length ? long.Parse(pa[i]) : 0;
+                long y = i < pb.Length ? long.Parse(pb[i]) : 0;
+                if (x != y) {
+                    return x > y ? 1 : -1;
+                }
+            }
+            return 0;
         }
 
         /// <summary>
