@@ -94,6 +94,8 @@ namespace JalneVel
         void getDownloadFileInfo(HttpWebRequest request, FileInfo info)
         {
             HttpWebResponse httpResponse = (HttpWebResponse)request.GetResponse();
+            try
+            {
 
             //所有返回的http相应头信息  
             WebHeaderCollection headerList = httpResponse.Headers;
@@ -175,8 +177,17 @@ namespace JalneVel
                     Uri uri = httpResponse.ResponseUri;
                     String[] strArray = uri.AbsolutePath.Split('/');
                     info.fileName = strArray[strArray.Length - 1];
+                    validHeadCount++;
                 }
-                throw new DownloadeException(DownloadeException.NOT_VALALID_URL_FORDOWNLOAD);
+                if (validHeadCount < 2)
+                {
+                    throw new DownloadeException(DownloadeException.NOT_VALALID_URL_FORDOWNLOAD);
+                }
+            }
+            }
+            finally
+            {
+                httpResponse.Close();
             }
         }
 
@@ -207,6 +218,7 @@ namespace JalneVel
             {
                 HttpWebRequest httpRequest = createWebRequest(info.downloadFrom);
                 getDownloadFileInfo(httpRequest, info);
+                httpRequest = createWebRequest(info.downloadFrom);
 
                 if (false == Directory.Exists(info.storePath))
                 {
@@ -298,6 +310,10 @@ namespace JalneVel
                     }
 
                     isRun = false;
+                    if (info.recvSize < info.fileSize)
+                    {
+                        throw new IOException("Download incomplete: " + info.recvSize + "/" + info.fileSize);
+                    }
                     info.isRecvComplete = true;
                 }
                 finally
