@@ -148,10 +148,37 @@ namespace MainWindow.Version
             }
             else
             {
-                if (getVersionNum(historyver) >= getVersionNum(curver))
+                if (!isOlderVersion(historyver, curver))
                 {
                     return true;
                 }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Compares the versions part by part from the left; a missing history part counts as 0.
+        /// A part that fails to parse means not older.
+        /// </summary>
+        private bool isOlderVersion(string historyver, string curver)
+        {
+            string[] his = historyver.Split('.');
+            string[] cur = curver.Split('.');
+            try
+            {
+                for (int i = 0; i < cur.Length; i++)
+                {
+                    long h = i < his.Length ? long.Parse(his[i]) : 0;
+                    long c = long.Parse(cur[i]);
+                    if (h != c)
+                    {
+                        return h < c;
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                return false;
             }
             return false;
         }
