@@ -169,7 +169,7 @@ namespace ModelConvert
 
             // Generic names are rebuilt from the FullName parse, because the reflection name
             // ("List`1[[...]]") is not valid C#. Only the first type argument is kept, and a
-            // Nullable is collapsed to its underlying type.
+            // Nullable is written as its underlying type followed by "?".
             if (typ.Name.Length >= 4 && typ.Name.Substring(0, 4) == "List")
             {
                 string shortName = GetListTypeName(typ);
@@ -189,7 +189,7 @@ namespace ModelConvert
             else if (typ.Name.Length >= 8 && typ.Name.Substring(0, 8) == "Nullable")
             {
                 string shortName = GetListTypeName(typ);
-                fullName = shortName;
+                fullName = shortName + "?";
             }
             return fullName;
         }
@@ -234,7 +234,7 @@ namespace ModelConvert
         {
             ParameterInfo[] paramInfos = mtd.GetParameters();
             string returnType = GetFullName(mtd.ReturnType);
-            string mtdName = mtd.Name;
+            string mtdName = ProxyName(mtd);
 
             csWriter.WriteLine(pad2 + "{");
             if (returnType == "void")
@@ -269,7 +269,7 @@ namespace ModelConvert
         {
             ParameterInfo[] paramInfos = mtd.GetParameters();
             string returnType = GetFullName(mtd.ReturnType);
-            string mtdName = mtd.Name;
+            string mtdName = ProxyName(mtd);
 
             csWriter.WriteLine(pad2 + "{");
             csWriter.WriteLine(pad3 + "object outValue;");
@@ -284,6 +284,7 @@ namespace ModelConvert
                 csWriter.Write(pad3 + "{0} obj = ({0})MyCall.CallMethodWin({1}Proxy, out outValue", returnType, mtdName);
             }
             string outParamName = "";
+            string outParamType = "";
             foreach (ParameterInfo paramInfo in paramInfos)
             {
                 string castRef = "";
@@ -291,6 +292,7 @@ namespace ModelConvert
                 {
                     castRef = "out ";
                     outParamName = paramInfo.Name;
+                    outParamType = GetFullName(paramInfo.ParameterType).Replace("&", "");
                 }
                 else
                 {
@@ -298,10 +300,10 @@ namespace ModelConvert
                 }
             }
             csWriter.WriteLine(");");
-            // The out value is always unboxed as long, so the generated code only works when the
-            // out parameter is long.
-            csWriter.WriteLine(pad3 + "{0} = (long)outValue;", outParamName);
-            csWriter.WriteLine(pad3 + "return obj;;");
+            // The out value is unboxed as the declared type of the out parameter.
+            csWriter.WriteLine(pad3 + "{0} = ({1})outValue;", outParamName, outParamType);
+            if (!isVoid)
+                csWriter.WriteLine(pad3 + "return obj;;");
             csWriter.WriteLine(pad2 + "}");
             csWriter.WriteLine();
             return outParamName;
@@ -383,9 +385,9 @@ namespace ModelConvert
             else
                 csWriter.Write(pad3 + "Object obj = ProxyObj.{0}(", mtdName);
             int i = 0;
-            // i counts the out parameter too, while WriteOutMethodImpl omits it from values[]. Any
-            // parameter after the out one is therefore read from an index one higher than where it
-            // was passed.
+            int v = 0;
+            // i counts the out parameter too and only decides the separators; v counts the
+            // entries of values[], from which WriteOutMethodImpl omits the out parameter.
             foreach (ParameterInfo paramInfo in paramInfos)
             {
                 string cast = GetFullName(paramInfo.ParameterType);
@@ -401,9 +403,10 @@ namespace ModelConvert
                 else
                 {
                     if (i == 0)
-                        csWriter.Write("({0}) values[{1}]", cast, i);
+                        csWriter.Write("({0}) values[{1}]", cast, v);
                     else
-                        csWriter.Write(", ({0}) values[{1}]", cast, i);
+                        csWriter.Write(", ({0}) values[{1}]", cast, v);
+                    v++;
                 }
 
                 i++;
@@ -418,10 +421,21 @@ namespace ModelConvert
             csWriter.WriteLine(pad2 + "}");
         }
 
+        /// <summary>
+        /// Names the private {Name}Proxy method. Overloads share a name, so each of them gets its
+        /// metadata token appended to keep the proxy methods apart.
+        /// </summary>
+        private static string ProxyName(MemberInfo member)
+        {
+            if (member.DeclaringType.GetMember(member.Name).Length > 1)
+                return member.Name + "_" + member.MetadataToken;
+            return member.Name;
+        }
+
         private void WriteMember(StreamWriter csWriter, MemberInfo member)
         {
             MethodInfo mtd = member as MethodInfo;
-            string mtdName = member.Name;
+            string mtdName = ProxyName(member);
 
             // Properties, events and other non-method members are skipped.
             if (mtd == null)
@@ -459,28 +473,28 @@ namespace ModelConvert
 
         /// <summary>
         /// Emits the members every proxy shares. Each one defers to Service.IInit when the
-        /// generated class also implements it; otherwise the defaults are a no-op, null from
+        /// service object implements it; otherwise the defaults are a no-op, null from
         /// GetDesc, and true from IsInited. Only GetName always goes to the service object.
         /// </summary>
         private void WriteCommon(StreamWriter csWriter)
         {
             csWriter.WriteLine(pad2 + "public void Init()");
             csWriter.WriteLine(pad2 + "{");
-            csWriter.WriteLine(pad3 + "Service.IInit init = this as Service.IInit;");
+            csWriter.WriteLine(pad3 + "Service.IInit init = ProxyObj as Service.IInit;");
             csWriter.WriteLine(pad3 + "if (init != null) init.Init();");
             csWriter.WriteLine(pad2 + "}");
             csWriter.WriteLine();
 
             csWriter.WriteLine(pad2 + "public void Refresh()");
             csWriter.WriteLine(pad2 + "{");
-            csWriter.WriteLine(pad3 + "Service.IInit init = this as Service.IInit;");
+            csWriter.WriteLine(pad3 + "Service.IInit init = ProxyObj as Service.IInit;");
             csWriter.WriteLine(pad3 + "if (init != null) init.Refresh();");
             csWriter.WriteLine(pad2 + "}");
             csWriter.WriteLine();
 
             csWriter.WriteLine(pad2 + "public System.String GetDesc()");
             csWriter.WriteLine(pad2 + "{");
-            csWriter.WriteLine(pad3 + "Service.IInit init = this as Service.IInit;");
+            csWriter.WriteLine(pad3 + "Service.IInit init = ProxyObj as Service.IInit;");
             csWriter.WriteLine(pad3 + "if (init != null) return init.GetDesc();");
             csWriter.WriteLine(pad3 + "return null;");
             csWriter.WriteLine(pad2 + "}");
@@ -494,14 +508,14 @@ namespace ModelConvert
 
             csWriter.WriteLine(pad2 + "public void InitData(params Object[] arg)");
             csWriter.WriteLine(pad2 + "{");
-            csWriter.WriteLine(pad3 + "Service.IInit init = this as Service.IInit;");
+            csWriter.WriteLine(pad3 + "Service.IInit init = ProxyObj as Service.IInit;");
             csWriter.WriteLine(pad3 + "if (init != null) init.InitData(arg);");
             csWriter.WriteLine(pad2 + "}");
             csWriter.WriteLine();
 
             csWriter.WriteLine(pad2 + "public bool IsInited()");
             csWriter.WriteLine(pad2 + "{");
-            csWriter.WriteLine(pad3 + "Service.IInit init = this as Service.IInit;");
+            csWriter.WriteLine(pad3 + "Service.IInit init = ProxyObj as Service.IInit;");
             csWriter.WriteLine(pad3 + "if (init != null) return init.IsInited();");
             csWriter.WriteLine(pad3 + "return true;");
             csWriter.WriteLine(pad2 + "}");
@@ -509,7 +523,7 @@ namespace ModelConvert
 
             csWriter.WriteLine(pad2 + "public void ResetInited()");
             csWriter.WriteLine(pad2 + "{");
-            csWriter.WriteLine(pad3 + "Service.IInit init = this as Service.IInit;");
+            csWriter.WriteLine(pad3 + "Service.IInit init = ProxyObj as Service.IInit;");
             csWriter.WriteLine(pad3 + "if (init != null) init.ResetInited();");
             csWriter.WriteLine(pad2 + "}");
             csWriter.WriteLine();
