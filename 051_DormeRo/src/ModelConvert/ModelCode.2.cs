@@ -30,10 +30,9 @@ namespace ModelConvert
                     if (!typ.IsEnum && !typ.IsAbstract)
                     {
                         typeMap.Add(typ.FullName, typ);
-                        // listType is the array being enumerated, so it always contains typ and
-                        // list stays empty; as written, no view-model files are produced from
-                        // here.
-                        if (!listType.Contains(typ))
+                        // Sealed types and structs cannot be derived from, so they are not listed
+                        // for view-model generation.
+                        if (!list.Contains(typ) && !typ.IsSealed)
                         {
                             list.Add(typ);
                         }
@@ -117,6 +116,8 @@ namespace ModelConvert
             fullName = fullName.Replace("System.Boolean", "bool");
             fullName = fullName.Replace("Boolean", "bool");
 
+            if (!typ.IsGenericType)
+                return fullName;
             if (typ.Name.Length >= 4 && typ.Name.Substring(0, 4) == "List")
             {
                 string shortName = GetListTypeName(typ);
@@ -173,10 +174,13 @@ namespace ModelConvert
             // so it hides the base one.
             csWriter.WriteLine(pad4 + "return base.{0};", piName);
             csWriter.WriteLine(pad3 + "}");
-            csWriter.WriteLine(pad3 + "set");
-            csWriter.WriteLine(pad3 + "{");
-            csWriter.WriteLine(pad4 + "base.{0} = value;", piName);
-            csWriter.WriteLine(pad3 + "}");
+            if (property.CanWrite)
+            {
+                csWriter.WriteLine(pad3 + "set");
+                csWriter.WriteLine(pad3 + "{");
+                csWriter.WriteLine(pad4 + "base.{0} = value;", piName);
+                csWriter.WriteLine(pad3 + "}");
+            }
             csWriter.WriteLine(pad2 + "}");
             csWriter.WriteLine();
         }
