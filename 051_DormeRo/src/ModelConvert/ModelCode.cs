@@ -137,9 +137,9 @@ namespace ModelConvert
             text = text.Replace("Double", "double");
             text = text.Replace("System.Boolean", "bool");
             text = text.Replace("Boolean", "bool");
-            // The match is by name prefix only, so any type whose Name starts with "List" takes
-            // this branch and must be generic for GetListTypeName.
-            if (typ.Name.Length >= 4 && typ.Name.Substring(0, 4) == "List")
+            // Only a generic type whose Name starts with "List" takes this branch, since
+            // GetListTypeName needs type arguments.
+            if (typ.IsGenericType && typ.Name.Length >= 4 && typ.Name.Substring(0, 4) == "List")
             {
                 string name = GetListTypeName(typ);
                 name = ConvertName(name);
@@ -289,7 +289,7 @@ namespace ModelConvert
                 // substrings.
                 if (typeMap.ContainsKey(pfulltyp))
                 {
-                    csWriter.WriteLine(pad3 + "dat.{0} = ({1}){0}.Clone();", pInfo.Name, ptypName2);
+                    csWriter.WriteLine(pad3 + "dat.{0} = {0} == null ? null : ({1}){0}.Clone();", pInfo.Name, ptypName2);
                 }
                 else
                 {
@@ -303,7 +303,7 @@ namespace ModelConvert
 
         private bool IsList(Type typ)
         {
-            if (typ.Name.Length >= 4 && typ.Name.Substring(0, 4) == "List")
+            if (typ.IsGenericType && typ.Name.Length >= 4 && typ.Name.Substring(0, 4) == "List")
                 return true;
             return false;
         }
@@ -334,10 +334,10 @@ namespace ModelConvert
                 // List and IList properties are copied element by element through the
                 // ToList/ToIList extensions written by WriteToList for the element type. Overload
                 // resolution picks the direction from the element type. A null list stays null
-                // because the extensions return null.
+                // because of the null test written before the call.
                 if (IsList(pInfo.PropertyType))
                 {
-                    csWriter.WriteLine(pad3 + "rtn.{0} = val.{0}.ToList();;", pInfo.Name);
+                    csWriter.WriteLine(pad3 + "rtn.{0} = val.{0} == null ? null : val.{0}.ToList();;", pInfo.Name);
                 }
                 else if (IsIList(pInfo.PropertyType))
                 {
@@ -361,7 +361,7 @@ namespace ModelConvert
             {
                 if (IsList(pInfo.PropertyType))
                 {
-                    csWriter.WriteLine(pad3 + "rtn.{0} = val.{0}.ToList();;", pInfo.Name);
+                    csWriter.WriteLine(pad3 + "rtn.{0} = val.{0} == null ? null : val.{0}.ToList();;", pInfo.Name);
                 }
                 else if (IsIList(pInfo.PropertyType))
                 {
@@ -532,9 +532,9 @@ namespace ModelConvert
                 csWriter.WriteLine();
                 csWriter.WriteLine(pad2 + "public override int GetHashCode()");
                 csWriter.WriteLine(pad2 + "{");
-                // The hash comes from OriginalTradeID followed by ID as text. For example, "T1"
-                // and 5 hash the string "T15".
-                csWriter.WriteLine(pad3 + "StringBuilder sb = new StringBuilder(this.OriginalTradeID);");
+                // The hash comes from ID as text, matching Equals. For example, 5 hashes the
+                // string "5".
+                csWriter.WriteLine(pad3 + "StringBuilder sb = new StringBuilder();");
                 csWriter.WriteLine(pad3 + "sb.Append(this.ID);");
                 csWriter.WriteLine(pad3 + "return sb.ToString().GetHashCode();");
                 csWriter.WriteLine(pad2 + "}");
