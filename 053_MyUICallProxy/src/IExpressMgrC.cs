@@ -14,7 +14,21 @@ namespace MyUICallProxy
     /// </summary>
     public class IExpressMgrC : IExpressMgr,IService,IInit
     {
-        public event System.EventHandler<IClient.ExpressChangeArgs> ExpressChangeEvent;
+        public event System.EventHandler<IClient.ExpressChangeArgs> ExpressChangeEvent
+        {
+            add
+            {
+                var obj = ProxyObj;
+                if (null != obj)
+                    obj.ExpressChangeEvent += value;
+            }
+            remove
+            {
+                var obj = ProxyObj;
+                if (null != obj)
+                    obj.ExpressChangeEvent -= value;
+            }
+        }
         private IClient.IExpressMgr _proxyObj = null;
 
         /// <summary>
