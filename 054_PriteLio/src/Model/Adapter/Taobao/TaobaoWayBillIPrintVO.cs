@@ -49,7 +49,7 @@ namespace Model.Adapter.Taobao
     public class TaobaoWayBillIPrintApplyPrintCheckRequestVO
     {
 
-        private string cp_code
+        public string cp_code
         {
             get { return _cp_code; }
             set { _cp_code = value; }
