@@ -506,8 +506,8 @@ namespace PriteLio.DbModel
             // from the list revert to their defaults. The parameter names after the colons match
             // the keys from GetFieldNameValueDict.
             sb.Append("replace into UserEWayBillInfo (");
-            sb.Append("ID,BossID,ExpressID,BranchCode,AllocatedQuantity,CancelQuantity,PrintQuantity,Quantity,StoreId,SellerId,AddressIdUnits,IsDefaultBranch)");
-            sb.Append(" values(:ID,:BossID,:ExpressID,:BranchCode,:AllocatedQuantity,:CancelQuantity,:PrintQuantity,:Quantity,:StoreId,:SellerId,:AddressIdUnits,:IsDefaultBranch)");
+            sb.Append("ID,BossID,ExpressID,BranchCode,AllocatedQuantity,CancelQuantity,PrintQuantity,Quantity,StoreId,SellerId,AddressIdUnits,IsDefaultBranch,IsDelete)");
+            sb.Append(" values(:ID,:BossID,:ExpressID,:BranchCode,:AllocatedQuantity,:CancelQuantity,:PrintQuantity,:Quantity,:StoreId,:SellerId,:AddressIdUnits,:IsDefaultBranch,:IsDelete)");
             return sb.ToString();
         }
 		#endregion 模型描述
