@@ -323,6 +323,12 @@ namespace DataTransfer.ViewModel
 
         void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                ResultMsg = "导出失败：" + e.Error.Message;
+                IsEnable = true;
+                return;
+            }
             ResultMsg = "导出完成！";
             // The button stays off until a path is picked again, which rechecks both names.
             IsEnable = false;
