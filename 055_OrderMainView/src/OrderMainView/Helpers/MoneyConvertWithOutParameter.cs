@@ -28,7 +28,7 @@ namespace OrderMainView.Helpers
             {
                 // Multiplies back to cents and truncates toward zero, so 12.345 becomes 1234 and
                 // any fraction of a cent is dropped.
-                return (int)(System.Convert.ToDouble(value) * 100);
+                return (int)(System.Convert.ToDecimal(value) * 100);
             }
             else
                 return null;
