@@ -200,7 +200,7 @@ namespace OrderMainView.Manager
                 {
                     if (item.ID == tradeitem.ID)
                     {
-                        tradeCollection.Remove(item);
+                        tradeCollection.Remove(tradeitem);
                         break;
                     }
                 }
