@@ -42,8 +42,7 @@ namespace OrderMainView.OrderPrint.ViewModel
         {
             base.Commands = new ScanExpressNumCommands(this);
 
-            // With no couriers, SelectedExpress stays null. ExpressNumberProcess reads it outside
-            // its try block.
+            // With no couriers, SelectedExpress stays null, and ExpressNumberProcess asks for one.
             if (ExpressList != null && ExpressList.Count > 0)
             {
                 SelectedExpress = SylaNor.CommonDatas.Instance.GetDefaultExpress(storeID);
@@ -285,6 +284,11 @@ namespace OrderMainView.OrderPrint.ViewModel
             TradeEditExpressInfo expressInfo = new TradeEditExpressInfo();
 
             // SelectedExpress must be set before processing.
+            if (selectedExpress == null)
+            {
+                DalmetraControls.Message.MessageDialog.Show("请选择快递公司");
+                return;
+            }
             expressInfo.ExpressCompanyID = selectedExpress.ID;
             expressInfo.ExpressCode = expressCode;
             expressInfo.TradeID = orderNumber;
