@@ -755,6 +755,16 @@ namespace OrderMainView {
 
           //处理界面相关的变化
             OnStoreBandChanged();
+
+            //重建左边菜单的店铺分组
+            RootVm.StoreNavVm.GroupStoreCollection.Clear();
+            foreach (var a in RootVm.StoreNavVm.AllStoreCollection.GroupBy(f => f.Remark)) {
+                StoreGroup group = new StoreGroup();
+                group.GroupName = string.IsNullOrWhiteSpace(a.Key) ? "默认分组" : a.Key;
+                group.IsChekcedGroup = a.All(s => s.IsChecked) ? true : a.Any(s => s.IsChecked) ? (bool?)null : false;
+                group.AllStoreList.AddRange(a);
+                RootVm.StoreNavVm.GroupStoreCollection.Add(group);
+            }
         }
 
         /// <summary>
