@@ -27,7 +27,7 @@ namespace OrderMainView.View.BatchPrintSend
         {
             // The bar is reset only when the window is hidden, so repeated calls during a run keep
             // the current progress.
-            if (!this.IsVisible)
+            if (!(bool)this.Dispatcher.Invoke(new Func<bool>(() => this.IsVisible)))
             {
                 // Invoke runs this on the UI thread and blocks the caller until it finishes, so
                 // these methods can be called from a background print thread.
