@@ -105,7 +105,7 @@ namespace OrderMainView.ViewModel
                 }
                 NotifyDialog.Notify("修改成功！");
             }
-            else if(!string.IsNullOrEmpty(result.FailedMsg))
+            else if(result != null && !string.IsNullOrEmpty(result.FailedMsg))
             {
                 NotifyDialog.Notify(result.FailedMsg);
             }
