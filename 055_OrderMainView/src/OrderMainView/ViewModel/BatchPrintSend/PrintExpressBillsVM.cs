@@ -340,6 +340,11 @@ namespace OrderMainView.ViewModel.BatchPrintSend
                 MessageDialog.Show("未选择模板");
                 return;
             }
+            if (selectedPrinter == null)
+            {
+                MessageDialog.Show("未选择打印机");
+                return;
+            }
 
             // The batch has to share one waybill type, because a single template is applied to
             // every order.
@@ -506,6 +511,13 @@ namespace OrderMainView.ViewModel.BatchPrintSend
         /// </summary>
         private void PrintExpressBillWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Log.Instance.E("快递单打印:" + e.Error.Message);
+                Close();
+                MessageDialog.Show("打印出错，请联系技术人员");
+                return;
+            }
             if (e.Result is List<TradeFullInfo>)
             {
                 List<TradeFullInfo> tradeList = e.Result as List<TradeFullInfo>;
