@@ -36,6 +36,7 @@ namespace OrderMainView.ViewModel.EditExpress
             this.resultMsg = "未启动更新";
             worker = new BackgroundWorker();
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);
+            worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(worker_RunWorkerCompleted);
             window = new View.EditExpress.UpdateExpressWindow();
             window.DataContext = this;
             window.ShowDialog();
@@ -71,6 +72,12 @@ namespace OrderMainView.ViewModel.EditExpress
             ResultMsg = "正在更新派送范围数据...";
             iDBSynInfo.SyncTable(new List<string>() { "ExpressRange" });
             ResultMsg = "更新完成！";
+        }
+
+        private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+                ResultMsg = "更新失败：" + e.Error.Message;
         }
 
         public override void Confirm()
