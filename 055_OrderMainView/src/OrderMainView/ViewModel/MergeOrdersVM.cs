@@ -169,7 +169,8 @@ namespace OrderMainView.ViewModel
                 }
                 Tuple<List<long>, long> tuple = new Tuple<List<long>, long>(ids, mainID);
 
-                MegerOrdersWorker.RunWorkerAsync(tuple);
+                if (!MegerOrdersWorker.IsBusy)
+                    MegerOrdersWorker.RunWorkerAsync(tuple);
             }
         }
 
