@@ -233,11 +233,11 @@ namespace OrderMainView.ViewModel.Other
 
         }
         /// <summary>
-        /// Changes only the order ID; existing lines keep the TradeID they already have.
+        /// Gives the order a new ID and OriginalTradeID; existing lines get fresh IDs and point at it.
         /// </summary>
         private void GetAnotherTradeID()
         {
-            Trade.ID = DalmetraCommon.Utils.GenerateId();
+            GetNewID();
         }
 
         public override void Confirm()
