@@ -94,7 +94,8 @@ namespace OrderMainView.ViewModel.TradeItem
             PriteLio.Service.TradeClientInterfaceResult tradeResult = null;
             if (noSale != null)
                 tradeResult = iTradeHandleService.BatchAddTradeItem(noSale);
-            return new Tuple<string, PriteLio.Service.TradeClientInterfaceResult>("添加成功！", tradeResult);
+            bool added = tradeResult != null && tradeResult.ModifiedList != null && tradeResult.ModifiedList.Count > 0;
+            return new Tuple<string, PriteLio.Service.TradeClientInterfaceResult>(added ? "添加成功！" : "添加失败！", tradeResult);
         }
 
         private void Complete(object obj)
