@@ -725,6 +725,11 @@ namespace OrderPrint.ViewModel
                 if (!defViewModel.IsPrinterChanged) return;
                 if (defViewModel.TemResult != null && defViewModel.TemResult.Count > 0)
                     template = defViewModel.TemResult.FirstOrDefault(t => t.IsDefault == 1);
+                if (template == null)
+                {
+                    Message.MessageDialog.Show("未设置该快递公司的默认模板，请点击右侧设置按钮进行设置");
+                    return;
+                }
             }
 
 
@@ -766,7 +771,7 @@ namespace OrderPrint.ViewModel
                     try
                     {
                         outMessage = null;
-                        printerStatus = PrintHelper.GetPrinterStatus(info.TemplateName, ref outMessage);
+                        printerStatus = PrintHelper.GetPrinterStatus(info.PrinterName, ref outMessage);
                         // The cancel flag is checked after every status poll. This lets the Cancel
                         // button end a wait on a printer that never becomes ready.
                         if (_isCanceld)
