@@ -80,7 +80,7 @@ namespace PrinterTemplateManager
                         temInfo.IsDefault = 0;
 
                         if (tempType == 2)//如果是快递单,那么设置图片路径并生成图片
-                            temInfo.MapURL = TEMPLATE_IMAGES + "\\" + DateTime.Now.ToString("yyyyMMddHHmm") + imageType;
+                            temInfo.MapURL = TEMPLATE_IMAGES + "\\" + DateTime.Now.ToString("yyyyMMddHHmm") + Guid.NewGuid().ToString("N") + imageType;
                         temInfo.FileName = TEMPLATE_FOLDER + "\\" + tempName + TEMPLATE_PREFIX;
 
                         temInfo.BossID = ServiceUtil.Instance.BossID;//设置boss ID
