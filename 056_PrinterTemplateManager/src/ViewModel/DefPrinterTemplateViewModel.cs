@@ -249,16 +249,17 @@ namespace PrinterTemplateManager.ViewModel
                 IExpressMgr expressMgr = ServiceMgr.Instance.GetClientService("IExpressMgr") as IExpressMgr;
                 expressTempConfigModel.ExpressName = expressMgr.GetExpressNameByID(addTemplate.ExpressID);
                 expressTempConfigModel.TemplateList = new List<ExpressTemplateInfoVm>();
-                ExpressTemplateInfoVm expressTempInfoModel = new ExpressTemplateInfoVm();
-                expressTempInfoModel.ID = addTemplate.ID;
-                expressTempInfoModel.Name = addTemplate.Name;
-                // TemplateList is replaced by a new list holding the old entries plus the new
-                // template.
-                List<ExpressTemplateInfoVm> tempQuery = new List<ExpressTemplateInfoVm>();
-                tempQuery.AddRange(expressTempConfigModel.TemplateList);
-                tempQuery.Add(expressTempInfoModel);
-                expressTempConfigModel.TemplateList = tempQuery;
+                ExpressTemplateList.Add(expressTempConfigModel);
             }
+            ExpressTemplateInfoVm expressTempInfoModel = new ExpressTemplateInfoVm();
+            expressTempInfoModel.ID = addTemplate.ID;
+            expressTempInfoModel.Name = addTemplate.Name;
+            // TemplateList is replaced by a new list holding the old entries plus the new
+            // template.
+            List<ExpressTemplateInfoVm> tempQuery = new List<ExpressTemplateInfoVm>();
+            tempQuery.AddRange(expressTempConfigModel.TemplateList);
+            tempQuery.Add(expressTempInfoModel);
+            expressTempConfigModel.TemplateList = tempQuery;
             // Any nonzero IsDefault makes the added template the row default. Find gives null if
             // the template is not in the row's list.
             if (addTemplate.IsDefault != 0)
@@ -269,7 +270,7 @@ namespace PrinterTemplateManager.ViewModel
 
         private void ModifyTemplate()
         {
-            if (SelectedRow == null)
+            if (SelectedRow == null || SelectedRow.DefaultTemplate == null)
             {
                 MessageDialog.Show(ServiceUtil.Instance.GetString("ChooseOneData"), ServiceUtil.Instance.GetString("Hint"));
                 return;
@@ -282,7 +283,7 @@ namespace PrinterTemplateManager.ViewModel
 
         private void DeleteTemplate()
         {
-            if (SelectedRow == null)
+            if (SelectedRow == null || SelectedRow.DefaultTemplate == null)
             {
                 MessageDialog.Show(ServiceUtil.Instance.GetString("ChooseOneData"), ServiceUtil.Instance.GetString("Hint"));
                 return;
@@ -304,7 +305,7 @@ namespace PrinterTemplateManager.ViewModel
 
         public void ViewTemplate()
         {
-            if (SelectedRow == null)
+            if (SelectedRow == null || SelectedRow.DefaultTemplate == null)
             {
                 return;
             }
