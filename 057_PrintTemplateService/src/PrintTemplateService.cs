@@ -142,9 +142,9 @@ namespace PrintTemplateService
         public void SetDefPrinter(int type, PrinterSimpleInfo printer)
         {
             long printerId = iTemplateDao.SetDefPrinter(type, printer);
-            // The ID returned by the DAO is copied back only when the printer already had a
-            // positive ID; a printer passed in with ID 0 keeps 0 after this call.
-            if (printer.ID > 0)
+            // The ID returned by the DAO is copied back only when the printer had no positive
+            // ID yet; a printer passed in with a positive ID keeps it after this call.
+            if (printer.ID <= 0)
             {
                 printer.ID = printerId;
             }
