@@ -41,42 +41,43 @@ namespace RollBackInterfaceService
         /// </summary>
         public static bool isToVersionOk(string toVersionStr)
         {           
-                long toInt = getVersionNum(toVersionStr);
-                long localInt = getVersionNum(getLocalVersionStr());
-                return toInt > localInt;
+                long[] toParts = getVersionParts(toVersionStr);
+                long[] localParts = getVersionParts(getLocalVersionStr());
+                for (int i = 0; i < Math.Max(toParts.Length, localParts.Length); i++)
+                {
+                    long toPart = i < toParts.Length ? toParts[i] : 0;
+                    long localPart = i < localParts.Length ? localParts[i] : 0;
+                    if (toPart != localPart)
+                    {
+                        return toPart > localPart;
+                    }
+                }
+                return false;
         }
         /// <summary>
-        /// 把版本号转化为一个数字
+        /// 把版本号拆分为各部分数字
         /// </summary>
-        private static long getVersionNum(string verstr)
-        {            
+        private static long[] getVersionParts(string verstr)
+        {
             string verNum = verstr.Trim();
-            // Only strings with this exact prefix are accepted; anything else throws before any
-            // digits are read.
             if (!verNum.StartsWith(VERSION_HEADERS))
             {
                 throw new VersionException(VersionException.ILLEAGE_VERSION_TYPE);
             }
-            string subVerNum = verNum.Substring(VERSION_HEADERS.Length);
-            string[] numsubs = subVerNum.Split('.');
+            string[] numsubs = verNum.Substring(VERSION_HEADERS.Length).Split('.');
+            long[] parts = new long[numsubs.Length];
             try
             {
-                long tmpvernum = 0;
-                double pow = 0;
-                // Each part is weighted by a power of ten set by its position from the end, so
-                // "expressage_C1.2.3" gives 1*1000 + 2*100 + 3*10 = 1230. Parts above 9 spill into
-                // the next position.
                 for (int i = 0; i < numsubs.Length; i++)
                 {
-                    pow = Math.Pow(10, double.Parse((numsubs.Length-i).ToString()));                    
-                    tmpvernum += long.Parse(numsubs[i])*(long.Parse(pow.ToString()));                 
+                    parts[i] = long.Parse(numsubs[i]);
                 }
-                return tmpvernum;
             }
             catch (Exception)
-            {                
+            {
                 throw new VersionException(VersionException.ILLEAGE_VERSION_TYPE);
             }
+            return parts;
         }
 
         public static string getLocalVersionForUser()
