@@ -218,8 +218,10 @@ namespace StoreManager.ViewModel
                 // gives ["B", "A"], and "B" becomes current.
                 Groups = AllStorelist.Where(t => !String.IsNullOrEmpty(t.Remark)).Select(S => S.Remark).Distinct().ToList();
                 if (Groups != null && Groups.Count > 0)
+                {
                     CurrentGroup = Groups[0];
-                SetRightList();
+                    SetRightList();
+                }
             }
 
             return null;
