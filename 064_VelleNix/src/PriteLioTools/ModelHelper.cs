@@ -370,7 +370,7 @@ namespace PriteLioTools
             {
                 // A direct unboxing cast needs the boxed value to be exactly this type. A boxed
                 // value of another type throws InvalidCastException.
-                csWriter.WriteLine(padStr + pad1 + resultStr + " = (" + type.FullName + ")value;");
+                csWriter.WriteLine(padStr + pad1 + resultStr + " = (" + (Nullable.GetUnderlyingType(type) != null ? Nullable.GetUnderlyingType(type).FullName + "?" : type.FullName) + ")value;");
             }
             else if (type.IsEnum)
             {
