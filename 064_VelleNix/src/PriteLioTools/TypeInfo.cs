@@ -203,12 +203,12 @@ namespace PriteLioTools
                     {
                         for (int i = 0; i < ChildTypeList.Count; i++)
                         {
-                            // Children are compared by Name, FullName and TypeClass only, in
-                            // order. Their own child lists are not compared, so two nested lists
-                            // whose inner children differ still count as equal.
+                            // Children are compared by Name, FullName and TypeClass, in order,
+                            // and their own child lists are compared recursively.
                             if (ChildTypeList[i].Name != objType.ChildTypeList[i].Name ||
                                 ChildTypeList[i].FullName != objType.ChildTypeList[i].FullName ||
-                                ChildTypeList[i].TypeClass != objType.ChildTypeList[i].TypeClass)
+                                ChildTypeList[i].TypeClass != objType.ChildTypeList[i].TypeClass ||
+                                !ChildTypeList[i].Equals(objType.ChildTypeList[i]))
                             {
                                 return false;
                             }
