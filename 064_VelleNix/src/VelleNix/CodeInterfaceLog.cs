@@ -63,6 +63,10 @@ namespace VelleNix
         {
             string name = typ.FullName;
 
+            Type[] genArgs = (typ.HasElementType ? typ.GetElementType() : typ).GetGenericArguments();
+            if (genArgs.Length > 0 && genArgs[0].IsGenericType)
+                return GetArgName(genArgs[0]);
+
             int start = name.IndexOf("[[", 0);
             int end = name.IndexOf(",", start);
             start += 2;
@@ -80,6 +84,18 @@ namespace VelleNix
             }
             else
                 return subName;
+        }
+
+        private string GetArgName(Type arg)
+        {
+            if (!arg.IsGenericType)
+                return arg.FullName;
+            string baseName = arg.GetGenericTypeDefinition().FullName;
+            baseName = baseName.Substring(0, baseName.IndexOf('`'));
+            List<string> args = new List<string>();
+            foreach (Type a in arg.GetGenericArguments())
+                args.Add(GetArgName(a));
+            return baseName + "<" + string.Join(", ", args.ToArray()) + ">";
         }
 
         /// <summary>
@@ -134,24 +150,31 @@ namespace VelleNix
             string listtype;
             // Generic types are recognised by their simple name prefix, so any type whose name
             // starts with List, IList, Dictionary or Nullable takes these branches.
-            if (typ.Name.Length>=4 && typ.Name.Substring(0,4)=="List")
+            if (typ.Name.IndexOf('`') >= 0 && typ.Name.Length>=4 && typ.Name.Substring(0,4)=="List")
             {
                 listtype = GetListTypeName(typ);
                 name = "System.Collections.Generic.List<" + listtype + ">";
             }
-            else if (typ.Name.Length >= 5 && typ.Name.Substring(0, 5) == "IList")
+            else if (typ.Name.IndexOf('`') >= 0 && typ.Name.Length >= 5 && typ.Name.Substring(0, 5) == "IList")
             {
                 listtype = GetListTypeName(typ);
                 name = "System.Collections.Generic.IList<" + listtype + ">";
             }
-            else if (typ.Name.Length >= 10 && typ.Name.Substring(0, 10) == "Dictionary")
+            else if (typ.Name.IndexOf('`') >= 0 && typ.Name.Length >= 10 && typ.Name.Substring(0, 10) == "Dictionary")
             {
                 string type1 = null;
                 string type2 = null;
-                GetDictionareName(typ.FullName, out type1, out type2);
+                Type[] dictArgs = (typ.HasElementType ? typ.GetElementType() : typ).GetGenericArguments();
+                if (dictArgs.Length == 2)
+                {
+                    type1 = GetArgName(dictArgs[0]);
+                    type2 = GetArgName(dictArgs[1]);
+                }
+                else
+                    GetDictionareName(typ.FullName, out type1, out type2);
                 name = "System.Collections.Generic.Dictionary<" + type1 + "," + type2 + ">";
             }
-            else if (typ.Name.Length >= 8 && typ.Name.Substring(0, 8) == "Nullable")
+            else if (typ.Name.IndexOf('`') >= 0 && typ.Name.Length >= 8 && typ.Name.Substring(0, 8) == "Nullable")
             {
                 // A Nullable is written as its bare underlying type, so for example int? becomes
                 // int.
@@ -178,7 +201,7 @@ namespace VelleNix
             foreach (var param in paraList)
             {
                 string paraname = GetFullName(param.ParameterType);
-                if (param.IsOut)
+                if (param.IsOut || param.ParameterType.IsByRef)
                     paraname = paraname.Replace("&", "");
                 // Every parameter is followed by ", ", which the fixed trailing parameters then
                 // complete.
