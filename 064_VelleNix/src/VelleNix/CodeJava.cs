@@ -79,7 +79,27 @@ namespace VelleNix
                 string sub = GetListTypeName(typ);
                 return "java.util.List<" + sub + ">";
             }
+            if (typ.IsGenericType)
+            {
+                Type under = Nullable.GetUnderlyingType(typ);
+                if (under != null) return BoxJavaName(GetTypeName(under));
+                string gen = typ.GetGenericTypeDefinition().FullName;
+                if (gen == "System.Collections.Generic.Dictionary`2" || gen == "System.Collections.Generic.IDictionary`2")
+                    gen = "java.util.Map";
+                else if (gen.IndexOf('`') >= 0)
+                    gen = gen.Substring(0, gen.IndexOf('`')).Replace('+', '.');
+                List<string> subs = new List<string>();
+                foreach (Type a in typ.GetGenericArguments()) subs.Add(BoxJavaName(GetTypeName(a)));
+                return gen + "<" + string.Join(", ", subs.ToArray()) + ">";
+            }
             return typ.FullName;
+        }
+        private string BoxJavaName(string name)
+        {
+            if (name == "int") return "Integer";
+            if (name == "long") return "Long";
+            if (name == "double") return "Double";
+            return name;
         }
         protected override void WriteProperty(string name, Type typ, StreamWriter csWriter)
         {
