@@ -585,11 +585,11 @@ namespace StressTest
             SQLCondition cond2 = new SQLCondEQ("BossID", ServiceUtil.Instance.BossID);
             SQLCondition cond3 = new SQLCondEQ("IsDelete", 0);
             SQLCondition cond5 = new SQLCondLT("TradeStatus", 6);
-            SQLCondition cond4 = new SQLExtension(string.Format("Limit 0 to {0} ", handleCount));
+            SQLCondition cond4 = new SQLExtension(string.Format("Limit 0, {0} ", handleCount));
             SQLCondition condition = new SQLCondAND(cond1, cond2, cond5, cond3);
             SQLCombindCond combindCond = new SQLCombindCond(condition, cond4);
             // Only the ID column is requested.
-            List<TradeInfo> getTradeInfo = _iCommonDao.Get<TradeInfo>(condition, new List<string>() { "ID" });
+            List<TradeInfo> getTradeInfo = _iCommonDao.Get<TradeInfo>(combindCond, new List<string>() { "ID" });
             List<long> getTradeIdList = new List<long>();
             // Returns an empty list, never null, when nothing matches.
             if (getTradeInfo != null && getTradeInfo.Count > 0)
@@ -610,10 +610,10 @@ namespace StressTest
             SQLCondition bossCond = new SQLCondEQ("BossID", ServiceUtil.Instance.BossID);
             SQLCondition zeroCond = new SQLCondEQ("IsDelete", 0);
             SQLCondition cond3 = new SQLCondEQ("DeliverStatus", 0);
-            SQLCondition cond6 = new SQLExtension(string.Format("Limit 0 to {0} ", handleCount));
+            SQLCondition cond6 = new SQLExtension(string.Format("Limit 0, {0} ", handleCount));
             SQLCondition condition = new SQLCondAND(storeCond, bossCond, cond3, zeroCond);
             SQLCombindCond combindCond = new SQLCombindCond(condition, cond6);
-            List<TradeOperationInfo> getTradeInfo = _iCommonDao.Get<TradeOperationInfo>(condition, new List<string>() { "ID" });
+            List<TradeOperationInfo> getTradeInfo = _iCommonDao.Get<TradeOperationInfo>(combindCond, new List<string>() { "ID" });
             List<long> getTradeIdList = new List<long>();
             if (getTradeInfo != null && getTradeInfo.Count > 0)
             {
@@ -635,12 +635,12 @@ namespace StressTest
             SQLCondition cond5 = new SQLCondNE("ExpressCode", "");
             SQLCondition cond4 = new SQLCondEQ("ExpressCompanyID", 1);
             SQLCondition cond6 = new SQLCondEQ("IsDelete", 0);
-            SQLCondition cond7 = new SQLExtension(string.Format("Limit 0 to {0} ", handleCount));
+            SQLCondition cond7 = new SQLExtension(string.Format("Limit 0, {0} ", handleCount));
             SQLCondition cond = new SQLCondAND(cond1, cond3, cond5, cond4, cond2, cond6);
             SQLCombindCond combindCond = new SQLCombindCond(cond, cond7);
 
             //获取未发货、物流单号不为空、物流公司为圆通的交易
-            List<TradeOperationInfo> getOrderInfo = _iCommonDao.Get<TradeOperationInfo>(cond, new List<string>() { "ID" });
+            List<TradeOperationInfo> getOrderInfo = _iCommonDao.Get<TradeOperationInfo>(combindCond, new List<string>() { "ID" });
             //获取待发货的交易
             SQLCondition tempCond = new SQLCondEQ("TradeStatus", 3);
             // This query filters on TradeStatus alone. Store, owner and deletion filtering come
