@@ -341,7 +341,7 @@ namespace Adapter.Taobao
         [DataMember(Name = "ems_fee")]
         public string emsFee;
 
-        [DataMember(Name = "expressfee")]
+        [DataMember(Name = "express_fee")]
         public string expressFee;
 
         /// <summary>
