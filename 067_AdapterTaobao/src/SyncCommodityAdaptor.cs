@@ -565,7 +565,10 @@ namespace Adapter.Taobao
                     Log.CommoditySync.E(e, "{0} 同步商品，保存异常", TAG);
                     for (int idx = 0; idx < transactions.Length; idx++)
                     {
-                        transactions[idx].Rollback();
+                        if (transactions[idx].IsActive)
+                        {
+                            transactions[idx].Rollback();
+                        }
                     }
                     foreach (MultiCommodityInfo info in multiList)
                     {
