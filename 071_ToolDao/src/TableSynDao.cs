@@ -115,7 +115,7 @@ namespace ToolDao
             // GetFieldIndex looks 1-based, because the reader index below subtracts one. A
             // negative value means the column is absent, so the table cannot be synced by time.
             if (nFieldIndexOpTime < 0)
-                return retRow;
+                return null;
 
             string orderBy = "";
 
