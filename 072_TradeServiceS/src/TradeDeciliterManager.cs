@@ -74,7 +74,15 @@ namespace TradeServiceS
             foreach (List<TradeFullInfo> list in tradeInfoList)
             {
                 // A group whose merge failed (Merge logs it) is left unmerged.
-                TradeAutoMergeInfo mergeInfo = Merge(list);
+                TradeAutoMergeInfo mergeInfo;
+                try
+                {
+                    mergeInfo = Merge(list);
+                }
+                catch (Exception)
+                {
+                    continue;
+                }
                 if (mergeInfo.MergedTradeFullInfo != null)
                     allMergeInfoList.Add(mergeInfo);
             }
@@ -245,6 +253,7 @@ namespace TradeServiceS
             catch (Exception e)
             {
                 Log.Instance.LogException(e);
+                throw;
             }
             return autoMergeInfo;
         }
