@@ -175,6 +175,7 @@ namespace TradeServiceS
                 }
                 
 
+                var origNumber = addItem.Number;
                 // Merge key order: external SKU ID first, then the Taobao SKU code, and only when
                 // both are empty the commodity ID.
                 if (!string.IsNullOrEmpty(addItem.SKUOuterID))//按外部SKUID合并
@@ -218,8 +219,14 @@ namespace TradeServiceS
                     }
                 }
 
-                // Items within one batch are not merged with each other, so two entries with the
-                // same key each add onto the same stored count.
+                // Entries within one batch that resolve to the same stored line are combined, so
+                // each quantity is added only once onto the stored count.
+                TradeItemInfo merged = addItem.ID > 0 ? insertItemList.Find(t => t.ID == addItem.ID) : null;
+                if (merged != null)
+                {
+                    merged.Number += origNumber;
+                    continue;
+                }
                 insertItemList.Add(addItem);
             }
 
