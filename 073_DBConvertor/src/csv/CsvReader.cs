@@ -5,7 +5,7 @@ using System.Text;
 namespace csv
 {
     /// <summary>
-    /// TextReader over an in-memory char array. Only the block Read override consumes _buffer. The
+    /// TextReader over an in-memory char array. Only the Read overrides consume _buffer. The
     /// base ReadBlock and ReadToEnd reach the buffer through that method.
     /// </summary>
     public class MyBufferReader : TextReader
@@ -39,7 +39,8 @@ namespace csv
         /// </summary>
         public override int Read()
         {
-            return base.Read();
+            if (current >= _buffer.Length) return -1;
+            return _buffer[current++];
         }
 
         /// <summary>
