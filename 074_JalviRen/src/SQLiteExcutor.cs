@@ -34,10 +34,9 @@ namespace JalviRen
 
                 while (!sr.EndOfStream)
                 {
-                    // ReadLine drops the line breaks, so lines are joined with nothing between
-                    // them; a "--" comment would swallow everything after it, and a word at a line
-                    // end runs into the next line's first word.
-                    sb.Append(sr.ReadLine());
+                    // ReadLine drops the line breaks, so each line is put back with a line break
+                    // after it; a "--" comment then ends at its own line.
+                    sb.AppendLine(sr.ReadLine());
                 }
                 return sb.ToString();
             }
