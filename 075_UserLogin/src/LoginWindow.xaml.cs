@@ -137,11 +137,14 @@ public partial class LoginWindow : DXWindow, IUIObject
                 return;
             }
             content = CryptoHelp.DecryptFile(filePath);
-            String[] items = content.Split(new char[] { ';' });
+            int end = content.LastIndexOf(';');
+            string item = end >= 0 ? content.Substring(0, end) : content;
+            int first = item.IndexOf(',');
+            int last = item.LastIndexOf(',');
             //加密的有记录，先解逻辑出数据，再获取
-            this.nameEdit.Text = items[0].Split(new char[] { ',' })[0];
-            this.pswEdit.Password = items[0].Split(new char[] { ',' })[1];
-            this.autoLoginCb.IsChecked = items[0].Split(new char[] { ',' })[2].Equals("true");
+            this.nameEdit.Text = item.Substring(0, first);
+            this.pswEdit.Password = item.Substring(first + 1, last - first - 1);
+            this.autoLoginCb.IsChecked = item.Substring(last + 1).Equals("true");
 
             this.saveCb.IsChecked = !this.nameEdit.Text.Trim().Equals("");
         }
