@@ -355,11 +355,12 @@ namespace WinFormsDesigner
             float lost = 0;
             if (!string.IsNullOrEmpty(column))
             {
-                lost = srcLabel.HeightF;
+                lost = srcLabel.LocationF.Y + srcLabel.HeightF;
                 DataTable dt = currentDataSet.Tables[1];
-                // lost starts at one label height for row 0 and grows by one height per copied
-                // row. When the next row would go past the panel height, copying stops. For
-                // example, with a panel of 100 and labels of 30, rows 0 to 2 fit (90) and row 3
+                // lost starts at the label's top offset plus one label height for row 0 and grows
+                // by one height per copied row. When the next row would go past the panel height,
+                // copying stops. For example, with a panel of 100 and labels of 30 at Y 0, rows 0
+                // to 2 fit (90) and row 3
                 // would reach 120, so it stops at i = 3.
                 for (int i = 1; i < dt.Rows.Count; i++)
                 {
@@ -378,12 +379,11 @@ namespace WinFormsDesigner
                             Notelabel.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
                             Notelabel.Name = "NoteLabel";
                             Notelabel.HeightF = 18;
-                            Notelabel.WidthF = loapx;
+                            Notelabel.WidthF = Panel.WidthF;
                             Notelabel.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 8F, System.Drawing.FontStyle.Bold);
-                            // The note is placed 10 pixels above the bottom of the panel using
-                            // loapy. loapy is only right after SetTenthMillseToPx has run for this
-                            // same panel.
-                            Notelabel.LocationF = new System.Drawing.PointF(0, loapy - 10);
+                            // The note is placed 10 report units above the bottom of the panel,
+                            // using the panel height.
+                            Notelabel.LocationF = new System.Drawing.PointF(0, panelheight - 10);
                             Notelabel.Text = string.Format("共{0}条商品，尚有{1}条未打印", dt.Rows.Count, (dt.Rows.Count - realNum));
                         }
                         break;
