@@ -448,14 +448,17 @@ namespace WinFormsDesigner.ControlHelp
             }
 
             orderData.Add("SellerAdjustFee", selleradjust.ToString("0.00"));//卖家修改金额
-            // order is dereferenced here without a null check.
-            orderData.Add("CommodityTotalMoney", (order.TotalFee / MONEY_RATE).ToString("0.00") ?? "0");
-            orderData.Add("ActualPayment", (order.ActualPayment / MONEY_RATE).ToString("0.00") ?? "0");//实付 
-            orderData.Add("Postage", (order.Postage / MONEY_RATE).ToString("0.00") ?? "0");                    
-            orderData.Add("AutoDiscountFee", (order.AutoDiscountFee / MONEY_RATE).ToString("0.00") ?? "0");
-            // The total discount is the order's automatic discount plus the sum of the item
-            // discounts. For example, 500 cents plus an item total of 2.50 gives "7.50".
-            orderData.Add("CommodityTotalDiscount", (order.AutoDiscountFee / MONEY_RATE + commoditytotaldiscount).ToString("0.00"));
+            // order is dereferenced only when it is present.
+            if (order != null)
+            {
+                orderData.Add("CommodityTotalMoney", (order.TotalFee / MONEY_RATE).ToString("0.00") ?? "0");
+                orderData.Add("ActualPayment", (order.ActualPayment / MONEY_RATE).ToString("0.00") ?? "0");//实付 
+                orderData.Add("Postage", (order.Postage / MONEY_RATE).ToString("0.00") ?? "0");                    
+                orderData.Add("AutoDiscountFee", (order.AutoDiscountFee / MONEY_RATE).ToString("0.00") ?? "0");
+                // The total discount is the order's automatic discount plus the sum of the item
+                // discounts. For example, 500 cents plus an item total of 2.50 gives "7.50".
+                orderData.Add("CommodityTotalDiscount", (order.AutoDiscountFee / MONEY_RATE + commoditytotaldiscount).ToString("0.00"));
+            }
 
             orderData.Add("CommodityTotalCount", commoditytotalcount.ToString());//商品总件数
            
