@@ -55,32 +55,36 @@ namespace AutoCode
             string strName = typ.FullName;
             strName = strName.Replace("System.Void", "void");
             strName = strName.Replace("System.", "");
-            int offsetBegin, offsetEnd;
+            Type[] typeArgs = (typ.HasElementType ? typ.GetElementType() : typ).GetGenericArguments();
             string name;
             if (typ.Name.Length >= 4 && typ.Name.Substring(0, 4) == "List")
             {
-                strName = typ.FullName;
-                offsetBegin = strName.IndexOf("[[", 0);
-                offsetEnd = strName.IndexOf(",", offsetBegin);
-                offsetBegin += 2;
-                name = strName.Substring(offsetBegin, offsetEnd - offsetBegin);
+                name = GetArgName(typeArgs[0]);
                 strName = "System.Collections.Generic.List<" + name + ">";
             }
             else
                 if (typ.Name.Length >= 10 && typ.Name.Substring(0, 10) == "Dictionary")
                 {
-                    strName = typ.FullName;
-                    offsetBegin = strName.IndexOf("[[", 0);
-                    offsetEnd = strName.IndexOf(",", offsetBegin);
-                    offsetBegin += 2;
-                    name = strName.Substring(offsetBegin, offsetEnd - offsetBegin);
-                    offsetBegin = strName.IndexOf("],[", 0);
-                    offsetBegin += 3;
-                    offsetEnd = strName.IndexOf(",", offsetBegin);
-                    string name2 = strName.Substring(offsetBegin, offsetEnd - offsetBegin);
+                    name = GetArgName(typeArgs[0]);
+                    string name2 = GetArgName(typeArgs[1]);
                     strName = "System.Collections.Generic.Dictionary<" + name + "," + name2 + ">";
                 }
             return strName; 
+        }
+
+        /// <summary>
+        /// Full name of a type argument; a generic one is written as C# with its own arguments.
+        /// </summary>
+        string GetArgName(Type arg)
+        {
+            if (!arg.IsGenericType)
+                return arg.FullName;
+            string baseName = arg.GetGenericTypeDefinition().FullName;
+            baseName = baseName.Substring(0, baseName.IndexOf('`'));
+            List<string> args = new List<string>();
+            foreach (Type a in arg.GetGenericArguments())
+                args.Add(GetArgName(a));
+            return baseName + "<" + string.Join(", ", args.ToArray()) + ">";
         }
 
         protected virtual void CodeType(Type typ)
