@@ -111,7 +111,7 @@ namespace ModelConvert
         private TypeInfo ParseIListType(string typeFullName)
         {
             int beginIndex = typeFullName.IndexOf("[[", 0);
-            int endIndex = typeFullName.IndexOf(",", beginIndex);
+            int endIndex = IndexOfTopLevelComma(typeFullName, beginIndex + 2);
             //filter [[ pattern
             beginIndex += 2;
             typeFullName = typeFullName.Substring(beginIndex, endIndex - beginIndex);
