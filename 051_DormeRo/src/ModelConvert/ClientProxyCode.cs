@@ -102,6 +102,10 @@ namespace ModelConvert
         protected virtual string GetListTypeName(Type typ)
         {
             string subName = typ.FullName;
+            Type[] genArgs = (typ.HasElementType ? typ.GetElementType() : typ).GetGenericArguments();
+            if (genArgs.Length > 0 && genArgs[0].IsGenericType)
+                return GetArgName(genArgs[0]);
+
             // Relies on the reflection FullName layout for generics, e.g. "List`1[[Ns.Item, Asm,
             // ...]]". The text between "[[" and the first comma is the element type, here
             // "Ns.Item".
@@ -121,6 +125,18 @@ namespace ModelConvert
                 return string.Format("KeyValuePair<{0}, {1}>", t1, t2);
             }
             return shortName;
+        }
+
+        private string GetArgName(Type arg)
+        {
+            if (!arg.IsGenericType)
+                return arg.FullName;
+            string baseName = arg.GetGenericTypeDefinition().FullName;
+            baseName = baseName.Substring(0, baseName.IndexOf('`'));
+            List<string> args = new List<string>();
+            foreach (Type a in arg.GetGenericArguments())
+                args.Add(GetArgName(a));
+            return baseName + "<" + string.Join(", ", args.ToArray()) + ">";
         }
 
         protected string GetArrayTypeName(Type typ)
