@@ -143,6 +143,33 @@ namespace ToolTests
         }
 
         [Fact]
+        public void ModelConvert051_UiCallProxiesKeepOverloadsApartUnboxOutValuesAsDeclaredAndCallTheService()
+        {
+            string dir = Tool("051_ModelConvert");
+            Sh("mkdir -p UI/Common/MyUICallProxy UI/ModelConvert/ViewModel");
+            Assert.Contains("Convert OK", Sh("mono ModelConvert.exe", dir));
+            foreach (string f in Directory.GetFiles(tmp + "/UI/Common/MyUICallProxy", "I*C.cs"))
+            {
+                List<string> proxies = Regex.Matches(File.ReadAllText(f), @"private Object (\w+)\(").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
+                Assert.Equal(proxies.Distinct().Count(), proxies.Count);   // GetNoImportTradeInfos has two overloads
+                Assert.DoesNotContain("this as Service.IInit", File.ReadAllText(f));
+            }
+            Assert.Contains("clientResult = (PriteLio.Service.TradeClientInterfaceResult)outValue;",
+                File.ReadAllText(tmp + "/UI/Common/MyUICallProxy/ITradeDownloadServiceC.cs"));
+        }
+
+        [Fact]
+        public void VelleNix_WritesRefParametersOfLogInterfacesAsPlainTypes()
+        {
+            string dir = Tool("064_VelleNix");
+            Sh("mkdir -p Proxy/ServerStub Proxy/InterfaceLog/IServer Proxy/InterfaceLog/InterfaceLog");
+            Sh("mono VelleNix.exe", dir);
+            // IServerDBSynSLog.GetTableLog takes ref string logDesc and logRemark.
+            Assert.Contains("Object returnValue, String logDesc, String logRemark, ",
+                File.ReadAllText(tmp + "/Proxy/InterfaceLog/InterfaceLog/IServerDBSynSLogLog.cs"));
+        }
+
+        [Fact]
         public void VelleNix_WritesLogInterfacesAndModelHelperAsCheckedInAndRewritesStubs()
         {
             string dir = Tool("064_VelleNix");
