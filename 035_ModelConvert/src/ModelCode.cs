@@ -146,7 +146,7 @@ namespace ModelConvert
             beginIndex = typeName.IndexOf("],[", 0);
             //filter ],[ pattern
             beginIndex += 3;
-            endIndex = typeName.IndexOf(",", beginIndex);
+            endIndex = IndexOfTopLevelComma(typeName, beginIndex);
             string valueTypeName = typeName.Substring(beginIndex, endIndex - beginIndex);
             TypeInfo valueTypeInfo = ParseType(valueTypeName);
 
