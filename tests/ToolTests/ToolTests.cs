@@ -116,6 +116,22 @@ namespace ToolTests
         }
 
         [Fact]
+        public void ModelConvert035AndVelleNix_TakeAnInterfaceWhoseListsHoldGenericElements()
+        {
+            Directory.CreateDirectory(tmp + "/lib");
+            File.WriteAllText(tmp + "/lib/IFooS.cs", "using System.Collections.Generic; namespace ServerMgr { public interface IFooS { " +
+                "List<List<long>> GetGroups(IList<List<int>> ids, Dictionary<string, List<long>> map); } }");
+            Sh("mcs -target:library -out:lib/IServer.dll lib/IFooS.cs");
+            foreach (string part in new[] { "035_ModelConvert", "064_VelleNix" })
+                Sh("cp -a " + Repo + "/run/" + part + " . && rm " + part + "/Common && mkdir " + part + "/Common && cp lib/IServer.dll " + part + "/Common/");
+            Sh("mkdir -p Proxy/InterfaceDef Proxy/ServerStub Proxy/InterfaceLog/ServerMgr");
+            Assert.Contains("Convert OK", Sh("mono ModelConvert.exe", tmp + "/035_ModelConvert"));
+            Assert.Contains("longListList GetGroups(Environment env, intListIList ids, stringlongListDictionary map)", File.ReadAllText(tmp + "/Proxy/InterfaceDef/IFooS.ice"));
+            Sh("mono VelleNix.exe", tmp + "/064_VelleNix");   // stops after the log interfaces: this Common has no PriteLio.dll
+            Assert.Contains("compiled", Sh("mcs -target:library -out:log.dll -r:lib/IServer.dll Proxy/InterfaceLog/ServerMgr/IFooSLog.cs && echo compiled"));
+        }
+
+        [Fact]
         public void ModelConvert037_GeneratesEntitiesThatCompileAndTheirMappings()
         {
             string dir = Tool("037_ModelConvert");
