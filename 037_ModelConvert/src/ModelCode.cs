@@ -283,8 +283,6 @@ namespace ModelConvert
 
         void WriteCopyFrom(DbTableInfo typ, StreamWriter csWriter)
         {
-            string typename = typ.Name;
-            DbField[] fileds = typ.fields;
             csWriter.WriteLine();
             csWriter.WriteLine(pad2 + "#region CopyFrom");
             csWriter.WriteLine(pad2 + "public virtual void CopyFrom(IEntity obj)");
@@ -475,19 +473,19 @@ namespace ModelConvert
             csWriter.WriteLine(pad2 + "{");
             csWriter.WriteLine(pad3+"StringBuilder sb = new StringBuilder();");
             csWriter.WriteLine(pad3 + "sb.Append(\"replace into {0} (\");", typ.Name);
-            var fileds = typ.fields.ToList();
+            var fields = typ.fields.ToList();
 
             // Fields LastOperateTime and IsDelete are left out of the replace statement, so the
             // database keeps whatever values it already has for them.
-            for (int i = 0; i < fileds.Count(); i++)
+            for (int i = 0; i < fields.Count(); i++)
             {
 
                 // The list is a copy, so removing items here changes only this SQL and not
                 // typ.fields; i is stepped back so the element that moves into the freed slot is
                 // still checked.
-                if (fileds[i].Name == "LastOperateTime" || fileds[i].Name == "IsDelete")
+                if (fields[i].Name == "LastOperateTime" || fields[i].Name == "IsDelete")
                 {
-                    fileds.RemoveAt(i);
+                    fields.RemoveAt(i);
                     i--;
                 }
             }
@@ -496,22 +494,22 @@ namespace ModelConvert
 
             // If every field was removed, neither closing parenthesis is written and the generated
             // code won't compile.
-            for (int i = 0; i < fileds.Count(); i++)
+            for (int i = 0; i < fields.Count(); i++)
             {
-                if (i == fileds.Count() - 1)
-                    csWriter.WriteLine("{0})\");", fileds[i].Name);
+                if (i == fields.Count() - 1)
+                    csWriter.WriteLine("{0})\");", fields[i].Name);
                 else
-                    csWriter.Write("{0},", fileds[i].Name);
+                    csWriter.Write("{0},", fields[i].Name);
             }
 
             // Placeholders use a colon prefix and follow the same order as the column list.
             csWriter.Write(pad3 + "sb.Append(\" values(");
-            for (int i = 0; i < fileds.Count(); i++)
+            for (int i = 0; i < fields.Count(); i++)
             {
-                if (i == fileds.Count() - 1)
-                    csWriter.WriteLine(":{0})\");", fileds[i].Name);
+                if (i == fields.Count() - 1)
+                    csWriter.WriteLine(":{0})\");", fields[i].Name);
                 else
-                    csWriter.Write(":{0},", fileds[i].Name);
+                    csWriter.Write(":{0},", fields[i].Name);
             }
             csWriter.WriteLine(pad3+"return sb.ToString();");
             csWriter.WriteLine(pad2 + "}");
@@ -531,37 +529,37 @@ namespace ModelConvert
             csWriter.WriteLine(pad3 + "var sqlCmd = connection.CreateCommand();;");
             csWriter.WriteLine(pad3 + "StringBuilder sb = new StringBuilder();");
             csWriter.WriteLine(pad3 + "sb.Append(\"replace into {0} (\");", typ.Name);
-            DbField[] fileds = typ.fields;
+            DbField[] fields = typ.fields;
 
             csWriter.Write(pad3 + "sb.Append(\"");
 
-            for (int i = 0; i < fileds.Length; i++)
+            for (int i = 0; i < fields.Length; i++)
             {
-                if (i == fileds.Length - 1)
-                    csWriter.WriteLine("{0})\");", fileds[i].Name);
+                if (i == fields.Length - 1)
+                    csWriter.WriteLine("{0})\");", fields[i].Name);
                 else
-                    csWriter.Write("{0},", fileds[i].Name);
+                    csWriter.Write("{0},", fields[i].Name);
             }
 
             csWriter.Write(pad3 + "sb.Append(\" values(");
-            for (int i = 0; i < fileds.Length; i++)
+            for (int i = 0; i < fields.Length; i++)
             {
-                if (i == fileds.Length - 1)
-                    csWriter.WriteLine("@{0})\");", fileds[i].Name);
+                if (i == fields.Length - 1)
+                    csWriter.WriteLine("@{0})\");", fields[i].Name);
                 else
-                    csWriter.Write("@{0},", fileds[i].Name);
+                    csWriter.Write("@{0},", fields[i].Name);
             }
-            for (int i = 0; i < fileds.Length; i++)
+            for (int i = 0; i < fields.Length; i++)
             {
                 // DateTime fields pass through ConvertUtil.DateTimeToString before binding, and
                 // every other type is bound as it is.
-                if (fileds[i].type.ToLower().Contains("datetime"))
+                if (fields[i].type.ToLower().Contains("datetime"))
                 {
-                    csWriter.WriteLine(pad3 + "sqlCmd.Parameters.Add(LocalDB.DBManager.Instance.DB.GetParameter(\"{0}\", ConvertUtil.DateTimeToString(this.{0})));", fileds[i].Name);
+                    csWriter.WriteLine(pad3 + "sqlCmd.Parameters.Add(LocalDB.DBManager.Instance.DB.GetParameter(\"{0}\", ConvertUtil.DateTimeToString(this.{0})));", fields[i].Name);
                 }
                 else
                 {
-                    csWriter.WriteLine(pad3 + "sqlCmd.Parameters.Add(LocalDB.DBManager.Instance.DB.GetParameter(\"{0}\", this.{0}));", fileds[i].Name);
+                    csWriter.WriteLine(pad3 + "sqlCmd.Parameters.Add(LocalDB.DBManager.Instance.DB.GetParameter(\"{0}\", this.{0}));", fields[i].Name);
                 }
    
             }
