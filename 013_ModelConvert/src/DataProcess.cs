@@ -161,7 +161,7 @@ namespace ModelConvert
             List<string> tables = GetAllTable(connection);
             
             DbTableInfo[] dbs = new DbTableInfo[tables.Count];
-            int tableiIndex = 0;
+            int tableIndex = 0;
             foreach (var tableName in tables)
             {
                 DbTableInfo tableInfo = new DbTableInfo();
@@ -204,9 +204,9 @@ namespace ModelConvert
                 }
 
                 
-                dbs[tableiIndex] = tableInfo;
+                dbs[tableIndex] = tableInfo;
 
-                tableiIndex ++;
+                tableIndex ++;
             }
             return dbs;
         }

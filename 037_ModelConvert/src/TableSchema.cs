@@ -93,7 +93,7 @@ namespace ModelConvert
 
                 info.Name = tableName;
                 info.fields = new DbField[frows.Count];
-                int cloumIndex = 0;
+                int columnIndex = 0;
                 foreach (DataRow fld in fields.Rows)
                 {
                     DbField field = new DbField();
@@ -120,8 +120,8 @@ namespace ModelConvert
 
                     // Fields are stored in schema row order, which fills the array sized from the
                     // same row count.
-                    info.fields[cloumIndex] = field;
-                    cloumIndex++;
+                    info.fields[columnIndex] = field;
+                    columnIndex++;
                 }
 
                 dbTable[typeIndex] = info;
