@@ -101,7 +101,7 @@ namespace ModelConvert
                     field.ordinal = (int)fld["ColumnOrdinal"];
                     field.size = (int)fld["ColumnSize"];
 
-                    object type = (object)fld["DataType"];
+                    object type = fld["DataType"];
                     field.type = GetTypeName((System.Type)type);
                     string dbType = (string)fld["DataTypeName"];
                     field.dbType = dbType;
