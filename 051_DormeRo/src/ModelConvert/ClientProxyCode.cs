@@ -121,7 +121,7 @@ namespace ModelConvert
                 shortName = subName.Substring(idx, subName.Length - idx);
 
                 string t1 = null, t2 = null;
-                GetDictionareName(shortName, out t1, out t2);
+                GetDictionaryNames(shortName, out t1, out t2);
                 return string.Format("KeyValuePair<{0}, {1}>", t1, t2);
             }
             return shortName;
@@ -148,7 +148,7 @@ namespace ModelConvert
             return shortName;
         }
 
-        protected virtual void GetDictionareName(string fullName, out string t1, out string t2)
+        protected virtual void GetDictionaryNames(string fullName, out string t1, out string t2)
         {
             // For "Dictionary`2[[K, Asm..],[V, Asm..]]" the first argument runs from "[[" to the
             // next comma, and the second from "],[" to the comma after it. Only the first "],[" is
@@ -199,7 +199,7 @@ namespace ModelConvert
             else if (typ.Name.Length >= 10 && typ.Name.Substring(0, 10) == "Dictionary")
             {
                 string t1 = null, t2 = null;
-                GetDictionareName(typ.FullName, out t1, out t2);
+                GetDictionaryNames(typ.FullName, out t1, out t2);
                 fullName = "System.Collections.Generic.Dictionary<" + t1 + "," + t2 + ">";
             }
             else if (typ.Name.Length >= 8 && typ.Name.Substring(0, 8) == "Nullable")
@@ -215,7 +215,7 @@ namespace ModelConvert
         /// when there is none; WriteMember uses that to choose the plain or the out-aware body.
         /// With several out parameters, only the last one is reported.
         /// </summary>
-        private string WriteMethodDelare(StreamWriter csWriter, MethodInfo mtd)
+        private string WriteMethodDeclare(StreamWriter csWriter, MethodInfo mtd)
         {
             string returnType = GetFullName(mtd.ReturnType);
             string mtdName = mtd.Name;
@@ -375,7 +375,7 @@ namespace ModelConvert
 
 
             // Only the first out parameter is handled. This method is reached only when
-            // WriteMethodDelare found one, so outparam is not null here.
+            // WriteMethodDeclare found one, so outparam is not null here.
             ParameterInfo outparam = null;
             foreach (ParameterInfo paramInfo in paramInfos)
             {
@@ -467,7 +467,7 @@ namespace ModelConvert
             }
             else
             {
-                string outParamName = WriteMethodDelare(csWriter, mtd);
+                string outParamName = WriteMethodDeclare(csWriter, mtd);
                 if (outParamName == null)
                     WriteMethodImpl(csWriter, mtd);
                 else

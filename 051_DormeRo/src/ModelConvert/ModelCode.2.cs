@@ -72,7 +72,7 @@ namespace ModelConvert
                 shortName = subName.Substring(idx, subName.Length - idx);
 
                 string t1 = null, t2 = null;
-                GetDictionareName(shortName, out t1, out t2);
+                GetDictionaryNames(shortName, out t1, out t2);
                 return string.Format("KeyValuePair<{0}, {1}>", t1, t2);
             }
             return shortName;
@@ -87,7 +87,7 @@ namespace ModelConvert
             return shortName;
         }
 
-        protected virtual void GetDictionareName(string fullName, out string t1, out string t2)
+        protected virtual void GetDictionaryNames(string fullName, out string t1, out string t2)
         {
             int idx = fullName.IndexOf("[[", 0);
             int idx2 = fullName.IndexOf(",", idx);
@@ -131,7 +131,7 @@ namespace ModelConvert
             else if (typ.Name.Length >= 10 && typ.Name.Substring(0, 10) == "Dictionary")
             {
                 string t1 = null, t2 = null;
-                GetDictionareName(typ.FullName, out t1, out t2);
+                GetDictionaryNames(typ.FullName, out t1, out t2);
                 fullName = "System.Collections.Generic.Dictionary<" + t1 + "," + t2 + ">";
             }
             else if (typ.Name.Length >= 8 && typ.Name.Substring(0, 8) == "Nullable")
@@ -219,8 +219,8 @@ namespace ModelConvert
             if (_computeEncoding != null)
                 return _computeEncoding;
 
-            Encoding[] eccoingArr = new Encoding[] { Encoding.BigEndianUnicode, Encoding.Default, Encoding.Unicode, Encoding.UTF32, Encoding.UTF7, Encoding.UTF8, Encoding.Unicode };
-            foreach (Encoding ecc in eccoingArr)
+            Encoding[] encodings = new Encoding[] { Encoding.BigEndianUnicode, Encoding.Default, Encoding.Unicode, Encoding.UTF32, Encoding.UTF7, Encoding.UTF8, Encoding.Unicode };
+            foreach (Encoding ecc in encodings)
             {
                 byte[] btTmp = ecc.GetBytes("abc");
                 bool isencoding = true;
@@ -241,7 +241,7 @@ namespace ModelConvert
             return Encoding.ASCII;
         }
 
-        private void ProduceCodeByEncoding(Encoding ecloding)
+        private void ProduceCodeByEncoding(Encoding encoding)
         {
             string outdir = GetOutDir();
             if (!Directory.Exists(outdir))
@@ -255,7 +255,7 @@ namespace ModelConvert
                 FileStream fsr = new FileStream(fileName, FileMode.Open);
                 StreamReader fr = new StreamReader(fsr);
                 string xtx = fr.ReadToEnd();
-                if (ecloding == null)
+                if (encoding == null)
                 {
                     // The text was already decoded by the StreamReader, so these ASCII bytes are
                     // only used to detect the encoding again.

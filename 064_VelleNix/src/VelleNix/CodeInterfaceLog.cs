@@ -79,7 +79,7 @@ namespace VelleNix
                 subName = name.Substring(start, name.Length - start);
                 string name2;
                 string name3;
-                GetDictionareName(subName, out name2, out name3);
+                GetDictionaryNames(subName, out name2, out name3);
                 return string.Format("KeyValuePair<{0}, {1}>", name2, name3);
             }
             else
@@ -114,7 +114,7 @@ namespace VelleNix
           /// Splits a two-argument generic name. The first argument runs from "[[" to the next
           /// comma and the second from "],[" to its comma.
           /// </summary>
-          protected virtual void GetDictionareName(string fullName, out string t1, out string t2)
+          protected virtual void GetDictionaryNames(string fullName, out string t1, out string t2)
         {
             int start = fullName.IndexOf("[[", 0);
             int end = fullName.IndexOf(",", start);
@@ -171,7 +171,7 @@ namespace VelleNix
                     type2 = GetArgName(dictArgs[1]);
                 }
                 else
-                    GetDictionareName(typ.FullName, out type1, out type2);
+                    GetDictionaryNames(typ.FullName, out type1, out type2);
                 name = "System.Collections.Generic.Dictionary<" + type1 + "," + type2 + ">";
             }
             else if (typ.Name.IndexOf('`') >= 0 && typ.Name.Length >= 8 && typ.Name.Substring(0, 8) == "Nullable")
