@@ -250,7 +250,7 @@ namespace Service
         BiList cacheList = new BiList();
         public StringCache()
         {
-            // Each instance starts its own endless sweep loop on a pool thread.
+            // Each instance starts its own endless sweep loop on its own background thread.
             new MyThread(RemoveInvalid).Start();
         }
         /// <summary>
