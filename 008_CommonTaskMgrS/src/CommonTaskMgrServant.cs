@@ -180,12 +180,12 @@ namespace CommonTaskMgrS
 
     protected override void TaskDispatcher()
     {
-      // The first round waits 30 s. The loop below never ends and does not check IsRuning.
+      // The first round waits 30 s. The loop below ends after Stop() clears IsRuning.
       try { Thread.Sleep(30 * 1000); }
       catch (Exception ex) { Log.Instance.LogException(ex); }
       Service.Environment env = new Service.Environment() { BossID = -1, EmployeeID = 0, };
       ServiceUtil.Instance.ServerEnv = env;
-      while (true)
+      while (IsRuning)
       {
         try
         {

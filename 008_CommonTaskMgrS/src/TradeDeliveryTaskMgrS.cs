@@ -62,7 +62,7 @@ namespace CommonTaskMgrS
                 syncControlInfoList[index] = new List<TaobaoTradeDeliveryRequest>();
             }
 
-            while (true)
+            while (IsRuning)
             {
                 try
                 {
