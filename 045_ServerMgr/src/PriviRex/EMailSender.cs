@@ -114,7 +114,7 @@ namespace PriviRex
             MailMessage message = new MailMessage();
 
             //收件人地址
-            string[] addresses = this.MailToArray.Split(';');
+            string[] addresses = this.MailToArray.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
             if (addresses != null)
             {
                 for (int i = 0; i < addresses.Length; i++)
