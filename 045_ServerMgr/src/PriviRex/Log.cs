@@ -164,6 +164,7 @@ namespace PriviRex
                 {
                     exception = exception.InnerException;
                 }
+                logWriter = this.logWriter;
                 string str = this.ConvException(exception);
                 this.WriteLine(logWriter, str);
                 // Flushing first makes BaseStream.Length include the line just written before the
