@@ -243,6 +243,45 @@ namespace ServerTests
         }
 
         [Fact]
+        public void WrappedOperExceptionKeepsTheTitleOfTheOneItWraps()
+        {
+            OperException inner = new OperException("DataRepeat");
+            new OperException("NotFind", "x");
+            Assert.Equal("提示", new OperException(inner, "ServerDealError", "x").title);
+        }
+
+        [Fact]
+        public void LocalConfigThatDoesNotReadIsNotOverwritten()
+        {
+            string path = Path.Combine(Run, "Config", "localConfig.xml");
+            string before = File.Exists(path) ? File.ReadAllText(path) : null;
+            string cut = "<Config><TradeKeepDays>9</TradeKeepDays>";
+            File.WriteAllText(path, cut);
+            try
+            {
+                ServiceUtil.Instance.SetLocalConfig("MaxOperateNum", "50");
+                Assert.Equal(cut, File.ReadAllText(path));
+            }
+            finally
+            {
+                if (before == null)
+                    File.Delete(path);
+                else
+                    File.WriteAllText(path, before);
+            }
+        }
+
+        [Fact]
+        public void MyThreadJoinWaitsForTheWork()
+        {
+            bool done = false;
+            MyThread thread = new MyThread(() => { Thread.Sleep(300); done = true; });
+            thread.Start();
+            thread.Join();
+            Assert.True(done);
+        }
+
+        [Fact]
         public void MenuConfigIsReadByModule()
         {
             Dao.BaseConfigAdd(new MenuDefaultConfig { MenuGroupName = "m" + Tag, Name = "打印" });

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using ServerMgr;
 using Xunit;
 
@@ -30,6 +32,25 @@ namespace ServerTests
             maint.Ping();
             Assert.Equal("1.0.0", maint.GetServerVersion());
             Assert.Equal("1", maint.GetServerID());
+        }
+
+        [Fact]
+        public void ClientTriesTheAddressItPicks()
+        {
+            // As when the first picked server doesn't answer: the next pick must be written into the proxies.
+            MethodInfo initServer = typeof(ClientUtil).GetMethod("InitServer", BindingFlags.NonPublic | BindingFlags.Instance);
+            Ice.Properties props = ClientUtil.Instance.ic.getProperties();
+            try
+            {
+                initServer.Invoke(ClientUtil.Instance, new object[] { new List<string> { "127.0.0.9" } });
+                Assert.Contains("-h 127.0.0.9 ", props.getProperty("ISystemMaintS.Proxy"));
+            }
+            finally
+            {
+                initServer.Invoke(ClientUtil.Instance, new object[] { new List<string> { "127.0.0.1" } });
+            }
+            Assert.Contains("-h 127.0.0.1 ", props.getProperty("ISystemMaintS.Proxy"));
+            ISystemMaintSPrxHelper.checkedCast(ClientUtil.Instance.ic.propertyToProxy("ISystemMaintS.Proxy")).Ping();
         }
 
         [Fact]
