@@ -1223,7 +1223,7 @@ CREATE TABLE IF NOT EXISTS DBVersion (
 INSERT IGNORE INTO ExpressCodeGenerateType (ID, ExpressCompanyID, GenerateType, Caption) VALUES
   (1, 0, 'ORDER', '递增'), (2, 0, 'INVERTED_ORDER', '递减');
 
--- Adapters (issue "Adapters and the outside services they call"): interface URLs that Service.DataHelper.InterfaceURL(key)
+-- Adapters: interface URLs that Service.DataHelper.InterfaceURL(key)
 -- returns as ServerAddr + URL, all pointing at the stand-in server stubs/WebApiStub on 127.0.0.1:18080, and the
 -- dictionaries Service.DataHelper.GetDataValue reads. Tables AdaptorInterfaceURL, DefDataTypeInfo, DefDataTypeField
 -- are created by 071.sql. Explicit IDs + INSERT IGNORE keep a reload from doubling rows.
