@@ -1,6 +1,4 @@
 using System;
-using Access = IDao;
-using Srv = Service;
 using CommonModule;
 
 namespace SystemMaintS
@@ -11,8 +9,8 @@ namespace SystemMaintS
         {
             try
             {
-                Access.IBossDBIndexDao bossDao = Srv.ServiceMgr.Instance.GetDAOService(
-                    "IBossDBIndexDao") as Access.IBossDBIndexDao;
+                IDao.IBossDBIndexDao bossDao = Service.ServiceMgr.Instance.GetDAOService(
+                    "IBossDBIndexDao") as IDao.IBossDBIndexDao;
 
                 // The DAO is looked up on every call rather than cached, so a replaced
                 // registration takes effect without restarting this servant.

@@ -1,21 +1,18 @@
 using System.Collections.Generic;
 using ServerMgr;
-using Access = IDao;
-using Srv = Service;
 
 namespace SystemMaintS
 {
-    using Model = PriteLio.Service;
     public sealed class ISystemMaintSI : ISystemMaintSDisp_
     {
         public override string GetServerID(Ice.Current current__)
         {
-            return Srv.ServiceUtil.Instance.ServerID;
+            return Service.ServiceUtil.Instance.ServerID;
         }
 
         public override string GetServerVersion(Ice.Current current__)
         {
-            return Srv.ServiceUtil.Instance.ServerVersion;
+            return Service.ServiceUtil.Instance.ServerVersion;
         }
 
         /// <summary>
@@ -31,26 +28,26 @@ namespace SystemMaintS
 
         public override void RefreshObject(int type, Ice.Current current__)
         {
-            Srv.Log.Instance.DebugLog("Call ISystemMaintS.RefreshObject,type[{0}]",
+            Service.Log.Instance.DebugLog("Call ISystemMaintS.RefreshObject,type[{0}]",
                          type);
-            var commDao = Srv.ServiceMgr.Instance.GetDAOService(
-                "ICommonDao") as Srv.ICommonDao;
+            var commDao = Service.ServiceMgr.Instance.GetDAOService(
+                "ICommonDao") as Service.ICommonDao;
             // The type argument is only logged; every call reloads the whole cached database data.
             commDao.RefreshDB();
         }
 
         public override bool GetBossInfo(long startID, out List<ServerMgr.BossIDInfo> dataList, Ice.Current current__)
         {
-            Access.IBossDBIndexDao bossDao = Srv.ServiceMgr.Instance.GetDAOService(
-                "IBossDBIndexDao") as Access.IBossDBIndexDao;
+            IDao.IBossDBIndexDao bossDao = Service.ServiceMgr.Instance.GetDAOService(
+                "IBossDBIndexDao") as IDao.IBossDBIndexDao;
 
-            List<Model.BossIDInfo> data;
+            List<PriteLio.Service.BossIDInfo> data;
             bool ret = bossDao.GetBossInfo(startID, out data);
 
             // The output list is always created, so callers get an empty list rather than null
             // when no entries follow startID.
             dataList = new List<ServerMgr.BossIDInfo>();
-            foreach (Model.BossIDInfo em in data)
+            foreach (PriteLio.Service.BossIDInfo em in data)
             {
                 ServerMgr.BossIDInfo em_ = new ServerMgr.BossIDInfo();
                 em_.id = em.ID;
