@@ -33,7 +33,7 @@ namespace CommonModule
             }
             // Ice reads "<adapter name>.Endpoints" when the adapter is created, so this key must
             // use the same name passed to app.main.
-            string serverPoInt = iceInfo.endPoints.name + ".Endpoints";
+            string endpointsKey = iceInfo.endPoints.name + ".Endpoints";
             string endPoints;
             if (iceInfo.endPoints.ip == "ALL")
             {
@@ -54,8 +54,8 @@ namespace CommonModule
             {
                 endPoints = string.Format("{0} -h {1} -p {2} {3}", iceInfo.endPoints.protocol, iceInfo.endPoints.ip, iceInfo.endPoints.port, iceInfo.endPoints.other);
             }
-            Service.Log.Instance.DebugLog("{0}={1}", serverPoInt, endPoints);
-            id.properties.setProperty(serverPoInt, endPoints);
+            Service.Log.Instance.DebugLog("{0}={1}", endpointsKey, endPoints);
+            id.properties.setProperty(endpointsKey, endPoints);
             name[0] = iceInfo.endPoints.name;
             // Ice.Application.main creates the communicator from id and calls run, so this call
             // returns only after shutdown.
