@@ -474,8 +474,8 @@ namespace Service
 
         public static void ThreadInvoke(SimpleCallFunc func)
         {
-            MyThread thead = new MyThread(new ThreadStart(func));
-            thead.Start();
+            MyThread thread = new MyThread(new ThreadStart(func));
+            thread.Start();
         }
 
         #endregion

@@ -42,8 +42,8 @@ namespace Service
 
         SocketLog()
         {
-            MyThread thead = new MyThread(new ThreadStart(Run));
-            thead.Start();
+            MyThread thread = new MyThread(new ThreadStart(Run));
+            thread.Start();
         }
 
         void Run()
@@ -64,11 +64,11 @@ namespace Service
            
             while (true)
             {
-                Socket newAcScok = fSocket.Accept();
-                sockList.Add(newAcScok);
+                Socket acceptedSocket = fSocket.Accept();
+                sockList.Add(acceptedSocket);
 
-                MyThread thead = new MyThread(new ParameterizedThreadStart(ConnectionRead));
-                thead.Start(newAcScok);
+                MyThread thread = new MyThread(new ParameterizedThreadStart(ConnectionRead));
+                thread.Start(acceptedSocket);
 
                 Thread.Sleep(1000);
             }
