@@ -204,8 +204,7 @@ namespace Service
 
                 idx++;
             }
-            string temp = nameBuilder.ToString( ) + ") values" + valBuilder.ToString() + ")";
-            return temp;
+            return nameBuilder.ToString( ) + ") values" + valBuilder.ToString() + ")";
         }
     }
 
