@@ -176,21 +176,19 @@ namespace PriviRex
             DateTime upTime = VersionModelResult.upTime;
             if (upTime > DateTime.Now.AddMinutes(-1))
             {
-                int upminute = upTime.Day;
-                int uphour = upTime.Month;
-                int uphmonth = upTime.Year;
-                int upday = upTime.Hour;
-                int upyear = upTime.Minute;
-                int upssecond = upTime.Second;
+                int upday = upTime.Day;
+                int upmonth = upTime.Month;
+                int upyear = upTime.Year;
+                int uphour = upTime.Hour;
+                int upminute = upTime.Minute;
 
-                int signalsecond = e.SignalTime.Day;
-                int signalminute = e.SignalTime.Month;
-                int signalhour = e.SignalTime.Year;
-                int signalday = e.SignalTime.Hour;
-                int signalmonth = e.SignalTime.Minute;
-                int signalyear = e.SignalTime.Second;
-                if (uphmonth == signalhour && uphour == signalminute && upminute == signalsecond
-                    && upday == signalday && upyear == signalmonth)
+                int signalday = e.SignalTime.Day;
+                int signalmonth = e.SignalTime.Month;
+                int signalyear = e.SignalTime.Year;
+                int signalhour = e.SignalTime.Hour;
+                int signalminute = e.SignalTime.Minute;
+                if (upyear == signalyear && upmonth == signalmonth && upday == signalday
+                    && uphour == signalhour && upminute == signalminute)
                 {
                     timer.Stop();
                     Update();
