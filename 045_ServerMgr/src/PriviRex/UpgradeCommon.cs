@@ -72,15 +72,15 @@ namespace PriviRex
                 try
                 {
                     queryTime++;
-                    string upDir = XmlHelper.GetXmlNodeValue(AutoGradeXml, "Info", "BackupPath");
-                    if (!string.IsNullOrEmpty(upDir))
-                    {
-                        BackUpDir = upDir;
-                    }
-                    string bkDir = XmlHelper.GetXmlNodeValue(AutoGradeXml, "Info", "UpdatePath");
+                    string bkDir = XmlHelper.GetXmlNodeValue(AutoGradeXml, "Info", "BackupPath");
                     if (!string.IsNullOrEmpty(bkDir))
                     {
-                        UpdateDir = bkDir;
+                        BackUpDir = bkDir;
+                    }
+                    string upDir = XmlHelper.GetXmlNodeValue(AutoGradeXml, "Info", "UpdatePath");
+                    if (!string.IsNullOrEmpty(upDir))
+                    {
+                        UpdateDir = upDir;
                     }
                     long.TryParse(XmlHelper.GetXmlNodeValue(AutoGradeXml, "Info", "CurrentVesion"), out currentVersion);              
                     if (queryTime == 1)
