@@ -336,7 +336,7 @@ namespace CommonTaskMgrS
     {
       // Ticks are ms * 10,000. With RefundSyncInterval 10, this gives 2 * 5000 * 10,000 ticks = 10
       // s.
-      return 2L * GetTaskInterval() * 1000 * 10;
+      return 2L * GetTaskInterval() * TimeSpan.TicksPerMillisecond;
     }
   }
 
@@ -558,7 +558,7 @@ namespace CommonTaskMgrS
       // Ticks are 100 ns, so ms * 10,000 gives ticks. Example: OrderSyncInterval 10 gives
       // GetTaskInterval 5000 ms and 2 * 5000 * 10,000 = 100,000,000 ticks, which is 10 s. An odd
       // setting loses half a second to the integer division, so 11 also gives 10 s.
-      return 2L * GetTaskInterval() * 1000 * 10;
+      return 2L * GetTaskInterval() * TimeSpan.TicksPerMillisecond;
     }
   }
 
@@ -814,7 +814,7 @@ namespace CommonTaskMgrS
     {
       // This is the same conversion as the order task: 2 * 5000 ms * 10,000 ticks/ms = 10 s for
       // the default setting of 10.
-      return 2L * GetTaskInterval() * 1000 * 10;
+      return 2L * GetTaskInterval() * TimeSpan.TicksPerMillisecond;
     }
   }
 }
