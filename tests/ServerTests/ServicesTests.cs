@@ -307,6 +307,21 @@ namespace ServerTests
             Assert.False(table.hasData);
             Assert.Empty(tables.GetTable(env, "1", new List<TableSynIn> { new TableSynIn { name = "StoreInfo", lastSynTime = DateTime.Now.AddDays(1) } }));
         }
+
+        [Fact]
+        public void TableSyncLeavesOutATableWithoutLastOperateTime()
+        {
+            string nick;
+            Service.Environment env = server.NewBoss(out nick);
+            long sellerId;
+            stores.AddStoreSellerInfo(env, new StoreInfo { Name = "shop", Nickname = nick, MallID = 1, TerraceType = 1 }, new SellerInfo { Nickname = nick, MallID = 1 }, out sellerId);
+            IServerDBSynSPrx tables = ServerFixture.Proxy(IServerDBSynSPrxHelper.checkedCast, "IServerDBSynS");
+
+            // DBVersion has no LastOperateTime, so it cannot be synced by time; StoreInfo beside it still is.
+            List<TableSynOut> got = tables.GetTable(env, "1", new List<TableSynIn> { new TableSynIn { name = "DBVersion", lastSynTime = new DateTime(2000, 1, 1) },
+                new TableSynIn { name = "StoreInfo", lastSynTime = new DateTime(2000, 1, 1) } });
+            Assert.Equal(new[] { "StoreInfo" }, got.Select(t => t.name));
+        }
     }
 
     /// <summary>Rows put in and read from the servers' databases (run/Config/dbconf.xml) directly.</summary>
