@@ -54,7 +54,7 @@ namespace TradeDao
                     {
                         // A null or empty recycle list skips recycling, and the order updates
                         // still commit.
-                        List<EWayBillCode> eValroFenWayBillCodeList = new List<EWayBillCode>();
+                        List<EWayBillCode> eWayBillCodeList = new List<EWayBillCode>();
                         List<ETaoBaoWayBillCode> eTaoBaoWayBillCodeList = new List<ETaoBaoWayBillCode>();
                         foreach(ExpressCodeRecycle info in recycleList)
                         {
@@ -62,12 +62,12 @@ namespace TradeDao
                             // ETaoBaoWayBillCode pool; any other ExpressType is not recycled.
                             if (info.ExpressType == 2)
                             {
-                                EWayBillCode eValroFenWayBillCode = new EWayBillCode();
+                                EWayBillCode eWayBillCode = new EWayBillCode();
                                 // The owner comes from the current service context, not from the
                                 // recycled record.
-                                eValroFenWayBillCode.BossID = ServiceUtil.Instance.BossID;
-                                eValroFenWayBillCode.Code = info.ExpressCode;
-                                eValroFenWayBillCodeList.Add(eValroFenWayBillCode);
+                                eWayBillCode.BossID = ServiceUtil.Instance.BossID;
+                                eWayBillCode.Code = info.ExpressCode;
+                                eWayBillCodeList.Add(eWayBillCode);
                             }
                             else if (info.ExpressType == 3)
                             {
@@ -78,9 +78,9 @@ namespace TradeDao
                             }
                         }
                         // Each pool gets one batch add, made only when it has entries.
-                        if(eValroFenWayBillCodeList.Count > 0)
+                        if(eWayBillCodeList.Count > 0)
                         {
-                            CommonDao.CommonDao.Instance.Add<EWayBillCode>(iSession, eValroFenWayBillCodeList);
+                            CommonDao.CommonDao.Instance.Add<EWayBillCode>(iSession, eWayBillCodeList);
                         }
                         if(eTaoBaoWayBillCodeList.Count > 0)
                         {
