@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
+using PriteLio;
 using PriteLio.DbModel;
 using NHibernate;
 using NHibernate.Transform;
@@ -60,7 +61,7 @@ namespace TradeDao
                         {
                             // Type 2 codes go back to the EWayBillCode pool and type 3 to the
                             // ETaoBaoWayBillCode pool; any other ExpressType is not recycled.
-                            if (info.ExpressType == 2)
+                            if (info.ExpressType == (int)EnumExpressType.EWayBill)
                             {
                                 EWayBillCode eWayBillCode = new EWayBillCode();
                                 // The owner comes from the current service context, not from the
@@ -69,7 +70,7 @@ namespace TradeDao
                                 eWayBillCode.Code = info.ExpressCode;
                                 eWayBillCodeList.Add(eWayBillCode);
                             }
-                            else if (info.ExpressType == 3)
+                            else if (info.ExpressType == (int)EnumExpressType.CainiaoEWayBill)
                             {
                                 ETaoBaoWayBillCode eTaoBaoWayBillCode = new ETaoBaoWayBillCode();
                                 eTaoBaoWayBillCode.BossID = ServiceUtil.Instance.BossID;
