@@ -66,13 +66,11 @@ namespace CommonDao
             int i = 0;
             foreach (string fieldName in fieldNameList)
             {
-                string fieldName1 = fieldName;
-
                 if (i > 0)
                 {
                     sb.Append(", ");
                 }
-                sb.Append(fieldName1);
+                sb.Append(fieldName);
                 i++;
             }
 
@@ -80,17 +78,15 @@ namespace CommonDao
             i = 0;
             foreach (string fieldName in fieldNameList)
             {
-                string fieldName1 = fieldName;
-
                 if (i > 0)
                 {
                     sb.Append(", ");
                 }
-                sb.Append("@").Append(fieldName1);
+                sb.Append("@").Append(fieldName);
 
                 // Each parameter name matches its column name, so the two loops must walk the same
                 // list in the same order. A field with no dictionary entry would throw here.
-                iDbCommand.AddParameter(fieldName1, entity.GetFieldNameValueDict()[fieldName1]);
+                iDbCommand.AddParameter(fieldName, entity.GetFieldNameValueDict()[fieldName]);
 
                 i++;
             }
@@ -128,28 +124,24 @@ namespace CommonDao
             int i = 0;
             foreach (string fieldName in fieldNameList)
             {
-                string fieldName1 = fieldName;
-
                 if (i > 0)
                 {
                     sb.Append(", ");
                 }
-                sb.Append(fieldName1);
+                sb.Append(fieldName);
                 i++;
             }
             sb.Append(") values (");
             i = 0;
             foreach (string fieldName in fieldNameList)
             {
-                string fieldName1 = fieldName;
-
                 if (i > 0)
                 {
                     sb.Append(", ");
                 }
-                sb.Append("@").Append(fieldName1);
+                sb.Append("@").Append(fieldName);
 
-                iDbCommand.AddParameter(fieldName1, entity.GetFieldNameValueDict()[fieldName1]);
+                iDbCommand.AddParameter(fieldName, entity.GetFieldNameValueDict()[fieldName]);
 
                 i++;
             }
@@ -226,28 +218,24 @@ namespace CommonDao
             int i = 0;
             foreach (string fieldName in fieldNameList)
             {
-                string fieldName1 = fieldName;
-
                 if (i > 0)
                 {
                     sb.Append(", ");
                 }
-                sb.Append(fieldName1);
+                sb.Append(fieldName);
                 i++;
             }
             sb.Append(") values (");
             i = 0;
             foreach (string fieldName in fieldNameList)
             {
-                string fieldName1 = fieldName;
-
                 if (i > 0)
                 {
                     sb.Append(", ");
                 }
-                sb.Append("@").Append(fieldName1);
+                sb.Append("@").Append(fieldName);
 
-                iDbCommand.AddParameter(fieldName1, entity.GetFieldNameValueDict()[fieldName1]);
+                iDbCommand.AddParameter(fieldName, entity.GetFieldNameValueDict()[fieldName]);
 
                 i++;
             }
@@ -351,28 +339,24 @@ namespace CommonDao
             int i = 0;
             foreach (string fieldName in fieldNameList)
             {
-                string fieldName1 = fieldName;
-
                 if (i > 0)
                 {
                     sb.Append(", ");
                 }
-                sb.Append(fieldName1);
+                sb.Append(fieldName);
                 i++;
             }
             sb.Append(") values (");
             i = 0;
             foreach (string fieldName in fieldNameList)
             {
-                string fieldName1 = fieldName;
-
                 if (i > 0)
                 {
                     sb.Append(", ");
                 }
-                sb.Append("@").Append(fieldName1);
+                sb.Append("@").Append(fieldName);
 
-                iDbCommand.AddParameter(fieldName1, entity.GetFieldNameValueDict()[fieldName1]);
+                iDbCommand.AddParameter(fieldName, entity.GetFieldNameValueDict()[fieldName]);
 
                 i++;
             }
@@ -436,28 +420,24 @@ namespace CommonDao
             int i = 0;
             foreach (string fieldName in fieldNameList)
             {
-                string fieldName1 = fieldName;
-
                 if (i > 0)
                 {
                     sb.Append(", ");
                 }
-                sb.Append(fieldName1);
+                sb.Append(fieldName);
                 i++;
             }
             sb.Append(") values (");
             i = 0;
             foreach (string fieldName in fieldNameList)
             {
-                string fieldName1 = fieldName;
-
                 if (i > 0)
                 {
                     sb.Append(", ");
                 }
-                sb.Append("@").Append(fieldName1);
+                sb.Append("@").Append(fieldName);
 
-                iDbCommand.AddParameter(fieldName1, entity.GetFieldNameValueDict()[fieldName1]);
+                iDbCommand.AddParameter(fieldName, entity.GetFieldNameValueDict()[fieldName]);
 
                 i++;
             }
