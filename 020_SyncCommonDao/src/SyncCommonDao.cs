@@ -131,8 +131,7 @@ namespace SyncCommonDao
                 // null when there are none.
                 if (ret.Count > 0)
                 {
-                    SyncTimeMarkInfo sIDInfo = ret[0];
-                    return sIDInfo;
+                    return ret[0];
                 }
             }
             return null;
@@ -144,7 +143,7 @@ namespace SyncCommonDao
             {
                 // Replace is used so one call both inserts a new mark and overwrites an existing
                 // one.
-                int effectRows = CommonDao.CommonDao.Instance.Replace<SyncTimeMarkInfo>(session, info);
+                CommonDao.CommonDao.Instance.Replace<SyncTimeMarkInfo>(session, info);
             }
         }
 

@@ -53,10 +53,9 @@ namespace ToolDao
             using (ISession hb = NHDaoUtil.Instance.GetSession())
             {
                 IDbConnection conn = hb.Connection;
-                List<TableSynIn> dataList = dat;
                 List<TableSynOut> retDat = new List<TableSynOut>();
                 int curSize = 0;
-                foreach (TableSynIn onePeer in dataList)
+                foreach (TableSynIn onePeer in dat)
                 {
                     // Once the total is over budget, the remaining tables get an empty
                     // placeholder. Its hasData is true and its offset and lastSynTime are
