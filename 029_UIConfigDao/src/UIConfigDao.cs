@@ -44,23 +44,23 @@ namespace UIConfigDao
         {
             using (var session = NHDaoUtil.Instance.GetSession())
             {
-                var barInfoCriteria = session.CreateCriteria<UITableConfig>();
+                var tableConfigCriteria = session.CreateCriteria<UITableConfig>();
                 // An employeeId of zero or less means no particular employee, so the query returns
                 // the shared default rows (IsDefault = 1) instead.
                 if (employeeId > 0)
                 {
-                    barInfoCriteria.Add(Restrictions.Eq("EmployeeId", employeeId));
+                    tableConfigCriteria.Add(Restrictions.Eq("EmployeeId", employeeId));
                 }
                 else
                 {
-                    barInfoCriteria.Add(Restrictions.Eq("IsDefault", 1));
+                    tableConfigCriteria.Add(Restrictions.Eq("IsDefault", 1));
                 }
                 // Both branches are still limited to the given owner account, table name and rows
                 // not marked deleted.
-                barInfoCriteria.Add(Restrictions.Eq("BossID", bossId));
-                barInfoCriteria.Add(Restrictions.Eq("TableName", tableName));
-                barInfoCriteria.Add(Restrictions.Eq("IsDelete", 0));
-                return barInfoCriteria.List<UITableConfig>() as List<UITableConfig>;
+                tableConfigCriteria.Add(Restrictions.Eq("BossID", bossId));
+                tableConfigCriteria.Add(Restrictions.Eq("TableName", tableName));
+                tableConfigCriteria.Add(Restrictions.Eq("IsDelete", 0));
+                return tableConfigCriteria.List<UITableConfig>() as List<UITableConfig>;
             }
         }
 
