@@ -351,21 +351,21 @@ namespace ToolDao
         {
             using (ISession hb = NHDaoUtil.Instance.GetSession())
             {
-                DbConnection conn = hb.Connection as DbConnection;
+                DbConnection conn = hb.Connection;
                 List<string> retList = new List<string>();
                 using (DataTable schemaTbl = conn.GetSchema("Tables"))
                 {
                     foreach (DataRow row in schemaTbl.Rows)
                     {
-                        string string1 = (string)row["TABLE_NAME"];
-                        string string2 = (string)row["TABLE_TYPE"];
-                        if (string2 == "SYSTEM_TABLE")
+                        string tableName = (string)row["TABLE_NAME"];
+                        string tableType = (string)row["TABLE_TYPE"];
+                        if (tableType == "SYSTEM_TABLE")
                             continue;
 
-                        if (!IsTableSyn(conn, string1))
+                        if (!IsTableSyn(conn, tableName))
                             continue;
 
-                        retList.Add(string1);
+                        retList.Add(tableName);
                     }
                     return retList;
                 }
@@ -433,7 +433,7 @@ namespace ToolDao
 
             using (hb)
             {
-                DbConnection conn = hb.Connection as DbConnection;
+                DbConnection conn = hb.Connection;
                 DbCommand cmd = conn.CreateCommand();
 
                 DateTime endT=new DateTime();
@@ -474,7 +474,7 @@ namespace ToolDao
         {
             using (ISession hb = NHDaoUtil.Instance.GetSession())
             {
-                DbConnection conn = hb.Connection as DbConnection;
+                DbConnection conn = hb.Connection;
                 DbCommand cmd = conn.CreateCommand();
                 cmd.CommandText = "select Version from DBVersion";
 
