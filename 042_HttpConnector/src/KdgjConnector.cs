@@ -81,10 +81,10 @@ namespace HttpConnector
         /// </summary>
         private IDictionary<String, String> genParameter(TransDataVo data)
         {
-            JsonSerializer jsonSerializer1 = new JsonSerializer();
-            StringWriter textWriter1 = new StringWriter();
-            jsonSerializer1.Serialize(new JsonTextWriter(textWriter1), data);
-            String param = textWriter1.GetStringBuilder().ToString();
+            JsonSerializer jsonSerializer = new JsonSerializer();
+            StringWriter textWriter = new StringWriter();
+            jsonSerializer.Serialize(new JsonTextWriter(textWriter), data);
+            String param = textWriter.GetStringBuilder().ToString();
             Log.Instance.D("{0} requestParam: {1}", TAG, param);
             IDictionary<String, String> parameters = new Dictionary<String, String>();
 
