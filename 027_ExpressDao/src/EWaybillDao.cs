@@ -119,17 +119,17 @@ namespace ExpressDao
                             cmdCode.CommandText = "update ETaoBaoWayBillCode set OperationType=" + (long)EnumTaoBaoOperationType.e_Complete + " where BossID=@BossID and WaybillCode=@WaybillCode";
                             DBExt.AddParameter(cmdCode, "BossID", ServiceUtil.Instance.BossID);
                             DBExt.AddParameter(cmdCode, "WaybillCode", waybillcode);
-                            int result = cmdCode.ExecuteNonQuery();
+                            cmdCode.ExecuteNonQuery();
                             IDbCommand cmdTrade = session.Connection.CreateCommand();
                             cmdTrade.CommandText = "update ETaoBaoWayBillTrade set OperationType=" + (long)EnumTaoBaoOperationType.e_Complete + " where BossID=@BossID and WaybillCode=@WaybillCode";
                             DBExt.AddParameter(cmdTrade, "BossID", ServiceUtil.Instance.BossID);
                             DBExt.AddParameter(cmdTrade, "WaybillCode", waybillcode);
-                            int result1 = cmdTrade.ExecuteNonQuery();
+                            cmdTrade.ExecuteNonQuery();
                             IDbCommand cmdTradeItem = session.Connection.CreateCommand();
                             cmdTradeItem.CommandText = "update ETaoBaoWayBillTradeItem set OperationType=" + (long)EnumTaoBaoOperationType.e_Complete + " where BossID=@BossID and WaybillCode=@WaybillCode";
                             DBExt.AddParameter(cmdTradeItem, "BossID", ServiceUtil.Instance.BossID);
                             DBExt.AddParameter(cmdTradeItem, "WaybillCode", waybillcode);
-                            int result2 = cmdTradeItem.ExecuteNonQuery();
+                            cmdTradeItem.ExecuteNonQuery();
                         }
                         foreach (string sFalse in FalseCode)
                         {
@@ -144,7 +144,7 @@ namespace ExpressDao
                             DBExt.AddParameter(cmdCode, "WaybillCode", waybillcode);
                             DBExt.AddParameter(cmdCode, "OperationType", 0L);
                             DBExt.AddParameter(cmdCode, "OperationType1", (long)EnumTaoBaoOperationType.e_Failed);
-                            int result = cmdCode.ExecuteNonQuery();
+                            cmdCode.ExecuteNonQuery();
                             IDbCommand cmdTrade = session.Connection.CreateCommand();
                             // Trade and item rows only move from unprocessed (0) to failed. They
                             // carry no retry counter.
@@ -152,13 +152,13 @@ namespace ExpressDao
                             DBExt.AddParameter(cmdTrade, "BossID", ServiceUtil.Instance.BossID);
                             DBExt.AddParameter(cmdTrade, "WaybillCode", waybillcode);
                             DBExt.AddParameter(cmdTrade, "OperationType", 0L);
-                            int result1 = cmdTrade.ExecuteNonQuery();
+                            cmdTrade.ExecuteNonQuery();
                             IDbCommand cmdTradeItem = session.Connection.CreateCommand();
                             cmdTradeItem.CommandText = "update ETaoBaoWayBillTradeItem set OperationType=" + (long)EnumTaoBaoOperationType.e_Failed + " where BossID=@BossID and WaybillCode=@WaybillCode and OperationType=@OperationType";
                             DBExt.AddParameter(cmdTradeItem, "BossID", ServiceUtil.Instance.BossID);
                             DBExt.AddParameter(cmdTradeItem, "WaybillCode", waybillcode);
                             DBExt.AddParameter(cmdTradeItem, "OperationType", 0L);
-                            int result2 = cmdTradeItem.ExecuteNonQuery();
+                            cmdTradeItem.ExecuteNonQuery();
                         }
                         trans.Commit();
                     }
