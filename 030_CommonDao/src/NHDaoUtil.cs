@@ -120,7 +120,7 @@ namespace CommonDao
         {
             if (IsRunAsService())
             {
-                return GetSeverSession(bossID);
+                return GetServerSession(bossID);
             }
             else
             {
@@ -132,7 +132,7 @@ namespace CommonDao
         /// Maps the boss id to a scope index, then opens a session on that factory; an index with
         /// no factory throws KeyNotFoundException.
         /// </summary>
-        public ISession GetSeverSession(long bossID)
+        public ISession GetServerSession(long bossID)
         {
             int bossIdx = GetBossIdx(bossID);
             return new NHSession(serverSessionFactory[bossIdx].OpenSession());
@@ -167,7 +167,7 @@ namespace CommonDao
             return serverSessionFactory.Count;
         }
         /// <summary>
-        /// Unlike GetSeverSession, an unknown index is logged before throwing.
+        /// Unlike GetServerSession, an unknown index is logged before throwing.
         /// </summary>
         public ISession GetSessionByDbIndex(int dbIndex)
         {
