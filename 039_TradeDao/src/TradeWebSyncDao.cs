@@ -145,7 +145,7 @@ namespace TradeDao
 
             foreach (TradeItemInfo tradeItem in trade.itemList)
             {
-                insertTradeCount = RepalceTradeItemInfo(tradeItem, iSession);
+                insertTradeCount = ReplaceTradeItemInfo(tradeItem, iSession);
                 if (insertTradeCount < 1)
                 {
                     failedTradeItemList.Add(tradeItem.OrigSubTradeID);
@@ -236,7 +236,7 @@ namespace TradeDao
         /// <summary>
         /// Same replace pattern as for orders, but with no operation row.
         /// </summary>
-        private int RepalceTradeItemInfo(TradeItemInfo item, ISession iSession)
+        private int ReplaceTradeItemInfo(TradeItemInfo item, ISession iSession)
         {
             IDbCommand idbCmd = iSession.Connection.CreateCommand();
             Dictionary<string, object> dict = item.GetFieldNameValueDict();
