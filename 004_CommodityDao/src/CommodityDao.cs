@@ -25,7 +25,7 @@ namespace CommodityDao
         SqlMapObject CommodityDataMap = new SqlMapObject("CommodityInfo", typeof(CommodityData));
 
         //填充数据表
-        public List<T> FilleTable<T>(IDbConnection conn, DateTime startTime, DateTime endTime,SqlMapObject map,string tblName,out DateTime lastTime,out bool hasLeftData)
+        public List<T> FillTable<T>(IDbConnection conn, DateTime startTime, DateTime endTime,SqlMapObject map,string tblName,out DateTime lastTime,out bool hasLeftData)
         {
             // The window is open at startTime and closed at endTime, so a row exactly on a
             // boundary is read by only one of two consecutive calls.
@@ -90,7 +90,7 @@ namespace CommodityDao
                 DateTime curTimestamp = NHDaoUtil.Instance.GetCurTimestamp(conn);
                 DateTime lastTime = cStartTime;
                 bool hasLeftData = false;
-                 datas.CommodityDatas = FilleTable<CommodityData>(conn,cStartTime, curTimestamp, CommodityDataMap,"CommodityInfo",
+                 datas.CommodityDatas = FillTable<CommodityData>(conn,cStartTime, curTimestamp, CommodityDataMap,"CommodityInfo",
                     out lastTime,out hasLeftData);
 
                  //保存记录时间
@@ -99,7 +99,7 @@ namespace CommodityDao
 
                      // lastTime and hasLeftData are reused for the variant read, so the product
                      // results must be copied into datas before this call.
-                     datas.SKUDatas = FilleTable<SKUData>(conn,skuStartTime, curTimestamp, SKUDataMap, "SKUInfo",
+                     datas.SKUDatas = FillTable<SKUData>(conn,skuStartTime, curTimestamp, SKUDataMap, "SKUInfo",
                     out lastTime, out hasLeftData);
 
                  //保存记录时间
@@ -176,7 +176,7 @@ namespace CommodityDao
                     if (info != null)
                     {
                         // Every saved row gets the local clock time as its LastOperateTime, which
-                        // is the column FilleTable uses to pick rows for later sync windows.
+                        // is the column FillTable uses to pick rows for later sync windows.
                         info.LastOperateTime = DateTime.Now;
                     }
                     IDbCommand cmd = conn.CreateCommand();
