@@ -211,6 +211,17 @@ namespace ServerTests
         }
 
         [Fact]
+        public void ItemsOfOneSkuAddedInOneBatchAddUpOnTheStoredLine()
+        {
+            long a = Trade(1);
+            Item(a, "sku-x", 2, 100);
+            handle.BatchAddTradeItem(env, new List<PriteLio.DbModel.TradeItemInfo> {
+                new PriteLio.DbModel.TradeItemInfo { TradeID = a, SKUTaobaoCode = "sku-x", Number = 3 },
+                new PriteLio.DbModel.TradeItemInfo { TradeID = a, SKUTaobaoCode = "sku-x", Number = 4 } });
+            Assert.Equal("sku-x:9", SvcDb.Scalar(idx, "select group_concat(concat(SKUTaobaoCode, ':', Number)) from TradeItemInfo where TradeID=@p0", a));
+        }
+
+        [Fact]
         public void MarkedTradesAreDeliveredToTheWeb()
         {
             // Status 5 (partly sent) may be delivered by hand and is not picked by the delivery task.
