@@ -130,7 +130,7 @@ namespace ExpressServiceS
                 }
                 taobaoWayBillGet.bossId = ServiceUtil.Instance.BossID;
                 taobaoWayBillGet.storeId = tradeExpressInfo.StoreId;
-                taobaoWayBillGet.terraceType = (long)tradeExpressInfo.TerraceType;
+                taobaoWayBillGet.terraceType = tradeExpressInfo.TerraceType;
                 if (taobaoWayBillGet.waybillApplyNewRequest == null)
                 {
                     taobaoWayBillGet.waybillApplyNewRequest = new TaobaoWayBillNewGet();

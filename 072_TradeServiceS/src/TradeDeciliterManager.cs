@@ -111,8 +111,8 @@ namespace TradeServiceS
             SQLCondition bossIdCond = new SQLCondEQ("tradeinfo.BossID", ServiceUtil.Instance.BossID);
             SQLCondition tradStatusCond = new SQLCondEQ("tradeinfo.TradeStatus", (int)EnumTradeStatus.WAIT_DELIVER); // 待发货
             SQLCondition couldMergeCond = new SQLCondEQ("tradeoperationinfo.DeliverStatus", (int)EnumDeliverStatus.NotDeliver); // 没有发货
-            SQLCondition notPrintCond2 = new SQLCondEQ("tradeoperationinfo.ExpressPrintCount", (int)0); // 没有打印电子面单
-            SQLCondition notPrintCond1 = new SQLCondEQ("tradeoperationinfo.PickingPrintCount", (int)0); // 没打印拣货单
+            SQLCondition notPrintCond2 = new SQLCondEQ("tradeoperationinfo.ExpressPrintCount", 0); // 没有打印电子面单
+            SQLCondition notPrintCond1 = new SQLCondEQ("tradeoperationinfo.PickingPrintCount", 0); // 没打印拣货单
             SQLCondition notAuditCond = new SQLCondEQ("tradeoperationinfo.AuditStatus", (int)EnumTradeAuditStatus.Normal);
             // Existing combined orders are included so that new matching orders join them instead
             // of starting a second group.
@@ -453,7 +453,7 @@ namespace TradeServiceS
                 }
 
                 // 如果订单有新的创建的快递单号, 将需要回收快递单号加入
-                if (tradeInfo.ExpressCompanyID != (int)0 && !string.IsNullOrEmpty(tradeInfo.ExpressCode)
+                if (tradeInfo.ExpressCompanyID != 0 && !string.IsNullOrEmpty(tradeInfo.ExpressCode)
                     && tradeInfo.ExpressType != (int)EnumExpressType.Normal
                     && tradeInfo.ExpressType != (int)EnumExpressType.none)
                 {
