@@ -157,7 +157,7 @@ namespace TradeServiceS
                     {
                         case "0":
                         case "1":
-                            delInfo.DeliverStatus = 3;
+                            delInfo.DeliverStatus = (int)PriteLio.Enums.EnumTradeDeliveryStatus.发货失败;
                             sb.Append(res.sId);
                             sb.Append(":");
                             sb.Append(res.errR);

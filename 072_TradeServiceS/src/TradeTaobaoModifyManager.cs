@@ -12,6 +12,7 @@ using IAdapter;
 using Model.Adpater;
 using PriteLio.Service.Trade;
 using PriteLio.Service;
+using PriteLio.Enums;
 
 namespace TradeServiceS
 {
@@ -409,9 +410,9 @@ namespace TradeServiceS
             List<TradeFullInfo> tList = TradeUtils.GetTradeFullInfoAndCheckUnExist(QUREY_MODIFY_TRADE_FIELDS, null, false, tradeIdList);
             foreach (TradeFullInfo t in tList)
             {
-                // Status 4 is a split parent: it and all its sub-orders are updated locally, but
-                // only sub-orders with status 1 go to the marketplace.
-                if (t.DeciliterStatus == 4)
+                // A merged order: it and all its sub-orders are updated locally, but only the
+                // merged-in orders go to the marketplace.
+                if (t.DeciliterStatus == (int)EnumTradeDeciliterStatus.MERGE_MAIN)
                 {
                     modifyLocalList.Add(t);  //第一次TRADE_STATUS拆分订单的拆分订单 
 
@@ -422,21 +423,21 @@ namespace TradeServiceS
                     //检查关联的第三方订单是否要修改
                     foreach (TradeFullInfo c in cList)
                     {
-                        if (c.DeciliterStatus == 1)
+                        if (c.DeciliterStatus == (int)EnumTradeDeciliterStatus.CHILD)
                         {
                             modifyThirdList.Add(c);
                         }
                     }
                 }
-                else if (t.DeciliterStatus == 3)
+                else if (t.DeciliterStatus == (int)EnumTradeDeciliterStatus.SPLIT_CHILD)
                 {//商品列表修改导致的拆分订单
-                    // Status 3 orders are changed locally only.
+                    // Split sub-orders are changed locally only.
                     modifyLocalList.Add(t);
                 }
-                else if (t.DeciliterStatus == 0)
+                else if (t.DeciliterStatus == (int)EnumTradeDeciliterStatus.Normal)
                 {//非拆分订单,处理本地和第三平台
-                    // Status 0 (not split) is updated both locally and on the marketplace; rows
-                    // with any other status are dropped without being reported.
+                    // An order neither merged nor split is updated both locally and on the
+                    // marketplace; rows with any other status are dropped without being reported.
                     modifyLocalList.Add(t);
                     modifyThirdList.Add(t);
                 }
