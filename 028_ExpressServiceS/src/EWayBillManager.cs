@@ -293,13 +293,13 @@ namespace ExpressServiceS
             EWaybillRecycleResult result = new EWaybillRecycleResult();
             SQLCondition bossCond = new SQLCondEQ("tradeinfo.BossID", ServiceUtil.Instance.BossID);
             SQLCondition noDelCond = new SQLCondEQ("tradeinfo.IsDelete", 0);
-            SQLCondition expressIdComd = new SQLCondEQ("tradeoperationinfo.ExpressCompanyID", param.ExpressID);
+            SQLCondition expressIdCond = new SQLCondEQ("tradeoperationinfo.ExpressCompanyID", param.ExpressID);
             SQLCondition expressCodeCond = new SQLCondEQ("tradeoperationinfo.ExpressCode", param.Code);
             // Source 1 maps to the EMS express type, and any other source maps to NCP. This
             // restricts the lookup to orders printed through the matching channel.
             int expressType = 1 == param.Source ? (int)EnumExpressType.EMS : (int)EnumExpressType.NCP;
             SQLCondition expressTypeCond = new SQLCondEQ("tradeoperationinfo.ExpressType", expressType);
-            SQLCondition qCond = new SQLCondAND(expressIdComd, expressTypeCond, bossCond, noDelCond, expressCodeCond);
+            SQLCondition qCond = new SQLCondAND(expressIdCond, expressTypeCond, bossCond, noDelCond, expressCodeCond);
             List<TradeFullInfo> dataList = iTradeCommonDao.QueryTradeFullInfo(RECYCLE_VALIDATE_QUERY_FIELD, null, false, qCond);
             StringBuilder sbPrint = new StringBuilder();
             StringBuilder sbTag = new StringBuilder();

@@ -90,9 +90,9 @@ namespace ExpressServiceS
         {
             var conds = new SQLCondEQ("StoreID", storeId);
             var condact = new SQLCondEQ("ExpressID", expressId);
-            var dbllst = iCommonDao.Get<UserEWayBillInfo>(new SQLCondAND(conds, condact));
+            var accountList = iCommonDao.Get<UserEWayBillInfo>(new SQLCondAND(conds, condact));
             var addressidlist = new List<string>();
-            foreach (var add in dbllst.Select(f => f.AddressIdUnits).ToList())
+            foreach (var add in accountList.Select(f => f.AddressIdUnits).ToList())
             {
                 if (!String.IsNullOrWhiteSpace(add))
                 {
@@ -109,7 +109,7 @@ namespace ExpressServiceS
         private List<TaobaoWayBillGet> ConvertToWayBillGet(TradeExpressInfo tradeExpressInfo, List<TaoBaoWayBillDistribute> tradeDic)
         {
             //申请的面单
-            var errderder = "";
+            var errorMsg = "";
             Dictionary<string, string> productType = new Dictionary<string, string>();
             productType.Add("标准快递", "STANDARD_EXPRESS");
             productType.Add("顺丰电商", "SF_E_COMMERCE");
@@ -208,35 +208,35 @@ namespace ExpressServiceS
                 // longer lines up one-to-one with tradeDic.
                 if (string.IsNullOrEmpty(tradeInfo.BuyerName))
                 {
-                    errderder = errderder + "订单" + dic.TradeID.ToString() + "没有获取到收件人姓名";
+                    errorMsg = errorMsg + "订单" + dic.TradeID.ToString() + "没有获取到收件人姓名";
                     // The accumulated message for all skipped orders so far is written to the
                     // shared static StaticErrorMsg, overwriting whatever it held before.
-                    KDGJTools.StaticErrorMsg.DetailMsg = errderder;
-                    KDGJTools.StaticErrorMsg.MainMsg = errderder;
+                    KDGJTools.StaticErrorMsg.DetailMsg = errorMsg;
+                    KDGJTools.StaticErrorMsg.MainMsg = errorMsg;
                     continue;
                 }
 
                 if (string.IsNullOrEmpty(trade_order_info_cols.consignee_phone))
                 {
-                    errderder = errderder + "订单" + dic.TradeID.ToString() + "没有获取到收件人姓名电话信息";
-                    KDGJTools.StaticErrorMsg.DetailMsg = errderder;
-                    KDGJTools.StaticErrorMsg.MainMsg = errderder;
+                    errorMsg = errorMsg + "订单" + dic.TradeID.ToString() + "没有获取到收件人姓名电话信息";
+                    KDGJTools.StaticErrorMsg.DetailMsg = errorMsg;
+                    KDGJTools.StaticErrorMsg.MainMsg = errorMsg;
                     continue;
                 }
 
                 if (trade_order_info_cols.package_items.Count < 1)
                 {
-                    errderder = errderder + "订单" + dic.TradeID.ToString() + "没有获取到商品信息";
-                    KDGJTools.StaticErrorMsg.DetailMsg = errderder;
-                    KDGJTools.StaticErrorMsg.MainMsg = errderder;
+                    errorMsg = errorMsg + "订单" + dic.TradeID.ToString() + "没有获取到商品信息";
+                    KDGJTools.StaticErrorMsg.DetailMsg = errorMsg;
+                    KDGJTools.StaticErrorMsg.MainMsg = errorMsg;
                     continue;
                 }
 
                 if (string.IsNullOrEmpty(trade_order_info_cols.consignee_address.address_detail) || string.IsNullOrEmpty(trade_order_info_cols.consignee_address.province))
                 {
-                    errderder = errderder + "订单" + dic.TradeID.ToString() + "没有获取到收件人地址信息";
-                    KDGJTools.StaticErrorMsg.DetailMsg = errderder;
-                    KDGJTools.StaticErrorMsg.MainMsg = errderder;
+                    errorMsg = errorMsg + "订单" + dic.TradeID.ToString() + "没有获取到收件人地址信息";
+                    KDGJTools.StaticErrorMsg.DetailMsg = errorMsg;
+                    KDGJTools.StaticErrorMsg.MainMsg = errorMsg;
                     continue;
                 }
                 taobaoWayBillGet.waybillApplyNewRequest.trade_order_info_cols.Add(trade_order_info_cols);
@@ -255,9 +255,9 @@ namespace ExpressServiceS
             {
                 TaobaoWayBill.Add(taobaoWayBillGet);
             }
-            if (!string.IsNullOrEmpty(errderder))
+            if (!string.IsNullOrEmpty(errorMsg))
             {
-                Log.CaiNiao.E("组织菜鸟电子面单申请结构异常，原因{0} ", errderder);
+                Log.CaiNiao.E("组织菜鸟电子面单申请结构异常，原因{0} ", errorMsg);
             }
             return TaobaoWayBill;
         }

@@ -16,12 +16,12 @@ namespace Adapter.Taobao
         #region 接口实现
         public List<Model.Adapter.Taobao.TaobaoWayBillGetReturn> TaoBaoWayBillGet(List<Model.Adapter.Taobao.TaobaoWayBillGet> data)
         {
-            KdgjConnector objCPSOC = new KdgjConnector();
+            KdgjConnector connector = new KdgjConnector();
             string URL = DataHelper.Instance.InterfaceURL("interactionHandlerWayBillIGet");
             List<Model.Adapter.Taobao.TaobaoWayBillGetReturn> operRes = null;
             try
             {
-                operRes = objCPSOC.getInfo<Model.Adapter.Taobao.TaobaoWayBillGetReturn, Model.Adapter.Taobao.TaobaoWayBillGet>(URL, "interactionHandlerWayBillIGet", data, -1, -1);
+                operRes = connector.getInfo<Model.Adapter.Taobao.TaobaoWayBillGetReturn, Model.Adapter.Taobao.TaobaoWayBillGet>(URL, "interactionHandlerWayBillIGet", data, -1, -1);
             }
             catch (Exception e)
             {
@@ -36,12 +36,12 @@ namespace Adapter.Taobao
 
         public List<Model.Adapter.Taobao.TaobaoWayBillCancelReturn> TaoBaoWayBillCancel(List<Model.Adapter.Taobao.TaobaoWayCancel> data)
         {
-            KdgjConnector objCPSOC = new KdgjConnector();
+            KdgjConnector connector = new KdgjConnector();
             string URL = DataHelper.Instance.InterfaceURL("interactionHandlerWayBillICancel");
             List<Model.Adapter.Taobao.TaobaoWayBillCancelReturn> operRes = new List<Model.Adapter.Taobao.TaobaoWayBillCancelReturn>();
             try
             {
-                operRes = objCPSOC.getInfo<Model.Adapter.Taobao.TaobaoWayBillCancelReturn, Model.Adapter.Taobao.TaobaoWayCancel>(URL, "interactionHandlerWayBillICancel", data, -1, -1);
+                operRes = connector.getInfo<Model.Adapter.Taobao.TaobaoWayBillCancelReturn, Model.Adapter.Taobao.TaobaoWayCancel>(URL, "interactionHandlerWayBillICancel", data, -1, -1);
             }
             catch (Exception e)
             {
@@ -55,14 +55,14 @@ namespace Adapter.Taobao
 
         public List<Model.Adapter.Taobao.TaobaoWayBillUpdateReturn> TaoBaoWayBillUpdate(List<Model.Adapter.Taobao.TaobaoWayBillUpdate> data)
         {
-            KdgjConnector objCPSOC = new KdgjConnector();
+            KdgjConnector connector = new KdgjConnector();
             // Update, fee status and print checks all share the "TaoBaoElectronicBill" address and
             // are told apart only by the handler name passed to getInfo.
             string URL = DataHelper.Instance.InterfaceURL("TaoBaoElectronicBill");
             List<Model.Adapter.Taobao.TaobaoWayBillUpdateReturn> operRes = null;
             try
             {
-                operRes = objCPSOC.getInfo<Model.Adapter.Taobao.TaobaoWayBillUpdateReturn, Model.Adapter.Taobao.TaobaoWayBillUpdate>(URL, "interactionHandlerWayBillUpdate", data, -1, -1);
+                operRes = connector.getInfo<Model.Adapter.Taobao.TaobaoWayBillUpdateReturn, Model.Adapter.Taobao.TaobaoWayBillUpdate>(URL, "interactionHandlerWayBillUpdate", data, -1, -1);
             }
             catch
             {
@@ -73,13 +73,13 @@ namespace Adapter.Taobao
 
         public List<Model.Adapter.Taobao.TaobaoWaybillApplySubscriptionInfoUnits> GetTaoBaoWayBillFeeStatus(List<Model.Adapter.Taobao.TaobaoWayBillSearch> data)
         {
-            KdgjConnector objCPSOC = new KdgjConnector();
+            KdgjConnector connector = new KdgjConnector();
             string URL = DataHelper.Instance.InterfaceURL("TaoBaoElectronicBill");
             List<Model.Adapter.Taobao.TaobaoWaybillApplySubscriptionInfoUnits> operRes = new List<Model.Adapter.Taobao.TaobaoWaybillApplySubscriptionInfoUnits>();
 
             try
             {
-                operRes = objCPSOC.getInfo<Model.Adapter.Taobao.TaobaoWaybillApplySubscriptionInfoUnits, Model.Adapter.Taobao.TaobaoWayBillSearch>(URL, "interactionHandlerWayBillISearch", data, -1, -1);
+                operRes = connector.getInfo<Model.Adapter.Taobao.TaobaoWaybillApplySubscriptionInfoUnits, Model.Adapter.Taobao.TaobaoWayBillSearch>(URL, "interactionHandlerWayBillISearch", data, -1, -1);
             }
             catch (Exception ex)
             {
@@ -93,12 +93,12 @@ namespace Adapter.Taobao
 
         public List<Model.Adapter.Taobao.TaobaoWayBillIPrintResultVO> CheckTaoBaoWayBillPrintInfo(List<Model.Adapter.Taobao.TaobaoWayBillIPrintVO> data)
         {
-            KdgjConnector objCPSOC = new KdgjConnector();
+            KdgjConnector connector = new KdgjConnector();
             string URL = DataHelper.Instance.InterfaceURL("TaoBaoElectronicBill");
             List<Model.Adapter.Taobao.TaobaoWayBillIPrintResultVO> operRes = null;
             try
             {
-                operRes = objCPSOC.getInfo<Model.Adapter.Taobao.TaobaoWayBillIPrintResultVO, Model.Adapter.Taobao.TaobaoWayBillIPrintVO>(URL, "interactionHandlerWayBillIPrint", data, -1, -1);
+                operRes = connector.getInfo<Model.Adapter.Taobao.TaobaoWayBillIPrintResultVO, Model.Adapter.Taobao.TaobaoWayBillIPrintVO>(URL, "interactionHandlerWayBillIPrint", data, -1, -1);
             }
             catch
             {

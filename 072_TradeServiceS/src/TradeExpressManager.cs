@@ -202,7 +202,7 @@ namespace TradeServiceS
             int successCount = 0;
             // One account holder is shared by all items. When several HTKY or ECWaybill items are
             // present, the account of the last one processed is used for every cancellation.
-            RecycleEWayBillCodeParam recycleCideItem = new RecycleEWayBillCodeParam();
+            RecycleEWayBillCodeParam recycleCodeItem = new RecycleEWayBillCodeParam();
             List<PriteLio.Service.Express.EWaybillRecycleParam> normalEWaybillRecycleList = new List<PriteLio.Service.Express.EWaybillRecycleParam>();
             //此账号为面单账号，不需要对其WaybillCode
             List<EWayBillBMode> recycleEWayBillModeNotcn = new List<EWayBillBMode>();
@@ -255,9 +255,9 @@ namespace TradeServiceS
                                     eBMode.Status = (int)EnumExpressMode.OrderDoneNotCode;
                                     recycleEWayBillHtkyMode.Add(eBMode);
                                 }
-                                recycleCideItem.ExpressCompanyID = item.ExpressCompanyID;
-                                recycleCideItem.Account = entity.Account;
-                                recycleCideItem.Password = entity.Password;
+                                recycleCodeItem.ExpressCompanyID = item.ExpressCompanyID;
+                                recycleCodeItem.Account = entity.Account;
+                                recycleCodeItem.Password = entity.Password;
                             }
 
                             else
@@ -319,9 +319,9 @@ namespace TradeServiceS
                                 returnModeEntity.Status = (int)EnumExpressMode.OrderDoneNotCode;
                                 recycleEWayBillModeNotcn.Add(returnModeEntity);
                             }
-                            recycleCideItem.ExpressCompanyID = item.ExpressCompanyID;
-                            recycleCideItem.Account = entity.Account;
-                            recycleCideItem.Password = entity.Password;
+                            recycleCodeItem.ExpressCompanyID = item.ExpressCompanyID;
+                            recycleCodeItem.Account = entity.Account;
+                            recycleCodeItem.Password = entity.Password;
                             break;
 
                     }
@@ -378,7 +378,7 @@ namespace TradeServiceS
             #region 实体热敏B模式注销
             try
             {
-                CancelBModeCode(recycleEWayBillModeNotcn, recycleCideItem, requestResult);//只取消未配货的
+                CancelBModeCode(recycleEWayBillModeNotcn, recycleCodeItem, requestResult);//只取消未配货的
             }
             catch (Exception ex)
             {
@@ -397,7 +397,7 @@ namespace TradeServiceS
             bool isSuccessStatus = false;
             try
             {
-                isSuccessStatus = CancelHtkyCode(recycleEWayBillHtkyMode, recycleCideItem);
+                isSuccessStatus = CancelHtkyCode(recycleEWayBillHtkyMode, recycleCodeItem);
             }
             catch (Exception ex)
             {
