@@ -13,7 +13,21 @@ namespace MyUICallProxy
     /// </summary>
     public class IStoreMgrC : IStoreMgr,IService,IInit
     {
-        public event System.EventHandler<IClient.StoreChangeArgs> StoreChangeEvent;
+        public event System.EventHandler<IClient.StoreChangeArgs> StoreChangeEvent
+        {
+            add
+            {
+                var obj = ProxyObj;
+                if (null != obj)
+                    obj.StoreChangeEvent += value;
+            }
+            remove
+            {
+                var obj = ProxyObj;
+                if (null != obj)
+                    obj.StoreChangeEvent -= value;
+            }
+        }
         private IClient.IStoreMgr _proxyObj = null;
 
         /// <summary>
