@@ -88,12 +88,20 @@ namespace ModelConvert
             // written here by name. Any new interface with events needs a matching branch.
             if (typ.Name == "IStoreMgr")
             {
-                csWriter.WriteLine(pad2 + "public event EventHandler<IClient.StoreChangeArgs> StoreChangeEvent;");
+                csWriter.WriteLine(pad2 + "public event EventHandler<IClient.StoreChangeArgs> StoreChangeEvent");
+                csWriter.WriteLine(pad2 + "{");
+                csWriter.WriteLine(pad3 + "add { if (ProxyObj != null) ProxyObj.StoreChangeEvent += value; }");
+                csWriter.WriteLine(pad3 + "remove { if (ProxyObj != null) ProxyObj.StoreChangeEvent -= value; }");
+                csWriter.WriteLine(pad2 + "}");
             }
 
             if (typ.Name == "IExpressMgr")
             {
-                csWriter.WriteLine(pad2 + "public event EventHandler<IClient.ExpressChangeArgs> ExpressChangeEvent;");
+                csWriter.WriteLine(pad2 + "public event EventHandler<IClient.ExpressChangeArgs> ExpressChangeEvent");
+                csWriter.WriteLine(pad2 + "{");
+                csWriter.WriteLine(pad3 + "add { if (ProxyObj != null) ProxyObj.ExpressChangeEvent += value; }");
+                csWriter.WriteLine(pad3 + "remove { if (ProxyObj != null) ProxyObj.ExpressChangeEvent -= value; }");
+                csWriter.WriteLine(pad2 + "}");
             }
 
             csWriter.WriteLine();
