@@ -134,6 +134,25 @@ namespace ServerTests
         }
 
         [Fact]
+        public void ACityMarkIsFoundWhenItsRegionMapRowIsRepeated()
+        {
+            long first, second;
+            Dao.BaseConfigAdd(new RegionMapInfo { ExpressCompanyID = SvcDb.Courier, RegionID = "D" + Tag, CityMark = "杭" + Tag, IsValid = 1 }, out first);
+            Dao.BaseConfigAdd(new RegionMapInfo { ExpressCompanyID = SvcDb.Courier, RegionID = "D" + Tag, CityMark = "杭" + Tag, IsValid = 1 }, out second);
+            try
+            {
+                // A service of its own, whose city-mark cache is loaded here, after both rows are in.
+                IRegionService regions = (IRegionService)Activator.CreateInstanceFrom(Path.Combine(Run, "Common", "RegionService.dll"), "RegionService.RegionService").Unwrap();
+                Assert.Equal("杭" + Tag, regions.GetCityMark(SvcDb.Courier, "D" + Tag).CityMark);
+                Assert.Equal("杭" + Tag, regions.GetCityMark(SvcDb.Courier, "D" + Tag).CityMark);
+            }
+            finally
+            {
+                Dao.BaseConfigUpdate(new List<RegionMapInfo> { new RegionMapInfo { ID = first, IsValid = 0 }, new RegionMapInfo { ID = second, IsValid = 0 } }, new List<string> { "IsValid" });
+            }
+        }
+
+        [Fact]
         public void CommoditiesAreSyncedAndModifiedOnBothSides()
         {
             long commodity = SvcDb.Insert(Client.Idx, "insert into CommodityInfo (BossID, StoreID, Title, ShortName) values (@p0, @p1, 'T恤', 'old')", Client.Env.BossID, Client.Store);
@@ -205,6 +224,25 @@ namespace ServerTests
             Assert.Equal("导入的订单", view.StoreConverter(0));
             Assert.Equal("已付款待发货", view.TradeFullInfoConverter("TradeStatus", Dao.Get<TradeInfo>(trade).TradeStatus));
             Assert.Equal("未发货", view.TradeFullInfoConverter("DeliverStatus", Dao.Get<TradeOperationInfo>(trade).DeliverStatus));
+        }
+
+        [Fact]
+        public void AnEmptyTradeKeepDaysSettingKeepsTradesAWeek()
+        {
+            string config = Path.Combine(Run, "Config", "localConfig.xml");
+            string before = File.Exists(config) ? File.ReadAllText(config) : null;
+            ServiceUtil.Instance.SetLocalConfig("TradeKeepDays", "");
+            try
+            {
+                Assert.Equal(7, Svc<ITradeHandleService>("ITradeHandleService").GetTradeLocalKeepDays());
+            }
+            finally
+            {
+                if (before == null)
+                    File.Delete(config);
+                else
+                    File.WriteAllText(config, before);
+            }
         }
 
         [Fact]
