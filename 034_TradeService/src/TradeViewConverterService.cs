@@ -271,8 +271,7 @@ namespace TradeService
 		{
 			// Amounts are stored as whole cents, so 1250 becomes 12.5. The input is an Int32, so a
 			// stored value outside its range makes Convert.ToInt32 throw before this runs.
-			double num = (double)value / 100.0;
-			return num;
+			return value / 100.0;
 		}
 		public string DateTimeConverter(DateTime datetime)
 		{
