@@ -253,7 +253,7 @@ namespace MyUICallProxy
             var ret = this.ProxyObj.AddStoreSellerInfo((PriteLio.DbModel.StoreInfo)values[0], (PriteLio.DbModel.SellerInfo)values[1], out tmpSellerID);
             // The id is boxed so that it fits the object out parameter, and it is unboxed again in
             // AddStoreSellerInfo.
-            outVal = (object)tmpSellerID;
+            outVal = tmpSellerID;
             return ret;
         }
 
