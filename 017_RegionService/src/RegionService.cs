@@ -632,9 +632,6 @@ namespace RegionService
                                     info.City = cityName;
                                     info.Area = item.Name;
                                     info.ZipCode = item.ZipCode;
-                                    long id = 0;
-                                    long.TryParse(item.ID, out id);
-  
                                     list.Add(info);
                                 }
                             }
@@ -780,7 +777,6 @@ namespace RegionService
             {
                 SQLCondEQ cond = new SQLCondEQ("IsDelete", 0);
                 List<PriteLio.DbModel.DestinationCenterInfo> infos = iCommonDao.BaseConfigGet<PriteLio.DbModel.DestinationCenterInfo>(cond, new List<string>() { "RegionID", "ExpressID", "Code" });
-                int i = 0;
                 foreach (PriteLio.DbModel.DestinationCenterInfo info in infos)
                 {
                     if (!DestinationCodeCache.ContainsKey(info.ExpressID))
