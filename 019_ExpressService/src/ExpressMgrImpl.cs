@@ -320,7 +320,6 @@ namespace ExpressService
         {
             // An unknown expressID skips the adaptor call and returns an empty list.
             IEWayBillAdaptor adaptor = ServiceMgr.Instance.GetAdapterService(typeof(IEWayBillAdaptor).Name) as IEWayBillAdaptor;
-            List<string> strs = new List<string>();
             ExpressInfo info = GetExpressInfoByID(expressID);
             List<WaybillTraceInfo> ret = new List<WaybillTraceInfo>();
             if (info != null)
