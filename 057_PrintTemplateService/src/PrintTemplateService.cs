@@ -189,7 +189,6 @@ namespace PrintTemplateService
             // exactly the same name (case-sensitive). Unmatched printers keep ID 0.
             List<PrinterSimpleInfo> list = ListLocalPrinter();//本机安装的打印机
             List<PrinterSimpleInfo> ServerPrinterList = iTemplateDao.GetAllPrinter();//系统配置信息数据库的打印机
-            List<PrinterSimpleInfo> FinalPrinterList = new List<PrinterSimpleInfo>();
             // The cached local list is modified in place, so IDs set here persist across later
             // calls on this instance. If several database printers share a name, the last one
             // wins.
@@ -203,7 +202,7 @@ namespace PrintTemplateService
                     }
                 }
             }
-            // FinalPrinterList is not filled; the returned list is the cached local list.
+            // The returned list is the cached local list.
             return list;
         }
         /// <summary>
