@@ -38,11 +38,10 @@ namespace JalviRen {
             } else {
                  this.CurVerData.Text = VersionChecker.getLocalVersionForUser();
                  // Keeps the highest target version, so server order of the list does not matter.
-                 long versionToNum = 0;
+                 string versionTo = null;
                  foreach (VersionInfo info in list) {
-                    long curNewVersionNum = VersionChecker.getVersionNum(info.toVersion);
-                    if (curNewVersionNum > versionToNum) {
-                        versionToNum = curNewVersionNum;
+                    if (null == versionTo || VersionChecker.compareVersionParts(info.toVersion, versionTo) > 0) {
+                        versionTo = info.toVersion;
                         this.NewVerData.Text = VersionChecker.getVersionStrFroUser( info.toVersion);
                     }
                  }

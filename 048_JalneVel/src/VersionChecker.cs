@@ -16,7 +16,7 @@ namespace JalneVel {
         }
 
         public static bool isToVersionOk(string toVersionStr) {
-            return JalviRen.VersionChecker.getVersionNum(toVersionStr) > JalviRen.VersionChecker.getVersionNum(getLocalVersionStr());
+            return JalviRen.VersionChecker.compareVersionParts(toVersionStr, getLocalVersionStr()) > 0;
         }
 
         public static string getLocalVersionForUser() {
