@@ -621,7 +621,7 @@ namespace JalneVel
                 }
 
                 displayInfo(INSTALL_SUCCESS, INSTALL_PROGRESS_LEN * 12/ 12, INSTALL_PROGRESS_LEN);
-                if (0 == threadPool.getWaitingTaskNum())
+                if (!isDownloadThreadRuns && 0 == threadPool.getWaitingTaskNum())
                 {
                     finishBtn.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.SystemIdle,
                       new Action<Boolean>(setFinishBtnEnable), true);
