@@ -8,8 +8,9 @@ using System.Threading;
 namespace JalviRen
 {
     /// <summary>
-    /// Downloads url?k=v&amp;... on its own thread into storePath, under the name from Content-Disposition; the FileInfo
-    /// it returns is updated as data arrives (recvSize, then isRecvComplete, or isRecvErro with errMsg).
+    /// Downloads url?k=v&amp;... on its own thread into storePath, under the name from Content-Disposition (else the
+    /// last part of the url path); the FileInfo it returns is updated as data arrives (recvSize, then isRecvComplete,
+    /// or isRecvErro with errMsg).
     /// </summary>
     class HttpDownloadord
     {
@@ -44,12 +45,12 @@ namespace JalviRen
                     string length = response.Headers["Content-Length"];
                     string disposition = response.Headers["Content-Disposition"];
                     int at = null == disposition ? -1 : disposition.IndexOf("filename=");
-                    if (null == length || at < 0)
+                    if (null == length)
                     {
                         throw new DownloadeException(DownloadeException.NOT_VALALID_URL_FORDOWNLOAD);
                     }
                     info.fileSize = Convert.ToInt64(length.Trim());
-                    info.fileName = Path.GetFileName(disposition.Substring(at + 9).Split(';')[0].Trim().Trim('"'));
+                    info.fileName = Path.GetFileName(at < 0 ? response.ResponseUri.AbsolutePath : disposition.Substring(at + 9).Split(';')[0].Trim().Trim('"'));
                     Directory.CreateDirectory(info.storePath);
                     using (Stream input = response.GetResponseStream())
                     using (FileStream output = new FileStream(info.storePath + "\\" + info.fileName, FileMode.Create))
@@ -60,6 +61,10 @@ namespace JalviRen
                         {
                             output.Write(buffer, 0, size);
                             info.recvSize += size;
+                        }
+                        if (info.recvSize < info.fileSize)
+                        {
+                            throw new IOException("Download incomplete: " + info.recvSize + "/" + info.fileSize);
                         }
                     }
                 }
