@@ -5,8 +5,8 @@ using System.Text;
 namespace csv
 {
     /// <summary>
-    /// TextReader over an in-memory char array. Only the Read overrides consume _buffer. The
-    /// base ReadBlock and ReadToEnd reach the buffer through that method.
+    /// TextReader over an in-memory char array. The Read and Peek overrides read _buffer; the
+    /// base ReadBlock, ReadLine and ReadToEnd reach the buffer through them.
     /// </summary>
     public class MyBufferReader : TextReader
     {
@@ -30,7 +30,8 @@ namespace csv
         /// <exception cref="T:System.IO.IOException">An I/O error occurs.</exception>
         public override int Peek()
         {
-            return base.Peek();
+            if (current >= _buffer.Length) return -1;
+            return _buffer[current];
         }
 
 
