@@ -109,6 +109,34 @@ namespace UpdaterTests
         }
 
         [Fact]
+        public void JalviRen_ScriptWithACommentAndAStatementOverTwoLinesRuns()
+        {
+            string script = Path.Combine(Root, "comment.sql");
+            File.WriteAllText(script, "-- the table of the new version\nCREATE TABLE U(x INTEGER,\ny TEXT);\nINSERT INTO U VALUES(8, 'a');\n");
+            SQLiteExcutor.excute("ClientData.db", new List<string> { script });
+
+            using (var conn = new System.Data.SQLite.SQLiteConnection("Data Source=" + Path.Combine(Client, "ClientData.db")))
+            {
+                conn.Open();
+                var cmd = conn.CreateCommand();
+                cmd.CommandText = "SELECT x FROM U WHERE y = 'a'";
+                Assert.Equal(8L, Convert.ToInt64(cmd.ExecuteScalar()));
+            }
+        }
+
+        [Fact]
+        public void JalviRenAndJalneVel_CompareVersionsWithATwoDigitPartByValue()
+        {
+            Exe(Client, "DalmetraClient.exe", "expressage_C1.0.0.10");
+            Exe(Client, "KdgjClient.exe", "expressage_C1.0.0.10");
+
+            Assert.True(VersionChecker.isToVersionOk("expressage_C1.0.1.0"));
+            Assert.False(VersionChecker.isToVersionOk("expressage_C1.0.0.9"));
+            Assert.True(JalneVel.VersionChecker.isToVersionOk("expressage_C1.0.1.0"));
+            Assert.False(JalneVel.VersionChecker.isToVersionOk("expressage_C1.0.0.9"));
+        }
+
+        [Fact]
         public void JalneVel_DownloadsChecksAndInstallsWithMd5FromTheCommandLine()
         {
             Exe(Client, "KdgjClient.exe", "expressage_C1.0.0.0");
