@@ -3,10 +3,12 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Reflection.Emit;
 using System.Resources;
 using System.Runtime.Serialization;
+using System.Text;
 using System.Threading;
 using System.Xml.Linq;
 using ICSharpCode.SharpZipLib.Zip;
@@ -134,6 +136,49 @@ namespace UpdaterTests
             Assert.False(VersionChecker.isToVersionOk("expressage_C1.0.0.9"));
             Assert.True(JalneVel.VersionChecker.isToVersionOk("expressage_C1.0.1.0"));
             Assert.False(JalneVel.VersionChecker.isToVersionOk("expressage_C1.0.0.9"));
+        }
+
+        [Fact]
+        public void JalviRenAndJalneVel_DownloadWithoutContentDispositionTakesItsNameFromTheUrl()
+        {
+            byte[] body = Encoding.ASCII.GetBytes("package");
+            var listener = new HttpListener();
+            string url = "http://127.0.0.1:" + UpdateServerFixture.FreePort() + "/";
+            listener.Prefixes.Add(url);
+            listener.Start();
+            // Content-Length and the data, no Content-Disposition.
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerResponse response = listener.GetContext().Response;
+                        response.ContentLength64 = body.Length;
+                        try { response.OutputStream.Write(body, 0, body.Length); response.Close(); } catch (Exception) { }
+                    }
+                }
+                catch (Exception) { } // the listener stopped
+            }) { IsBackground = true }.Start();
+            try
+            {
+                var para = new Dictionary<string, string> { { "fromVersion", "expressage_C1.0.0.0" } };
+                JalneVel.FileInfo jv = new JalneVel.HttpDownloadord().startGetFile(url + "jv.zip", para, null, Data + "\\jv");
+                for (int i = 0; i < 300 && !jv.isRecvComplete; i++) Thread.Sleep(100);
+                Assert.False(jv.isRecvErro, jv.errMsg);
+                Assert.Equal("jv.zip", jv.fileName);
+                Assert.Equal("package", File.ReadAllText(jv.storePath + "\\" + jv.fileName));
+
+                JalviRen.FileInfo jr = new HttpDownloadord().startGetFile(url + "jr.zip", para, null, Data + "\\jr");
+                for (int i = 0; i < 300 && !jr.isRecvErro && !jr.isRecvComplete; i++) Thread.Sleep(100);
+                Assert.False(jr.isRecvErro, jr.errMsg);
+                Assert.Equal("jr.zip", jr.fileName);
+                Assert.Equal("package", File.ReadAllText(jr.storePath + "\\" + jr.fileName));
+            }
+            finally
+            {
+                listener.Stop();
+            }
         }
 
         [Fact]
