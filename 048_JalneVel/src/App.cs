@@ -115,8 +115,7 @@ namespace JalneVel
             protected override void excute(String parameter)
             {
                 // The from-version is only written to the console and is not stored.
-                String fromStr = parameter;
-                Console.WriteLine(fromStr);
+                Console.WriteLine(parameter);
 
             }
         }
@@ -219,8 +218,7 @@ namespace JalneVel
 
             protected override void excute(String parameter)
             {
-                String versionTo = parameter;
-                UsrInfoConstants.setVersionTo(versionTo);
+                UsrInfoConstants.setVersionTo(parameter);
             }
         }
 
@@ -236,8 +234,7 @@ namespace JalneVel
 
             protected override void excute(String parameter)
             {
-                String discription = parameter;
-                UsrInfoConstants.setDiscription(discription);
+                UsrInfoConstants.setDiscription(parameter);
             }
         }
     }

@@ -24,7 +24,7 @@ namespace JalneVel {
         /// Adds at most one entry to infoList; a failed request or empty reply leaves it unchanged.
         /// </summary>
         public void getVersionInfo(List<VersionInfo> infoList) {
-            String version = (String)VersionChecker.getLocalVersionStr();
+            String version = VersionChecker.getLocalVersionStr();
             String url = UsrInfoConstants.getHost() + "/querryVersion";
             long cId = UsrInfoConstants.getBossId();
 

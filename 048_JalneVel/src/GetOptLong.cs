@@ -13,7 +13,7 @@ class GetOptLong {
 
     public void getOpt(string[] args) {
         for (int i = 0; i < args.Length; i++) {
-            String arg = (String) args[i];
+            String arg = args[i];
             if (arg.StartsWith("--")) {
                 String subArg = arg.Substring(2);
                 MutiOptItem item = null;
@@ -60,7 +60,7 @@ class GetOptLong {
                                 throw new GetOptLongException(GetOptLongException.NO_PARAMETER_FOR_ITEM,
                                         "opt " + chars[k] + " need parameter");
                             }
-                            String parameter = (String) args[i];
+                            String parameter = args[i];
                             
                             // A value that starts with '-' counts as the next option, so negative
                             // numbers cannot be passed as parameters.

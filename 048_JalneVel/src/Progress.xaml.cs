@@ -216,7 +216,7 @@ namespace JalneVel
         public Progress()
         {
             InitializeComponent();
-            progress.Maximum = (Double)PROGRESS_MAX_VALUE;
+            progress.Maximum = PROGRESS_MAX_VALUE;
             finishBtn.IsEnabled = false;
 
             downloadDirectory = ApplicationConstants.instance().getKDGJUserDataLocation() + "\\" + KDGJ_TMP_DIR_NAME;
