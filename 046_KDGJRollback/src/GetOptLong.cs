@@ -115,20 +115,20 @@ namespace KDGJRollback
                                 {
                                     throw new GetOptLongException(GetOptLongException.NO_PARAMETER_FOR_ITEM, "选项 -" + chs[charIndex] + " 需要参数");
                                 }
-                                String paraMentEr = args[i];
-                                if (paraMentEr.StartsWith("--"))
+                                String parameter = args[i];
+                                if (parameter.StartsWith("--"))
                                 {
                                     throw new GetOptLongException(GetOptLongException.NO_PARAMETER_FOR_ITEM, "选项 -" + chs[charIndex] + " 需要参数");
                                 }
                                 // A value that starts with "-" is treated as a missing value. The
                                 // "--" check above is already covered by this test.
-                                if (paraMentEr.StartsWith("-"))
+                                if (parameter.StartsWith("-"))
                                 {
                                     throw new GetOptLongException(GetOptLongException.NO_PARAMETER_FOR_ITEM, "选项 -" + chs[charIndex] + " 需要参数");
                                 }
                                 try
                                 {
-                                    optItem.action(paraMentEr);
+                                    optItem.action(parameter);
                                 }
                                 catch (Exception e)
                                 {
@@ -160,16 +160,16 @@ namespace KDGJRollback
         /// </summary>
         public void installItem(OptItem item)
         {
-            OptItem erItem = null;
+            OptItem installedItem = null;
             try
             {
-                erItem = optItems[item.getOptCharacter()];
+                installedItem = optItems[item.getOptCharacter()];
             }
             catch (Exception e)
             {
 
             }
-            if (null != erItem)
+            if (null != installedItem)
             {
                 throw new GetOptLongException(GetOptLongException.PARAMETER_ALREADY_INSTALLED_EXCEPTION);
             }
@@ -181,16 +181,16 @@ namespace KDGJRollback
         /// </summary>
         public void installMultiItem(MutiOptItem mItem)
         {
-            MutiOptItem erMItem = null;
+            MutiOptItem installedMItem = null;
             try
             {
-                erMItem = mutiOptItems[mItem.getOptName()];
+                installedMItem = mutiOptItems[mItem.getOptName()];
             }
             catch (Exception e)
             {
 
             }
-            if (null != erMItem)
+            if (null != installedMItem)
             {
                 throw new GetOptLongException(GetOptLongException.PARAMETER_ALREADY_INSTALLED_EXCEPTION);
             }
