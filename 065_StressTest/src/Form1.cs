@@ -215,8 +215,7 @@ namespace StressTest
             {
                 // The test runs on a thread-pool task so the form stays responsive during the
                 // sleeps.
-                Task taskDkownLoad = new Task(DownLoadTrade);
-                taskDkownLoad.Start();
+                new Task(DownLoadTrade).Start();
             }
             if (_isDistrRun == 1)
             {
