@@ -123,18 +123,18 @@ namespace JalviRen
 
                     if (needThrowError)
                     {
-                        bool check1 = true;
+                        bool isNeedRethrow = true;
                         foreach (string nonNeed in NO_NEED_REPLAY_FILES_FOR_ROLLBACK)
                         {
                             if (nonNeed.Equals(srcfile))
                             {
                                 Console.Out.WriteLine("no need delete3:" + srcfile);
-                                check1 = false;
+                                isNeedRethrow = false;
                                 break;
                             }
                         }
 
-                        if (check1)
+                        if (isNeedRethrow)
                         {
                             throw new FileOperationException(FileOperationException.CAN_NOT_DELETE_FILE, "无法删除文件" + srcfile);
                         }
@@ -204,9 +204,8 @@ namespace JalviRen
 
             }
 
-            foreach (string deleteFile in needDeleteFiles)
+            foreach (string file in needDeleteFiles)
             {
-                string file = deleteFile;
                 // The existence check skips files that vanished after the listing was taken.
                 if (File.Exists(file))
                 {
@@ -271,9 +270,8 @@ namespace JalviRen
 
             }
 
-            foreach (string deleteFile in needDeleteFiles)
+            foreach (string file in needDeleteFiles)
             {
-                string file = deleteFile;
                 if (File.Exists(file))
                 {
                     try
@@ -524,19 +522,19 @@ namespace JalviRen
                         }
                         catch (Exception ex)
                         {
-                            bool check1 = true;
+                            bool isNeedRethrow = true;
                             // A failed replace is ignored for files on the rollback skip list; if
                             // Delete succeeded but Copy failed, the target is now missing.
                             foreach (string nonNeed in NO_NEED_REPLAY_FILES_FOR_ROLLBACK)
                             {
                                 if (nonNeed.Equals(dstfile))
                                 {
-                                    check1 = false;
+                                    isNeedRethrow = false;
                                     break;
                                 }
                             }
 
-                            if (check1)
+                            if (isNeedRethrow)
                             {
                                 throw new FileOperationException(FileOperationException.CAN_NOT_DELETE_FILE, "无法删除文件" + dstfile);
                             }
@@ -617,9 +615,8 @@ namespace JalviRen
             }
 
             string dstfile = null;
-            foreach (string f in copyFileList)
+            foreach (string srcfile in copyFileList)
             {
-                string srcfile = f;
                 dstfile = dstDir + "\\" + Path.GetFileName(srcfile);
                 // Delete then Copy is not atomic; a failed Copy leaves the target missing.
                 try
@@ -689,7 +686,7 @@ namespace JalviRen
                 }
                 catch (Exception ex)
                 {
-                    bool check1 = true;
+                    bool isNeedRethrow = true;
                     // A locked file on the skip list, such as the running executable, stays in the
                     // backup and is not treated as an error; its source folder then is not empty
                     // and is kept.
@@ -698,12 +695,12 @@ namespace JalviRen
                         if (nonNeed.Equals(dstfile))
                         {
                             Console.Out.WriteLine("no need delete2:" + dstfile);
-                            check1 = false;
+                            isNeedRethrow = false;
                             break;
                         }
                     }
 
-                    if (check1)
+                    if (isNeedRethrow)
                     {
                         throw new FileOperationException(FileOperationException.CAN_NOT_DELETE_FILE, "无法删除文件" + dstfile);
                     }
@@ -772,18 +769,18 @@ namespace JalviRen
                 }
                 catch (Exception ex)
                 {
-                    bool check1 = true;
+                    bool isNeedRethrow = true;
                     foreach (string nonNeed in NO_NEED_REPLAY_FILES_FOR_ROLLBACK)
                     {
                         if (nonNeed.Equals(dstfile))
                         {
                             Console.Out.WriteLine("no need delete2:" + dstfile);
-                            check1 = false;
+                            isNeedRethrow = false;
                             break;
                         }
                     }
 
-                    if (check1)
+                    if (isNeedRethrow)
                     {
                         throw new FileOperationException(FileOperationException.CAN_NOT_DELETE_FILE, "无法删除文件" + dstfile);
                     }
