@@ -320,8 +320,7 @@ namespace JalviRen
                 List<string> beforeBatchs = cnfFileInfo.beforeBatchs;
                 foreach (string s in beforeBatchs)
                 {
-                    string excCmd = s;
-                    ProgramExcutor.syncExcute(excCmd);
+                    ProgramExcutor.syncExcute(s);
                 }
 
                 displayInfo(INSTALLING_PROGRAM, INSTALL_PROGRESS_LEN * 5 / 12, INSTALL_PROGRESS_LEN);
@@ -347,8 +346,7 @@ namespace JalviRen
                 List<string> afterBatchs = cnfFileInfo.afterBatchs;
                 foreach (string s in afterBatchs)
                 {
-                    string excCmd = s;
-                    ProgramExcutor.syncExcute(excCmd);
+                    ProgramExcutor.syncExcute(s);
                 }
 
                 displayInfo(CLEAN_TMP_FLIES, INSTALL_PROGRESS_LEN * 9 / 12, INSTALL_PROGRESS_LEN);
@@ -496,8 +494,7 @@ namespace JalviRen
         /// </summary>
         private void logFormal(string msg)
         {
-            string nmsg = msg;
-            Log.Instance.DebugLog(nmsg);
+            Log.Instance.DebugLog(msg);
         }
 
         /// <summary>
@@ -614,21 +611,17 @@ namespace JalviRen
                 int size = beforeBatchs.Count + afterBatchs.Count + querris.Count;
                 string[] dirs = new string[size];
                 int index = 0;
-                string tmpStr;
-                foreach (string string1 in beforeBatchs)
+                foreach (string path in beforeBatchs)
                 {
-                    tmpStr = string1;
-                    dirs[index++] = srcDirctory + "\\" + tmpStr;
+                    dirs[index++] = srcDirctory + "\\" + path;
                 }
-                foreach (string string2 in afterBatchs)
+                foreach (string path in afterBatchs)
                 {
-                    tmpStr = string2;
-                    dirs[index++] = srcDirctory + "\\" + tmpStr;
+                    dirs[index++] = srcDirctory + "\\" + path;
                 }
-                foreach (string string3 in querris)
+                foreach (string path in querris)
                 {
-                    tmpStr = string3;
-                    dirs[index++] = srcDirctory + "\\" + tmpStr;
+                    dirs[index++] = srcDirctory + "\\" + path;
                 }
                 FileOperation.copyFiles(srcDirctory, dDirectory, dirs);
             }
@@ -777,21 +770,20 @@ namespace JalviRen
             if (versFrom.Count > 0)
             {
                 string clientVer = VersionChecker.getLocalVersionStr();
-                string fVersnio = versFrom[0];
-                if (false == clientVer.Trim().Equals(fVersnio))
+                string fromVersion = versFrom[0];
+                if (false == clientVer.Trim().Equals(fromVersion))
                 {
                     SysUtil.display("适用版本和客户端实际版本不一致");
                     throw new CheckFileException(CheckFileException.VERSION_NOT_FIT);
                 }
-                cnfFileInfo.fromVersion = fVersnio;
+                cnfFileInfo.fromVersion = fromVersion;
                 type = 1;
             }
             cnfFileInfo.type = type;
             List<string> retBatchs = new List<string>();
             List<string> before = parser.getConfig(new string[] { "package", "before", "app" });
-            foreach (string pStr in before)
+            foreach (string sPath in before)
             {
-                string sPath = pStr;
                 string dSpath = packagePath + "\\" + sPath;
                 if (false == File.Exists(dSpath))
                 {
@@ -803,9 +795,8 @@ namespace JalviRen
             cnfFileInfo.beforeBatchs = retBatchs;
             List<string> retAfterBatchs = new List<string>();
             List<string> after = parser.getConfig(new string[] { "package", "after", "app" });
-            foreach (string pStr in after)
+            foreach (string sPath in after)
             {
-                string sPath = pStr;
                 string dSpath = packagePath + "\\" + sPath;
                 if (false == File.Exists(dSpath))
                 {
@@ -817,13 +808,12 @@ namespace JalviRen
             cnfFileInfo.afterBatchs = retAfterBatchs;
             List<string> retQuerris = new List<string>();
             List<string> querris = parser.getConfig(new string[] { "package", "database", "query" });
-            foreach (string pStr in querris)
+            foreach (string sPath in querris)
             {
-                string sSPath = pStr;
-                string dSpath = packagePath + "\\" + sSPath;
+                string dSpath = packagePath + "\\" + sPath;
                 if (false == File.Exists(dSpath))
                 {
-                    SysUtil.display("在升级包中无法找到配置选项database query里所指定的文件" + sSPath);
+                    SysUtil.display("在升级包中无法找到配置选项database query里所指定的文件" + sPath);
                     throw new CheckFileException(CheckFileException.PACKAGE_ERROR);
                 }
                 retQuerris.Add(dSpath);
