@@ -168,15 +168,15 @@ namespace JalviRen
             tkp.PrivilegeCount = 1;
             tkp.Privileges = new LUID_AND_ATTRIBUTES[1];
 
-            LUID luidd;
-            if (!LookupPrivilegeValue(null, PrivilegeName, out luidd))
+            LUID luid;
+            if (!LookupPrivilegeValue(null, PrivilegeName, out luid))
             {
                 // The token handle is closed on every exit path after OpenProcessToken succeeds.
                 CloseHandle(hToken);
                 return false;
             }
 
-            tkp.Privileges[0].LUID = luidd;
+            tkp.Privileges[0].LUID = luid;
             tkp.Privileges[0].Attributes = (uint)(EnableDisable ? SE_PRIVILEGE_ENABLED : 0);
             // The buffer length is passed as a fixed 256. PreviousState is null, so the previous
             // privilege state is not returned.
