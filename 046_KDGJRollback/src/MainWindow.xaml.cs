@@ -110,7 +110,7 @@ namespace KDGJRollback
                 if (!Directory.Exists(backupDirctory))
                 {
                     this.proLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle,
-                       new Action<string>(setIabelMsg), ROLLBACK_OK);
+                       new Action<string>(setLabelMsg), ROLLBACK_OK);
                     return;
                 }
                 replaceFiles(backupDirctory);
@@ -132,13 +132,13 @@ namespace KDGJRollback
                 }
                 FileOperation.emptyDirectory(backupDirctory);
                 this.proLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle,
-                  new Action<string>(setIabelMsg), ROLLBACK_OK);                
+                  new Action<string>(setLabelMsg), ROLLBACK_OK);                
             }
             catch (Exception e)
             {
                 SysUtil.display( e.Message);
                 this.proLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle,
-                 new Action<string>(setIabelMsg), ROLLBACK_FAIL);
+                 new Action<string>(setLabelMsg), ROLLBACK_FAIL);
             }
             finally
             {
@@ -217,7 +217,7 @@ namespace KDGJRollback
             this.ProgressBar.Visibility = Visibility.Hidden;
         }
 
-        private void setIabelMsg(String msg)
+        private void setLabelMsg(String msg)
         {
             this.proLabel.Content = msg;
         }

@@ -208,7 +208,7 @@ namespace JalviRen
             string lastToVersion = null;
             for (int i = 0; i < allFileNum; ++i)
             {
-                this.proLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new Action<string>(this.setIabelMsg), DOWNLOADING_QUERRY_MSG + (i + 1) + "/" + (allFileNum));
+                this.proLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new Action<string>(this.setLabelMsg), DOWNLOADING_QUERRY_MSG + (i + 1) + "/" + (allFileNum));
                 VersionInfo info = this._infoList[i];
                 Dictionary<string, string> para = new Dictionary<string, string>();
                 if (null == lastToVersion)
@@ -254,7 +254,7 @@ namespace JalviRen
                 {
                     System.Threading.Thread.Sleep(1000);
                 }
-                this.proLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new Action<string>(this.setIabelMsg), this.downloadErrorMsg);
+                this.proLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new Action<string>(this.setLabelMsg), this.downloadErrorMsg);
                 this.finishBtn.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new Action<bool>(this.setFinishBtnEnable), true);
                 this.ProgressBar.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new Action<double, double>(this.setProgressBar), 100, 100);
             }
@@ -269,7 +269,7 @@ namespace JalviRen
             ProgressBar.Value = x;
         }
 
-        private void setIabelMsg(string msg)
+        private void setLabelMsg(string msg)
         {
             this.proLabel.Content = msg;
         }
@@ -706,7 +706,7 @@ namespace JalviRen
             {
                 System.Threading.Thread.Sleep(1000);
             }
-            this.proLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new Action<string>(this.setIabelMsg), erroInfo);
+            this.proLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new Action<string>(this.setLabelMsg), erroInfo);
             this.ProgressBar.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new Action<double, double>(this.setProgressBar), INSTALL_PROGRESS_LEN, INSTALL_PROGRESS_LEN);
             this.finishBtn.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new Action<bool>(this.setFinishBtnEnable), true);
         }
@@ -833,7 +833,7 @@ namespace JalviRen
         {
             if (false == this.isDownloadThreadRuns)
             {
-                this.proLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new Action<string>(this.setIabelMsg), info);
+                this.proLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new Action<string>(this.setLabelMsg), info);
                 this.finishBtn.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.SystemIdle, new Action<double, double>(this.setProgressBar), progressIndex, progressLen);
             }
         }

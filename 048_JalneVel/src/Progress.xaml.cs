@@ -248,7 +248,7 @@ namespace JalneVel
             for (int i = 0; i < size; ++i)
             {
                 msgLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle,
-                    new Action<String>(setIabelMsg), DOWNLOADING_QUERRY_MSG + (i + 1) + "/" + size);
+                    new Action<String>(setLabelMsg), DOWNLOADING_QUERRY_MSG + (i + 1) + "/" + size);
 
                 VersionInfo info = _infoList[i];
                 System.Collections.Generic.IDictionary<String, String> dic = new 
@@ -297,7 +297,7 @@ namespace JalneVel
                 }
 
                 msgLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle,
-                    new Action<String>(setIabelMsg), downloadErrorMsg);
+                    new Action<String>(setLabelMsg), downloadErrorMsg);
 
                 finishBtn.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.SystemIdle,
                     new Action<Boolean>(setFinishBtnEnable), true);
@@ -677,7 +677,7 @@ namespace JalneVel
             }
 
             msgLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle,
-                new Action<String>(setIabelMsg), info);
+                new Action<String>(setLabelMsg), info);
             progress.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.SystemIdle,
                 new Action<Double, Double>(setProgressBar), progressIndex, progressLen);
         }
@@ -689,7 +689,7 @@ namespace JalneVel
                 Thread.Sleep(1000);
             }
             msgLabel.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.SystemIdle,
-                new Action<String>(setIabelMsg), erroInfo);
+                new Action<String>(setLabelMsg), erroInfo);
             progress.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.SystemIdle,
                new Action<Double, Double>(setProgressBar), INSTALL_PROGRESS_LEN, INSTALL_PROGRESS_LEN);
             finishBtn.Dispatcher.Invoke(System.Windows.Threading.DispatcherPriority.SystemIdle,
@@ -712,7 +712,7 @@ namespace JalneVel
             finishBtn.IsEnabled = isEnable;
         }
 
-        private void setIabelMsg(String msg)
+        private void setLabelMsg(String msg)
         {
             msgLabel.Content = msg;
         }
