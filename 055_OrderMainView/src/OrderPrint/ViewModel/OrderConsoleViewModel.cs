@@ -932,6 +932,11 @@ namespace OrderPrint.ViewModel
                 if (!defViewModel.IsPrinterChanged) return;
                 if (defViewModel.TemResult != null && defViewModel.TemResult.Count > 0)
                     template = defViewModel.TemResult.FirstOrDefault(t => t.IsDefault == 1);
+                if (template == null)
+                {
+                    Message.MessageDialog.Show("未设置默认发货单模板，请点击右侧设置按钮进行设置");
+                    return;
+                }
             }
 
 
