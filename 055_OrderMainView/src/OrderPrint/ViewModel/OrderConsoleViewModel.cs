@@ -501,7 +501,7 @@ namespace OrderPrint.ViewModel
             {
                 // The number bar shows how many orders the dialog actually modified, out of the
                 // selected count.
-                NumberProcessBarValue = (double)batchExpressNumViewModel.TradeResult.ModifiedList.Count;
+                NumberProcessBarValue = batchExpressNumViewModel.TradeResult.ModifiedList.Count;
                 // The courier chosen in the dialog becomes the console's current courier.
                 expressCompanyID = batchExpressNumViewModel.SelectedExpress.ID;
                 // Both the console grid and the main order list are updated, so the two views stay

@@ -537,7 +537,7 @@ namespace OrderMainView.ViewModel.BatchPrintSend
             // The progress value is the printed count divided by orderCount, rounded to two
             // decimals, then scaled to 0–100. For example, 3 of 7 gives 0.43 × 100 = 43.
             // PrintAndSave sets the window bar's Maximum to 100 to match this scale.
-            progress = Math.Round(((double)printedCount / (double)orderCount), 2) * 100;
+            progress = Math.Round(((double)printedCount / orderCount), 2) * 100;
 
             window.ProgressBarPrintTop.Value = progress;
 
