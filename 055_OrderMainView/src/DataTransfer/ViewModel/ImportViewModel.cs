@@ -464,9 +464,8 @@ namespace DataTransfer.ViewModel
                     string msg = string.Empty;
                     foreach (var item in failedlist)
                     {
-                        var dict = item;
                         // Each failure is listed as "[key]value," on its own line.
-                        msg = msg + "[" + dict.Key + "]" + dict.Value + ",\n ";
+                        msg = msg + "[" + item.Key + "]" + item.Value + ",\n ";
                     }
                     ResultMsg = "导入完成！但有部分订单未成功:" + msg;
                 }
@@ -475,8 +474,7 @@ namespace DataTransfer.ViewModel
                     string msg = string.Empty;
                     foreach (var item in failedlist)
                     {
-                        var dict = item;
-                        msg = msg + "[" + dict.Key + "]" + dict.Value + ",\n ";
+                        msg = msg + "[" + item.Key + "]" + item.Value + ",\n ";
                     }
                     ResultMsg = "导入全部失败！"+ msg;
                 }

@@ -147,7 +147,7 @@ namespace OrderMainView.ViewModel.Other
             one.TradeID = Trade.ID;
             one.ID = DalmetraCommon.Utils.GenerateId();
             one.BossID = Trade.BossID;
-            var tmp = new AddOrEditItemVM(one, Trade.StoreID);
+            new AddOrEditItemVM(one, Trade.StoreID);
             if (one.Number > 0)
             {
                 CurrentItemList.Add(one);
@@ -168,7 +168,7 @@ namespace OrderMainView.ViewModel.Other
             }
 
             // Edits the selected line in place, so no list update is needed here.
-            var tmp = new AddOrEditItemVM(CurrentOrderItem, Trade.StoreID);
+            new AddOrEditItemVM(CurrentOrderItem, Trade.StoreID);
         }
         internal void DelItem()
         {
