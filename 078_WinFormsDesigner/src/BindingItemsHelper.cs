@@ -129,16 +129,16 @@ namespace WinFormsDesigner
         /// </summary>
         /// <param name="panelHeight">需要转换的长</param>
         /// <param name="panelWidth">需要转换的宽</param>
-        static float loapy = 0;
-        static float loapx = 0;
+        static float panelHeightPx = 0;
+        static float panelWidthPx = 0;
         /// <summary>
-        /// Writes its results to the static loapx and loapy instead of returning them. Because of
-        /// that, this class must not run for two reports at the same time.
+        /// Writes its results to the static panelWidthPx and panelHeightPx instead of returning
+        /// them. Because of that, this class must not run for two reports at the same time.
         /// </summary>
         static void SetTenthMillseToPx(float panelHeight, float panelWidth)
         {
-            loapy = 0;
-            loapx = 0;
+            panelHeightPx = 0;
+            panelWidthPx = 0;
             using (Graphics graph = Graphics.FromHwnd(IntPtr.Zero))
             {
                 float x = graph.DpiX;
@@ -146,8 +146,8 @@ namespace WinFormsDesigner
                 // Changes a length in tenths of a millimetre to pixels at screen DPI. 254 tenths
                 // make one inch, so at 96 DPI a height of 508 becomes 192. Width is also scaled by
                 // the vertical DPI.
-                loapy = panelHeight * y / 254;
-                loapx = panelWidth * y / 254;
+                panelHeightPx = panelHeight * y / 254;
+                panelWidthPx = panelWidth * y / 254;
 
             }
         }
