@@ -70,10 +70,10 @@ namespace StoreManager.ViewModel
             // The same State value is sent with the code in StoreAuth. If a code is pasted without
             // calling this first, State stays null in the request.
             State = DateTime.Now.Ticks.ToString();
-            string ss = GetAuthUrl(State);
+            string authUrl = GetAuthUrl(State);
 
             GetAuthCodeWindow win = new GetAuthCodeWindow();
-            win.Navigate(ss);
+            win.Navigate(authUrl);
             Utils.ShowDialog(win);
         }
 
