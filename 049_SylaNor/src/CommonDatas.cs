@@ -33,7 +33,7 @@ namespace SylaNor
         /// </summary>
         private IStoreMgr istore = ServiceMgr.Instance.GetClientService("IStoreMgr") as IStoreMgr;
         private IExpressMgr iExpressCompanyService = ServiceMgr.Instance.GetClientService("IExpressMgr") as IExpressMgr;
-        private ITradeHandleService iITradeHandleService = ServiceMgr.Instance.GetClientService("ITradeHandleService") as ITradeHandleService;
+        private ITradeHandleService iTradeHandleService = ServiceMgr.Instance.GetClientService("ITradeHandleService") as ITradeHandleService;
         private IPrintTemplateService iPrintTemplateService = ServiceMgr.Instance.GetClientService("IPrintTemplateService") as IPrintTemplateService;
 
         private CommonDatas()
@@ -97,7 +97,7 @@ namespace SylaNor
 
         public TradeClientInterfaceResult EditExpressCompanyInfo(long expressCompanyId, List<long> tradeIdList)
         {
-            return iITradeHandleService.EditExpressCompanyInfo(expressCompanyId, tradeIdList);
+            return iTradeHandleService.EditExpressCompanyInfo(expressCompanyId, tradeIdList);
         }
         
         /// <summary>
@@ -105,7 +105,7 @@ namespace SylaNor
         /// </summary>
         public TradeClientInterfaceResult ModifyTradeExpressCode(List<TradeEditExpressInfo> expressList)
         {
-            return iITradeHandleService.ModifyTradeExpressCode(expressList);
+            return iTradeHandleService.ModifyTradeExpressCode(expressList);
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace SylaNor
         /// <returns>分配物流号结果</returns>
         public TradeClientInterfaceResult SetExpressCode(TradeExpressInfo tradeInfo)
         {
-            return iITradeHandleService.AllotTradeExpressCode(tradeInfo);
+            return iTradeHandleService.AllotTradeExpressCode(tradeInfo);
         }
 
         /// <summary>
@@ -123,12 +123,12 @@ namespace SylaNor
         /// </summary>
         public bool ValidateExpressCodeContinuity(long ExpressCompanyId, List<string> expressCodeList)
         {
-            return iITradeHandleService.ValidateExpressCodeContinuity(ExpressCompanyId, expressCodeList);
+            return iTradeHandleService.ValidateExpressCodeContinuity(ExpressCompanyId, expressCodeList);
         }
 
         public List<ExpressCodeGenerateType> GetExpressGenerateInfo(long expressCompanyId)
         {
-            return iITradeHandleService.GetExpressGenerateInfo(expressCompanyId);
+            return iTradeHandleService.GetExpressGenerateInfo(expressCompanyId);
         }
     }
 
