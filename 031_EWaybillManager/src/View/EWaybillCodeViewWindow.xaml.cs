@@ -39,8 +39,7 @@ namespace EWaybillManager.View
             if (e.Column.FieldName != "UseState") return;
             int rowLevel = ewaybillInfoGrid.GetRowLevelByRowHandle(e.RowHandle);
             if (rowLevel != e.Column.GroupIndex) return;
-            string mystr = IntervalByValue(e.Value);
-            e.DisplayText = mystr;
+            e.DisplayText = IntervalByValue(e.Value);
         }
         string IntervalByValue(object val)
         {
