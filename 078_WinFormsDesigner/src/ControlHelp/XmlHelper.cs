@@ -17,7 +17,7 @@ namespace WinFormsDesigner.ControlHelp
 
         public const string expressNode = "ExpressPaper";       //快递单节点
 
-        public const string rooNode = "root";
+        public const string rootNode = "root";
 
         /// <summary>  
         /// 读取XmlNode子节点中属性的值  
@@ -107,7 +107,7 @@ namespace WinFormsDesigner.ControlHelp
             List<PaperModel> models = new List<PaperModel>();
             // Unlike GetXmlNodeValue there is no try/catch: a missing file, root or section node
             // throws to the caller.
-            XmlNode root = xmlDocument.SelectSingleNode(rooNode);
+            XmlNode root = xmlDocument.SelectSingleNode(rootNode);
             XmlNode xmlnode = root.SelectSingleNode(nodeName);
             if (xmlnode.ChildNodes != null && xmlnode.ChildNodes.Count > 0)
             {
