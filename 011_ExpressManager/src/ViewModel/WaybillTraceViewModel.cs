@@ -77,10 +77,10 @@ namespace ExpressManager.ViewModel
                 if (null != value)
                 {
                     // Queued on the window's dispatcher rather than run inline, so the grid
-                    // finishes its selection change first. The flag value is captured now, which
-                    // is why Query can suppress lookups that are queued while it runs.
+                    // finishes its selection change first. The traceQueryEnabled value is captured
+                    // now, which is why Query can suppress lookups that are queued while it runs.
                     currentWindow.Dispatcher.BeginInvoke(new QueryTraceInformationDelegate(QueryTraceInformation),
-                                                        selectedTradeInfo, flag);
+                                                        selectedTradeInfo, traceQueryEnabled);
                 }
             }
         }
@@ -99,17 +99,17 @@ namespace ExpressManager.ViewModel
         /// Kept false while Query rebuilds the order list, so any selection change raised during
         /// that rebuild queues a lookup that does nothing.
         /// </summary>
-        private bool flag = true;
-        private delegate void QueryTraceInformationDelegate(TradeFullInfoVm vm,bool flag);
+        private bool traceQueryEnabled = true;
+        private delegate void QueryTraceInformationDelegate(TradeFullInfoVm vm,bool traceQueryEnabled);
 
 
         /// <summary>
         /// Replaces the trace rows with the history for one order, looked up by its courier ID and
         /// waybill code. Passing false does nothing.
         /// </summary>
-        private void QueryTraceInformation(TradeFullInfoVm vm, bool flag)
+        private void QueryTraceInformation(TradeFullInfoVm vm, bool traceQueryEnabled)
         {
-            if (flag)
+            if (traceQueryEnabled)
             {
                 TraceInfoCollection.Clear();
                 List<WaybillTraceInfo> list = null;
@@ -134,7 +134,7 @@ namespace ExpressManager.ViewModel
         /// </summary>
         public void Query()
         {
-            flag = false;
+            traceQueryEnabled = false;
 
             TradeFullInfoCollection.Clear();
             TraceInfoCollection.Clear();
@@ -158,7 +158,7 @@ namespace ExpressManager.ViewModel
 
             // Restored only after the selection reset, so trace lookups resume only for selections
             // the user makes.
-            flag = true;
+            traceQueryEnabled = true;
 
 
         }
