@@ -207,11 +207,11 @@ namespace WinFormsDesigner
             List<XRLabel> Labels = new List<XRLabel>();
 
 
-            var lables1 = ((SendNewReport)report).ReportHeader.Controls.OfType<XRLabel>().ToList();
-            var lables2 = ((SendNewReport)report).ReportFooter.Controls.OfType<XRLabel>().ToList();
+            var lables1 = sendNewReport.ReportHeader.Controls.OfType<XRLabel>().ToList();
+            var lables2 = sendNewReport.ReportFooter.Controls.OfType<XRLabel>().ToList();
             // This reads ReportFooter a second time, so every footer label appears twice in
             // Labels. The loop below only sets properties, so the repeated entries change nothing.
-            var lables3 = ((SendNewReport)report).ReportFooter.Controls.OfType<XRLabel>().ToList();
+            var lables3 = sendNewReport.ReportFooter.Controls.OfType<XRLabel>().ToList();
             if (lables1 != null && lables1.Count > 0) Labels.AddRange(lables1);
             if (lables2 != null && lables2.Count > 0) Labels.AddRange(lables2);
             if (lables3 != null && lables3.Count > 0) Labels.AddRange(lables3);
@@ -227,8 +227,8 @@ namespace WinFormsDesigner
 
             List<XRTable> tables = new List<XRTable>();
 
-            var tables1 = ((SendNewReport)report).ReportHeader.Controls.OfType<XRTable>().ToList();
-            var tables2 = ((SendNewReport)report).Detail.Controls.OfType<XRTable>().ToList();
+            var tables1 = sendNewReport.ReportHeader.Controls.OfType<XRTable>().ToList();
+            var tables2 = sendNewReport.Detail.Controls.OfType<XRTable>().ToList();
             if (tables1 != null && tables1.Count > 0) tables.AddRange(tables1);
             if (tables2 != null && tables2.Count > 0) tables.AddRange(tables2);
             if (tables != null && tables.Count > 0)
