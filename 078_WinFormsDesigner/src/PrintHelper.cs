@@ -164,12 +164,12 @@ namespace WinFormsDesigner
             }
             else if (templateInfo.Type == (int)PrintType.DeliverBill)
             {
-                var sendbase1 = (SendNewReport)report;
-                BindingItemsHelper.SetNewSendProductItemsData(sendbase1, dataSet);
-                sendbase1.DataSource = dataSet;
+                var sendNewReport = (SendNewReport)report;
+                BindingItemsHelper.SetNewSendProductItemsData(sendNewReport, dataSet);
+                sendNewReport.DataSource = dataSet;
                 // Binds detail rows to the second table of the data set, so TempalteDataSet must
                 // always produce at least two tables.
-                sendbase1.DataMember = dataSet.Tables[1].TableName;
+                sendNewReport.DataMember = dataSet.Tables[1].TableName;
             }
             else
                 BindingItemsHelper.SetProductItemsData(report, dataSet, false);
@@ -305,12 +305,12 @@ namespace WinFormsDesigner
             }
             else if (info.Type == (int)PrintType.DeliverBill)
             {
-                var sendbase1 = report as SendNewReport;
+                var sendNewReport = report as SendNewReport;
 
-                BindingItemsHelper.SetNewSendProductItemsData(sendbase1, dataSet);
-                sendbase1.DataSource = dataSet;
-                sendbase1.DataMember = dataSet.Tables[1].TableName;                
-                sendbase1.ShowPreviewDialog();
+                BindingItemsHelper.SetNewSendProductItemsData(sendNewReport, dataSet);
+                sendNewReport.DataSource = dataSet;
+                sendNewReport.DataMember = dataSet.Tables[1].TableName;                
+                sendNewReport.ShowPreviewDialog();
             }
             else
             {
