@@ -14,10 +14,10 @@ namespace DBConvertor
         /// <summary>
         /// Manual mode: the tool asks no menu and takes its input file from the working directory.
         /// </summary>
-        protected const int OPERATE_MODE_MANNEL = 1;
+        protected const int OPERATE_MODE_MANUAL = 1;
 
         /// <summary>
-        /// The mode this run works in; any value other than OPERATE_MODE_MANNEL shows the menus.
+        /// The mode this run works in; any value other than OPERATE_MODE_MANUAL shows the menus.
         /// </summary>
         protected static int OPERATE_MODE = 0;
 

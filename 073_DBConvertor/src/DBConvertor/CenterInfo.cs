@@ -68,7 +68,7 @@ namespace DBConvertor
                 string csvPath = @"目的地中心.csv";
                 // In manual mode the file is taken from the working directory without prompting.
                 // Otherwise an empty answer falls back to that same file.
-                if (OPERATE_MODE == OPERATE_MODE_MANNEL)
+                if (OPERATE_MODE == OPERATE_MODE_MANUAL)
                 {
                 }
                 else
@@ -103,7 +103,7 @@ namespace DBConvertor
             // _connection null, so the first database access in Csv2Db throws.
             string choice = "1";      
  
-            if(OPERATE_MODE == OPERATE_MODE_MANNEL)
+            if(OPERATE_MODE == OPERATE_MODE_MANUAL)
             {
             }
             else
