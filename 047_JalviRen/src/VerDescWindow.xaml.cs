@@ -42,7 +42,7 @@ namespace JalviRen {
                  foreach (VersionInfo info in list) {
                     if (null == versionTo || VersionChecker.compareVersionParts(info.toVersion, versionTo) > 0) {
                         versionTo = info.toVersion;
-                        this.NewVerData.Text = VersionChecker.getVersionStrFroUser( info.toVersion);
+                        this.NewVerData.Text = VersionChecker.getVersionStrForUser( info.toVersion);
                     }
                  }
                  this.newestVerLable.Visibility = Visibility.Hidden;

@@ -91,7 +91,7 @@ namespace JalviRen {
             return VERSION_HEADERS_FOR_USER + localVersion.Substring(VERSION_HEADERS.Length);
         }
 
-        public static string getVersionStrFroUser(string versionStr){
+        public static string getVersionStrForUser(string versionStr){
             return VERSION_HEADERS_FOR_USER + versionStr.Substring(VERSION_HEADERS.Length);
         }
     }

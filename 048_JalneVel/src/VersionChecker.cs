@@ -20,7 +20,7 @@ namespace JalneVel {
         }
 
         public static string getLocalVersionForUser() {
-            return JalviRen.VersionChecker.getVersionStrFroUser(getLocalVersionStr());
+            return JalviRen.VersionChecker.getVersionStrForUser(getLocalVersionStr());
         }
     }
 }

@@ -25,14 +25,14 @@ namespace RollBackInterfaceService
                 // Null means no earlier version is available to roll back to.
                 return null;
             }
-            return VersionChecker.getVersionStrFroUser(VersionChecker.getVersionFromFile(backupFile));
+            return VersionChecker.getVersionStrForUser(VersionChecker.getVersionFromFile(backupFile));
         }
         /// <summary>
         /// 获取本地当前版本
         /// </summary>
         public string getLocalVersion()
         {            
-            return VersionChecker.getVersionStrFroUser(VersionChecker.getLocalVersionStr());
+            return VersionChecker.getVersionStrForUser(VersionChecker.getLocalVersionStr());
         }
         /// <summary>
         /// 启动回滚

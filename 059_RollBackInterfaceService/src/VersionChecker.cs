@@ -87,7 +87,7 @@ namespace RollBackInterfaceService
             // internal prefix; a shorter string makes Substring throw.
             return VERSION_HEADERS_FOR_USER + local.Substring(VERSION_HEADERS.Length);
         }
-        public static string getVersionStrFroUser(string versionStr)
+        public static string getVersionStrForUser(string versionStr)
         {
             return VERSION_HEADERS_FOR_USER + versionStr.Substring(VERSION_HEADERS.Length);
         }
