@@ -34,18 +34,16 @@ namespace JalviRen {
 
         /// <summary>
         /// Compares two versions part by part, so "expressage_C1.0.1.0" is above
-        /// "expressage_C1.0.0.10"; a missing part counts as 0. Both go through getVersionNum
-        /// first, so a malformed version throws VersionException.
+        /// "expressage_C1.0.0.10"; a missing part counts as 0. A malformed version throws
+        /// VersionException.
         /// </summary>
         public static int compareVersionParts(string a, string b) {
-            getVersionNum(a);
-            getVersionNum(b);
-            string[] pa = a.Trim().Substring(VERSION_HEADERS.Length).Split(new char[] { '.' });
-            string[] pb = b.Trim().Substring(VERSION_HEADERS.Length).Split(new char[] { '.' });
+            long[] pa = getVersionParts(a);
+            long[] pb = getVersionParts(b);
             int n = Math.Max(pa.Length, pb.Length);
             for (int i = 0; i < n; i++) {
-                long x = i < pa.Length ? long.Parse(pa[i]) : 0;
-                long y = i < pb.Length ? long.Parse(pb[i]) : 0;
+                long x = i < pa.Length ? pa[i] : 0;
+                long y = i < pb.Length ? pb[i] : 0;
                 if (x != y) {
                     return x > y ? 1 : -1;
                 }
@@ -54,11 +52,9 @@ namespace JalviRen {
         }
 
         /// <summary>
-        /// Each dot part is weighted by 10 to the power of its distance from the end, e.g.
-        /// "expressage_C1.2.3" gives 1*1000 + 2*100 + 3*10 = 1230. Parts above 9 overlap the next
-        /// place, so comparisons only hold for single-digit parts with equal part counts.
+        /// The numbers between the dots after the prefix, e.g. "expressage_C1.2.3" gives 1, 2, 3.
         /// </summary>
-        public static long getVersionNum(string verstr) {
+        public static long[] getVersionParts(string verstr) {
             //检查头部
             string str = verstr.Trim();
             if (!str.StartsWith(VERSION_HEADERS)) {
@@ -69,15 +65,11 @@ namespace JalviRen {
             string afterDotStr = str.Substring(VERSION_HEADERS.Length);
             string[] versions = afterDotStr.Split(new char[] { '.' });
             try {
-
-                //计算值
-                long versionNum = 0;
-                double xs = 0;
+                long[] parts = new long[versions.Length];
                 for (int i = 0; i < versions.Length; i++) {
-                    xs = Math.Pow(10, double.Parse((versions.Length - i).ToString()));
-                    versionNum += long.Parse(versions[i]) * long.Parse(xs.ToString());
+                    parts[i] = long.Parse(versions[i]);
                 }
-                return versionNum;
+                return parts;
             } catch (Exception e) {
                 // Non-numeric parts and overflow both become ILLEAGE_VERSION_TYPE.
                 throw new VersionException(VersionException.ILLEAGE_VERSION_TYPE);
