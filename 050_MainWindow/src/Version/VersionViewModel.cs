@@ -183,28 +183,6 @@ namespace MainWindow.Version
             return false;
         }
 
-        /// <summary>
-        /// Weights part i by 10^(count-i). Example: "1.2.3" gives 1000+200+30 = 1230. If any part
-        /// fails to parse, the result is 0.
-        /// </summary>
-        private long getVersionNum(string subVersionStr)
-        {
-            string[] subVersion = subVersionStr.Split('.');
-           
-            try{
-                long result = 0;
-                double exponent = 0;
-                for (int i = 0; i < subVersion.Length; i++)
-                {
-                    exponent = Math.Pow(10, Double.Parse((subVersion.Length - i).ToString()));
-                    result += long.Parse(subVersion[i]) * long.Parse(exponent.ToString());
-                }
-                return result;
-            }catch(Exception){
-                return 0;
-            }
-        }
-
 
         /// <summary>
         /// Starts the rollback through the service. The success notice follows once ThreadInvoke
