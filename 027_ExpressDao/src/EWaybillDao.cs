@@ -246,7 +246,7 @@ namespace ExpressDao
         /// <summary>
         /// Stores downloaded code, trade and item records in one transaction. The return value
         /// lists the code-record IDs that were inserted. failList gathers IDs from all three kinds
-        /// whose insert affected no row.
+        /// whose insert affected no row, or all of them when an insert throws and nothing is saved.
         /// </summary>
         public List<long> SaveTaobaoWayBill(Tuple<List<ETaoBaoWayBillCode>, List<ETaoBaoWayBillTrade>, List<ETaoBaoWayBillTradeItem>> tuple, out List<long> failList)
         {
@@ -309,6 +309,9 @@ namespace ExpressDao
                 catch (Exception e)
                 {
                     Log.CaiNiao.E("{0} SaveTaobaoWayBill 插入数据库失败{1}", TAG, e.Message.ToString());
+                    // The transaction was not committed, so no record of any kind was saved.
+                    okList.Clear();
+                    failList = tuple.Item1.Select(x => x.ID).Concat(tuple.Item2.Select(x => x.ID)).Concat(tuple.Item3.Select(x => x.ID)).Distinct().ToList();
                 }
             }
             return okList;

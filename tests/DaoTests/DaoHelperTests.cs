@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using IDao;
 using PriteLio.DbModel;
 using Service;
@@ -39,6 +41,21 @@ namespace DaoTests
             Assert.Equal(1, Db.Sql(1, "select count(*) from ZZ_TradeOperationInfo where ID=@p0", done));
             Assert.Equal(1, Db.Sql(1, "select count(*) from TradeInfo where ID=@p0", open));
             Assert.Equal(0, Db.Sql(1, "select count(*) from ZZ_TradeItemInfo where TradeID=@p0", open));
+        }
+
+        [Fact]
+        public void TaobaoWaybillSaveThatRollsBackReportsNoCodeAsSaved()
+        {
+            // A merged trade of fifteen orders: its order list is longer than the column, so the trade insert fails after the code row went in.
+            string code = "W" + Db.NewID(), orders = string.Join(",", new string[15].Select(o => Db.NewID().ToString("D19"))) + ",";
+            List<long> failList;
+            List<long> okList = Db.Dao<IEWaybillDao>("IEWaybillDao").SaveTaobaoWayBill(Tuple.Create(
+                new List<ETaoBaoWayBillCode> { new ETaoBaoWayBillCode { ID = 1, WaybillCode = code } },
+                new List<ETaoBaoWayBillTrade> { new ETaoBaoWayBillTrade { ID = 2, WaybillCode = code, TradeOrderList = orders } },
+                new List<ETaoBaoWayBillTradeItem>()), out failList);
+            Assert.Equal(0, Db.Sql(0, "select count(*) from ETaoBaoWayBillCode where WaybillCode=@p0", code));
+            Assert.Empty(okList);
+            Assert.Equal(new long[] { 1, 2 }, failList);
         }
 
         /// <summary>BossDBIndexDao's weight of a database: bosses and stores at 10000 each plus orders of the last 30 days.</summary>
