@@ -1322,7 +1322,7 @@ namespace ExpressServiceS
         private static readonly List<string> MODIFY_EXPRESSINFO_QUERY_FIELDS = new List<string>()
         {
             "ID", "ExpressCompanyID", "ExpressArrivalStatus", "ExpressAirReachStatus", "ExpressType", "ExpressCode", "RegionID", "StoreID",
-            "BuyerName", "BuyerPhoneNumber", "BuyerAddress", "BuyerArea", "BuyerCity", "BuyerStreet", "province"
+            "BuyerName", "BuyerPhoneNumber", "BuyerMobile", "BuyerAddress", "BuyerArea", "BuyerCity", "BuyerStreet", "BuyerProvince"
         };
     }
 }
