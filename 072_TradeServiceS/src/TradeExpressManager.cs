@@ -200,9 +200,11 @@ namespace TradeServiceS
 
             int failedCount = 0;
             int successCount = 0;
-            // One account holder is shared by all items. When several HTKY or ECWaybill items are
-            // present, the account of the last one processed is used for every cancellation.
+            // One account holder for the ECWaybill items and one for the HTKY items, so each cancel
+            // runs with its own courier and account. When several items of one channel are
+            // present, the account of the last one processed is used for that channel.
             RecycleEWayBillCodeParam recycleCodeItem = new RecycleEWayBillCodeParam();
+            RecycleEWayBillCodeParam recycleHtkyItem = new RecycleEWayBillCodeParam();
             List<PriteLio.Service.Express.EWaybillRecycleParam> normalEWaybillRecycleList = new List<PriteLio.Service.Express.EWaybillRecycleParam>();
             //此账号为面单账号，不需要对其WaybillCode
             List<EWayBillBMode> recycleEWayBillModeNotcn = new List<EWayBillBMode>();
@@ -255,9 +257,9 @@ namespace TradeServiceS
                                     eBMode.Status = (int)EnumExpressMode.OrderDoneNotCode;
                                     recycleEWayBillHtkyMode.Add(eBMode);
                                 }
-                                recycleCodeItem.ExpressCompanyID = item.ExpressCompanyID;
-                                recycleCodeItem.Account = entity.Account;
-                                recycleCodeItem.Password = entity.Password;
+                                recycleHtkyItem.ExpressCompanyID = item.ExpressCompanyID;
+                                recycleHtkyItem.Account = entity.Account;
+                                recycleHtkyItem.Password = entity.Password;
                             }
 
                             else
@@ -397,7 +399,7 @@ namespace TradeServiceS
             bool isSuccessStatus = false;
             try
             {
-                isSuccessStatus = CancelHtkyCode(recycleEWayBillHtkyMode, recycleCodeItem);
+                isSuccessStatus = CancelHtkyCode(recycleEWayBillHtkyMode, recycleHtkyItem);
             }
             catch (Exception ex)
             {

@@ -345,6 +345,36 @@ namespace ServerTests
             Assert.Equal(a, Convert.ToInt64(SvcDb.Scalar(s.Idx, "select TradeID from EWayBillBMode where BossID=@p0 and BillCode=@p1 and Status=0", s.Env.BossID, code)));
         }
 
+        /// <summary>A shop with a sender address and e-waybill accounts of YTO B-mode and HTKY.</summary>
+        private Shop BModeShop()
+        {
+            Shop s = PlainShop();
+            SenderAddress(s);
+            express.AddEWayBillAccount(s.Env, new EWayBillAccount { ExpressID = Yto, Account = "K-TEST-01", Password = "yto-pw-01", Available = 1 });
+            express.AddEWayBillAccount(s.Env, new EWayBillAccount { ExpressID = Htky, Account = "HT-P01", Password = "ht-key-01", Available = 1 });
+            return s;
+        }
+
+        private static RecycleEWayBillCodeParam Held(Shop s, long trade)
+        {
+            return new RecycleEWayBillCodeParam { TradeID = trade, ExpressCode = Code(s, trade),
+                ExpressCompanyID = Convert.ToInt64(SvcDb.Scalar(s.Idx, "select ExpressCompanyID from TradeOperationInfo where ID=@p0", trade)),
+                ExpressType = Convert.ToInt32(SvcDb.Scalar(s.Idx, "select ExpressType from TradeOperationInfo where ID=@p0", trade)) };
+        }
+
+        [Fact]
+        public void RecyclingHtkyAndYtoBModeCodesTogetherCancelsEachWithItsOwnCourier()
+        {
+            Shop s = BModeShop();
+            long a = DbTrade(s), b = DbTrade(s, "李四");
+            handle.AllotTradeExpressCode(s.Env, new TradeExpressInfo { TradeIdList = new List<long> { a }, ExpressCompanyID = Htky, ExpressType = 2, Account = "HT-P01", Password = "ht-key-01" });
+            handle.AllotTradeExpressCode(s.Env, new TradeExpressInfo { TradeIdList = new List<long> { b }, ExpressCompanyID = Yto, ExpressType = 4, Account = "K-TEST-01", Password = "yto-pw-01" });
+            string codeA = Code(s, a), codeB = Code(s, b);
+            handle.RecycleTradeExpressCodeInterface(s.Env, new List<RecycleEWayBillCodeParam> { Held(s, a), Held(s, b) }, true, false);
+            Assert.Equal(new[] { "cancelled", "cancelled" }, new[] { (string)Live("htkyBills", "mailNo", codeA)["status"], (string)Live("ytoBills", "mailNo", codeB)["status"] });
+            Assert.True(string.IsNullOrEmpty(Code(s, a)) && string.IsNullOrEmpty(Code(s, b)));
+        }
+
         [Fact]
         public void RegionsCouriersAndReachabilityAreSyncedAfterTheLatestKept()
         {
