@@ -395,7 +395,7 @@ namespace TradeServiceS
             #region 百世汇通热敏单回收
 
             // The HTKY cancel reports one result for the whole batch and not per code. When it
-            // succeeds, every trade in the request has its courier info cleared below.
+            // succeeds, every trade whose code was in that batch has its courier info cleared below.
             bool isSuccessStatus = false;
             try
             {
@@ -518,7 +518,7 @@ namespace TradeServiceS
                 for (int i = 0; i < tradeFullList.Count; i++)
                 {
                     RecycleEWayBillCodeParam request = recycleWayBllCodeList.First(r => r.TradeID == tradeFullList[i].ID);
-                    if (isSuccessStatus)
+                    if (isSuccessStatus && recycleEWayBillHtkyMode.Any(m => m.BillCode == tradeFullList[i].ExpressCode))
                     {
                         tradeFullList[i].ExpressCode = "";
                         tradeFullList[i].ExpressCompanyID = 0;

@@ -376,6 +376,20 @@ namespace ServerTests
         }
 
         [Fact]
+        public void RecyclingKeepsTheCodeWhoseCancelFailsBesideACancelledHtkyCode()
+        {
+            Shop s = BModeShop();
+            long a = DbTrade(s), c = DbTrade(s, "李四");
+            handle.AllotTradeExpressCode(s.Env, new TradeExpressInfo { TradeIdList = new List<long> { a }, ExpressCompanyID = Htky, ExpressType = 2, Account = "HT-P01", Password = "ht-key-01" });
+            // A YTO B-mode number the service never issued: its cancel is refused.
+            SvcDb.Scalar(s.Idx, "update TradeOperationInfo set ExpressCompanyID=1, ExpressType=4, ExpressCode='889999999999' where ID=@p0", c);
+            SvcDb.Scalar(s.Idx, "insert into EWayBillBMode (BossID, ExpressID, TxLogisticID, TradeID, BillCode, Status) values (@p0, 1, '', @p1, '889999999999', 0)", s.Env.BossID, c);
+            handle.RecycleTradeExpressCodeInterface(s.Env, new List<RecycleEWayBillCodeParam> { Held(s, a), Held(s, c) }, true, false);
+            Assert.True(string.IsNullOrEmpty(Code(s, a)));
+            Assert.Equal("889999999999", Code(s, c));
+        }
+
+        [Fact]
         public void RegionsCouriersAndReachabilityAreSyncedAfterTheLatestKept()
         {
             Service.Environment env = server.NewBoss(out _);
