@@ -1066,14 +1066,20 @@ namespace TradeServiceS
                         {
                             resultText = "分配失败，请稍后再试";
                         }
-                        // DetailList is a plain Dictionary that several worker threads write to at
-                        // the same time.
-                        KDGJTools.StaticErrorMsg.DetailList[request.tradeNo] = resultText;
+                        // DetailList is a plain Dictionary that several worker threads write to, so
+                        // each write takes _obj.
+                        lock (_obj)
+                        {
+                            KDGJTools.StaticErrorMsg.DetailList[request.tradeNo] = resultText;
+                        }
                         Log.YtoBMode.E("订单【{0}】申请失败，失败原因：{1}", request.tradeNo, requestResult.reason);
                     }
                     else
                     {
-                        KDGJTools.StaticErrorMsg.DetailList[request.tradeNo] = "分配失败，请稍后再试";
+                        lock (_obj)
+                        {
+                            KDGJTools.StaticErrorMsg.DetailList[request.tradeNo] = "分配失败，请稍后再试";
+                        }
                     }
                     _ytoFailedList.Add(request.tradeNo);
                     item.ExpressType = 0;
@@ -1095,12 +1101,18 @@ namespace TradeServiceS
                                 {
                                     resultText = "分配失败，请稍后再试";
                                 }
-                                KDGJTools.StaticErrorMsg.DetailList[request.tradeNo] = resultText;
+                                lock (_obj)
+                                {
+                                    KDGJTools.StaticErrorMsg.DetailList[request.tradeNo] = resultText;
+                                }
                                 Log.YtoBMode.E("订单【{0}】申请失败，失败原因：{1}", request.tradeNo, requestResult.reason);
                             }
                             else
                             {
-                                KDGJTools.StaticErrorMsg.DetailList[request.tradeNo] = "分配失败，请稍后再试";
+                                lock (_obj)
+                                {
+                                    KDGJTools.StaticErrorMsg.DetailList[request.tradeNo] = "分配失败，请稍后再试";
+                                }
                             }
                             _ytoFailedList.Add(request.tradeNo);
                             item.ExpressType = 0;
@@ -1154,11 +1166,17 @@ namespace TradeServiceS
                 item.ExpressType = 0;
                 if (ex is OperException)
                 {
-                    KDGJTools.StaticErrorMsg.DetailList[item.ID.ToString()] = ex.Message;
+                    lock (_obj)
+                    {
+                        KDGJTools.StaticErrorMsg.DetailList[item.ID.ToString()] = ex.Message;
+                    }
                 }
                 else
                 {
-                    KDGJTools.StaticErrorMsg.DetailList[item.ID.ToString()] = "分配失败，请稍后再试";
+                    lock (_obj)
+                    {
+                        KDGJTools.StaticErrorMsg.DetailList[item.ID.ToString()] = "分配失败，请稍后再试";
+                    }
                 }
                 Log.YtoBMode.E("订单【{0}】申请失败，失败原因：{1}", item.ID.ToString(), ex.ToString());
             }
