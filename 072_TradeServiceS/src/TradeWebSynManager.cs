@@ -77,14 +77,14 @@ namespace TradeServiceS
 
             var taobaoTradeSyncResult = TradeSyncAdapter.SynOrderByID(TaobaoRequestList, serviceURL);
 
-            var tradeListCount = taobaoTradeSyncResult.TradeList != null ? taobaoTradeSyncResult.TradeList.Count : 0;
+            var tradeListCount = taobaoTradeSyncResult != null && taobaoTradeSyncResult.TradeList != null ? taobaoTradeSyncResult.TradeList.Count : 0;
 
             Log.TradeSync.I("{0} SyncTradeByID ：Tid:{1}, storeID:{2}, 同步到:{3}条",
                 TAG, Tools.ToString(tidList), storeID, tradeListCount);
 
             // On a version error the sync groups are refreshed first, so the repeated call runs
             // against current group data.
-            if (taobaoTradeSyncResult.IsVerionError)
+            if (taobaoTradeSyncResult != null && taobaoTradeSyncResult.IsVerionError)
             {
                 //先更新分组
                 SyncCommonServiceS.SyncGroup();
@@ -126,7 +126,7 @@ namespace TradeServiceS
             var serviceURL = DataHelper.Instance.InterfaceURL(serviceName);
 
             TaobaoTradeSyncResult taobaoTradeSyncResult = TradeSyncAdapter.SynOrder(tradeRequest, serviceURL);
-            var tradeListCount = taobaoTradeSyncResult.TradeList != null ? taobaoTradeSyncResult.TradeList.Count : 0;
+            var tradeListCount = taobaoTradeSyncResult != null && taobaoTradeSyncResult.TradeList != null ? taobaoTradeSyncResult.TradeList.Count : 0;
 
             var syncResult = SaveOrder(taobaoTradeSyncResult, groupInfo, true);
 
