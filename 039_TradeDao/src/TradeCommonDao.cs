@@ -475,7 +475,10 @@ namespace TradeDao
         public int TradeItemModify(TradeItemInfo newItem, List<string> fieldNameList)
         {
             // This runs a single update with no explicit transaction.
-            return CommonDao.CommonDao.Instance.Update<TradeItemInfo>(NHDaoUtil.Instance.GetSession(), newItem, fieldNameList);
+            using (ISession iSession = NHDaoUtil.Instance.GetSession())
+            {
+                return CommonDao.CommonDao.Instance.Update<TradeItemInfo>(iSession, newItem, fieldNameList);
+            }
         }
 
         /// <summary>

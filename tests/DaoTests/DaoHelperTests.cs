@@ -58,6 +58,19 @@ namespace DaoTests
             Assert.Equal(new long[] { 1, 2 }, failList);
         }
 
+        [Fact]
+        public void TradeItemModifyGivesItsConnectionBack()
+        {
+            long item = Db.Sql(0, "insert into TradeItemInfo (TradeID) values (1); select LAST_INSERT_ID()");
+            ITradeCommonDao trades = Db.Dao<ITradeCommonDao>("ITradeCommonDao");
+            string open = "select count(*) from information_schema.processlist where user='kdgj'";
+            long before = Db.Sql(0, open);
+            for (int i = 1; i <= 5; i++)
+                trades.GetType().GetMethod("TradeItemModify").Invoke(trades, new object[] { new TradeItemInfo { ID = item, TradeStatus = i }, new List<string> { "TradeStatus" } });
+            Assert.Equal(5, Db.Sql(0, "select TradeStatus from TradeItemInfo where ID=@p0", item));
+            Assert.InRange(Db.Sql(0, open) - before, -100, 1);
+        }
+
         /// <summary>BossDBIndexDao's weight of a database: bosses and stores at 10000 each plus orders of the last 30 days.</summary>
         private static long Load(int db)
         {
