@@ -545,12 +545,13 @@ namespace StoreDao
                         {
                             SQLCondSet cond = new SQLCondSet(sa, new string[] { "ID", "LastOperateTime", "IsDelete" });
                             IDbCommand cmd = conn.CreateCommand();
-                            // This update filters on IDInMall alone, without BossID. Every row
-                            // with that IDInMall is rewritten, including its StoreID and
-                            // AddressID.
-                            cmd.CommandText = string.Format("Update StoreAddress {0} where IDInMall=@WhereIDInMall", cond.ToString());
+                            // This update filters on BossID and IDInMall, as the lookup does.
+                            // This boss's rows with that IDInMall are rewritten, including their
+                            // StoreID and AddressID.
+                            cmd.CommandText = string.Format("Update StoreAddress {0} where IDInMall=@WhereIDInMall and BossID=@WhereBossID", cond.ToString());
                             cmd.BindSQLCond(cond);
                             cmd.AddParameter("WhereIDInMall", sa.IDInMall);
+                            cmd.AddParameter("WhereBossID", sa.BossID);
                             cmd.MyExeNonQuery();
                         }
                         else

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using IDao;
 using PriteLio.DbModel;
+using PriteLio.Service.Store;
 using Service;
 using Xunit;
 
@@ -69,6 +70,21 @@ namespace DaoTests
                 trades.GetType().GetMethod("TradeItemModify").Invoke(trades, new object[] { new TradeItemInfo { ID = item, TradeStatus = i }, new List<string> { "TradeStatus" } });
             Assert.Equal(5, Db.Sql(0, "select TradeStatus from TradeItemInfo where ID=@p0", item));
             Assert.InRange(Db.Sql(0, open) - before, -100, 1);
+        }
+
+        [Fact]
+        public void AddressSyncRewritesOnlyThisBossesLinkOfAContact()
+        {
+            string contact = Db.NewID().ToString();
+            long other = Db.Sql(0, "insert into StoreAddress (BossID,StoreID,AddressID,IDInMall) values (@p0,5,6,@p1); select LAST_INSERT_ID()", Db.NewID(), contact);
+            IStoreDao stores = Db.Dao<IStoreDao>("IStoreDao");
+            List<AddrSelectResponseAdaptorData> list = new List<AddrSelectResponseAdaptorData> { new AddrSelectResponseAdaptorData { contactId = long.Parse(contact), contactName = "n", addr = "a" } };
+            long store = Db.NewID();
+            stores.AddStoreAddress(store - 1, list);
+            stores.AddStoreAddress(store, list);
+            Assert.Equal(store, Db.Sql(0, "select StoreID from StoreAddress where BossID=0 and IDInMall=@p0", contact));
+            Assert.Equal(5, Db.Sql(0, "select StoreID from StoreAddress where ID=@p0", other));
+            Assert.Equal(6, Db.Sql(0, "select AddressID from StoreAddress where ID=@p0", other));
         }
 
         /// <summary>BossDBIndexDao's weight of a database: bosses and stores at 10000 each plus orders of the last 30 days.</summary>
