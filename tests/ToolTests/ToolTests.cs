@@ -228,6 +228,20 @@ namespace ToolTests
         }
 
         [Fact]
+        public void CopyDB_TableWhoseRowFailsKeepsItsOldRowsAndTheOthersAreCopied()
+        {
+            string dir = Tool("009_DBConvertor");
+            NewDb("tooltest_copyfail");
+            Sh(Sql + "tooltest_copyfail -e \"insert into RegionInfo(ID, Name, Level) values('9', 'old', 1)\"");
+            // the second name is longer than the server's VARCHAR(64)
+            Sh("sqlite3 ClientData.db < " + Repo + "/016_JalnoDor/Config/ClientData.sql && sqlite3 ClientData.db \"insert into RegionInfo(ID, ParentID, Name, Level) values('1', '0', '中国', 1), ('11', '1', '" + new string('北', 65) + "', 2)\"", dir);
+            string output = Sh("mono CopyDB.exe", dir, "1\nClientData.db\n127.0.0.1\nkdgj\ntooltest_copyfail\n3306\nkdgj\n\n");
+            Assert.Contains("Data too long", output);
+            Assert.Equal("9 old\n", Sh(Sql + "-N tooltest_copyfail -e \"select concat(ID, ' ', Name) from RegionInfo order by ID\""));
+            Assert.Equal("4\n", Sh(Sql + "-N tooltest_copyfail -e \"select count(*) from NotSynTable\""));
+        }
+
+        [Fact]
         public void UpdateDestinationCenterInfo_ImportsCsvThenUpdatesOnlyChangedRows()
         {
             string dir = Tool("073_DBConvertor");

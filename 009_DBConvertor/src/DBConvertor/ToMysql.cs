@@ -238,9 +238,10 @@ namespace DBConvertor
                     if (dataSet.Tables[0].Rows.Count == 0)
                         continue;
 
-                    // A failure in one table is only printed and the loop moves on. The
-                    // transaction is still committed, so that table's delete and any rows already
-                    // inserted are kept along with the rest.
+                    // A failure in one table is only printed and the loop moves on. That table goes
+                    // back to the savepoint taken before its delete, so it keeps its old rows, and
+                    // the transaction commits the rest.
+                    new MySqlCommand("savepoint copytable", mysql).ExecuteNonQuery();
                     try
                     {
                         MySqlCommand commd = mysql.CreateCommand();
@@ -252,6 +253,7 @@ namespace DBConvertor
                     catch (System.Exception ex)
                     {
                         Console.WriteLine(ex.Message);
+                        new MySqlCommand("rollback to savepoint copytable", mysql).ExecuteNonQuery();
                     }
                 }
 
@@ -301,6 +303,7 @@ namespace DBConvertor
                         continue;
                     Console.WriteLine("{0}:{1}", table, dataSet.Tables[0].Rows.Count);
 
+                    new SQLiteCommand("savepoint copytable", sqliteD).ExecuteNonQuery();
                     try 
                     {
                         SQLiteCommand commd = sqliteD.CreateCommand();
@@ -312,6 +315,7 @@ namespace DBConvertor
                     catch(System.Exception ex)
                     {
                         Console.WriteLine(ex.Message);
+                        new SQLiteCommand("rollback to savepoint copytable", sqliteD).ExecuteNonQuery();
                     }
                 }
 
@@ -365,6 +369,7 @@ namespace DBConvertor
 
                     Console.WriteLine("{0}:{1}", table, dataSet.Tables[0].Rows.Count);
 
+                    new SQLiteCommand("savepoint copytable", sqlite).ExecuteNonQuery();
                     try 
                     {
                         SQLiteCommand commd = sqlite.CreateCommand();
@@ -376,6 +381,7 @@ namespace DBConvertor
                     catch(System.Exception ex)
                     {
                         Console.WriteLine(ex.Message);
+                        new SQLiteCommand("rollback to savepoint copytable", sqlite).ExecuteNonQuery();
                     }
                 }
 
@@ -426,6 +432,7 @@ namespace DBConvertor
                         continue;
                     Console.WriteLine("{0}:{1}", table, dataSet.Tables[0].Rows.Count);
 
+                    new MySqlCommand("savepoint copytable", mysql).ExecuteNonQuery();
                     try
                     {
                         MySqlCommand commd = mysql.CreateCommand();
@@ -437,6 +444,7 @@ namespace DBConvertor
                     catch (System.Exception ex)
                     {
                         Console.WriteLine(ex.Message);
+                        new MySqlCommand("rollback to savepoint copytable", mysql).ExecuteNonQuery();
                     }
                 }
 
