@@ -644,28 +644,58 @@ namespace JalneVel
             }
             catch (BackupException e)
             {
-                rollBack();
-                dealInstallError(FILES_OCUPPIED_BY_OTHER_PROGRAM);
+                try
+                {
+                    rollBack();
+                }
+                finally
+                {
+                    dealInstallError(FILES_OCUPPIED_BY_OTHER_PROGRAM);
+                }
             }
             catch (ProgramExcutorException ee)
             {
-                rollBack();
-                dealInstallError(FILES_REPLACE_INIT_ERROR);
+                try
+                {
+                    rollBack();
+                }
+                finally
+                {
+                    dealInstallError(FILES_REPLACE_INIT_ERROR);
+                }
             }
             catch (ReplaceException ee)
             {
-                rollBack();
-                dealInstallError(INSTALL_FILE_ERROR);
+                try
+                {
+                    rollBack();
+                }
+                finally
+                {
+                    dealInstallError(INSTALL_FILE_ERROR);
+                }
             }
             catch (SQLiteException se)
             {
-                rollBack();
-                dealInstallError(INITIAL_DB_ERROR);
+                try
+                {
+                    rollBack();
+                }
+                finally
+                {
+                    dealInstallError(INITIAL_DB_ERROR);
+                }
             }
             catch (Exception e)
             {
-                rollBack();
-                dealInstallError(DETECT_UNKONW_EXCEPTION + ":"+e.Message +":" +e.StackTrace);
+                try
+                {
+                    rollBack();
+                }
+                finally
+                {
+                    dealInstallError(DETECT_UNKONW_EXCEPTION + ":"+e.Message +":" +e.StackTrace);
+                }
             }
         }
 
