@@ -15,13 +15,13 @@ namespace MyUICallProxy
 
         public void Start()
         {
+            // A second Start while a frame is already pushed must not push another one,
+            // because Stop clears only the frame held in this field.
+            if (null != dispatcherFrame)
+                return;
+
             try
             {
-                // A second Start while a frame is already pushed must not push another one,
-                // because Stop clears only the frame held in this field.
-                if (null != dispatcherFrame)
-                    return;
-
                 // PushModal and the PopModal in the finally block must stay paired, so that the
                 // modal count is restored even when PushFrame throws.
                 ComponentDispatcher.PushModal();
