@@ -181,6 +181,10 @@ namespace OrderMainView.ViewModel
             if (TradeHandleHelper.HandleResult(result))
             {
                 CloseWindow(true);
+                if (UpdateTradeFullInfo != null)
+                {
+                    UpdateTradeFullInfo(result);
+                }
             }
         }
 
