@@ -175,6 +175,17 @@ namespace ToolTests
         }
 
         [Fact]
+        public void ModelConvert051_WritesViewModelsForEveryModelOfTheServiceLibrary()
+        {
+            string dir = Tool("051_ModelConvert");
+            Sh("mkdir -p UI/Common/MyUICallProxy UI/ModelConvert/ViewModel");
+            Assert.Contains("Convert OK", Sh("mono ModelConvert.exe", dir));
+            Assert.True(File.Exists(tmp + "/UI/ModelConvert/ViewModel/EnvironmentVm.cs"));
+            Assert.Contains("implicit operator ModuleConfigInfoVm(Service.ModuleConfigInfo val)",
+                File.ReadAllText(tmp + "/UI/ModelConvert/ViewModel/ModuleConfigInfoVm.cs"));
+        }
+
+        [Fact]
         public void VelleNix_WritesRefParametersOfLogInterfacesAsPlainTypes()
         {
             string dir = Tool("064_VelleNix");

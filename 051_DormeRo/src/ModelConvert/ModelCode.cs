@@ -30,7 +30,7 @@ namespace ModelConvert
 
         /// <summary>
         /// Loads the library from the "Common" folder under the application base directory. Only
-        /// concrete, non-enum, non-interface types whose Name is exactly "Environment" get through.
+        /// concrete, non-enum, non-interface types get through.
         /// </summary>
         protected virtual List<Type> GetAllType()
         {
@@ -44,7 +44,6 @@ namespace ModelConvert
                 if (type.IsEnum) continue;
                 if (type.IsInterface) continue;
                 if (type.IsAbstract) continue;
-                if (type.Name != "Environment") continue;
                 // Dictionary.Add throws on a duplicate key. Calling GetAllType twice on one
                 // instance would therefore fail on the first type already in the map.
                 typeMap.Add(type.FullName, type);
