@@ -352,11 +352,12 @@ MapRealWidth,MapRealHeight,FileStream from TemplateInfo where IsDelete = 0";
         }
 
         /// <summary>
-        /// Returns a path relative to the application folder, which WriteFile prefixes.
+        /// Returns a path relative to the application folder, which WriteFile prefixes. Characters
+        /// of the name that a file name cannot hold become "_", so the file stays in PrintTemplate.
         /// </summary>
         private string ProduceNewTemplateFileName(TemplateInfo data)
         {
-            return string.Format("PrintTemplate\\{0}-{1}.repx", data.ID, data.Name);
+            return string.Format("PrintTemplate\\{0}-{1}.repx", data.ID, string.Join("_", data.Name.Split(System.IO.Path.GetInvalidFileNameChars())));
         }
 
         /// <summary>
