@@ -18,7 +18,7 @@ namespace Adapter.Taobao
 {
     /// <summary>
     /// Synchronises one seller group per call: fetch a batch of changed listings, convert them,
-    /// record the new timestamps, then save per shard. Calls are serialised by a static lock, so
+    /// save per shard, then record the new timestamps. Calls are serialised by a static lock, so
     /// instances share one sync at a time.
     /// </summary>
     public class SyncCommodityAdaptor : ITaobaoCommoditySynAdaptor, Service.IService
@@ -658,10 +658,7 @@ namespace Adapter.Taobao
 
                 List<MultiCommodityInfo> multiList = new List<MultiCommodityInfo>();
                 this.parseMultiCommodityInfo(responseList, multiList, syncGroupInfo, result);
-
-                // Timestamps advance before the listings are saved, so listings whose save fails,
-                // or whose store was not found, will not be requested again by the next sync.
-                this.UpdateMaxCommoditySyncTimeMark(responseList, syncGroupInfo);
+                int parseFail = result.fail;
 
                 if (multiList.Count > 0)
                 {
@@ -671,6 +668,13 @@ namespace Adapter.Taobao
                 else
                 {
                     Log.CommoditySync.I("{0} 商品同步结束,groupID:{1}，未同步到任何商品", TAG, syncGroupInfo.GroupID);
+                }
+                // Timestamps advance only after the listings are saved and none failed to save, so a
+                // listing whose save failed is requested again by the next sync. Listings whose store
+                // was not found are passed over, as the trade sync does.
+                if (result.fail == parseFail)
+                {
+                    this.UpdateMaxCommoditySyncTimeMark(responseList, syncGroupInfo);
                 }
                 // The final success count is every response minus every failure from both parsing
                 // and saving.

@@ -316,6 +316,31 @@ namespace ServerTests
         }
 
         [Fact]
+        public void CommoditySyncTaskPullsAgainAnItemWhoseSaveFailed()
+        {
+            SvcStandIn.Shop s = SvcStandIn.SyncShop;
+            Assert.True(Poll(() => SvcDb.Scalar(s.Idx, "select StoreID from CommodityInfo where ID=@p0", SvcStandIn.Tid(8)) != null, 90), server.Log);
+            SvcDb.Scalar(s.Idx, "rename table SKUInfo to SKUInfo_away");   // the database loses the table for a while: saves fail
+            try
+            {
+                web.Restart(data =>
+                {
+                    JObject item = (JObject)data["items"].First(t => (long?)t["num_iid"] == SvcStandIn.Tid(8)).DeepClone();
+                    item["num_iid"] = SvcStandIn.Tid(13);
+                    item["modified"] = item["jdp_modified"] = DateTime.Now.AddSeconds(2).ToString("yyyy-MM-dd HH:mm:ss");
+                    item["skus"]["sku"][0]["sku_id"] = SvcStandIn.Tid(14);
+                    ((JArray)data["items"]).Add(item);
+                });
+                Thread.Sleep(25000);   // two or more sync rounds
+            }
+            finally
+            {
+                SvcDb.Scalar(s.Idx, "rename table SKUInfo_away to SKUInfo");
+            }
+            Assert.True(Poll(() => SvcDb.Scalar(s.Idx, "select StoreID from CommodityInfo where ID=@p0", SvcStandIn.Tid(13)) != null, 60), server.Log);
+        }
+
+        [Fact]
         public void DeliveryTaskDeliversWaitingTrades()
         {
             long tid = SvcStandIn.Tid(4);
