@@ -262,8 +262,12 @@ namespace DataTransfer.ViewModel
             this.IsEnable = false;
             this.ResultMsg = "正在准备数据...";
             List<TradeItemInfoVm> tradeItemInfolist = new List<TradeItemInfoVm>();
-            foreach (TradeFullInfoVm vm in orderSource)
+            // The text is changed on copies, so the shared order objects keep their memos.
+            List<TradeFullInfoVm> exportList = new List<TradeFullInfoVm>();
+            foreach (TradeFullInfoVm order in orderSource)
             {
+                TradeFullInfoVm vm = (TradeFullInfoVm)order.Clone();
+                exportList.Add(vm);
                 //宝贝列表
                 if (vm.itemList != null)
                 {
@@ -273,8 +277,7 @@ namespace DataTransfer.ViewModel
                 //数据处理，替换特殊字符
                 if (!string.IsNullOrEmpty(vm.SellerMemo))
                 {
-                    // CR and LF become NUL so a memo stays on one row. The order object itself is
-                    // changed, not a copy.
+                    // CR and LF become NUL so a memo stays on one row.
                     string sellerMemo = vm.SellerMemo.Replace('\r', Convert.ToChar(0));
                     vm.SellerMemo = sellerMemo.Replace('\n', Convert.ToChar(0));
                 }
@@ -308,14 +311,14 @@ namespace DataTransfer.ViewModel
             if (isCsvExport)
             {
                 ResultMsg = "正在导出订单的csv数据...";
-                KDGJTools.csv.ExportCsv.ExportToSvc(ExportExcelHelper.ToDataTable<TradeFullInfoVm>(orderSource, DataHelper.ImportExportManager.Instance.GetConfigHeaders("TradeInfo")), this.TradeFileName);
+                KDGJTools.csv.ExportCsv.ExportToSvc(ExportExcelHelper.ToDataTable<TradeFullInfoVm>(exportList, DataHelper.ImportExportManager.Instance.GetConfigHeaders("TradeInfo")), this.TradeFileName);
                 ResultMsg = "正在导出订单宝贝的csv数据...";
                 KDGJTools.csv.ExportCsv.ExportToSvc(ExportExcelHelper.ToDataTable<TradeItemInfoVm>(tradeItemInfolist, DataHelper.ImportExportManager.Instance.GetConfigHeaders("TradeItemInfo")), this.ItemFileName);
             }
             else
             {
                 ResultMsg = "正在导出订单的Excel数据...";
-                ExportExcelHelper.SaveToExcel(this.TradeFileName, ExportExcelHelper.ToDataTable<TradeFullInfoVm>(orderSource, DataHelper.ImportExportManager.Instance.GetConfigHeaders("TradeInfo")));
+                ExportExcelHelper.SaveToExcel(this.TradeFileName, ExportExcelHelper.ToDataTable<TradeFullInfoVm>(exportList, DataHelper.ImportExportManager.Instance.GetConfigHeaders("TradeInfo")));
                 ResultMsg = "正在导出订单宝贝的Excel数据...";
                 ExportExcelHelper.SaveToExcel(this.ItemFileName, ExportExcelHelper.ToDataTable<TradeItemInfoVm>(tradeItemInfolist, DataHelper.ImportExportManager.Instance.GetConfigHeaders("TradeItemInfo")));
             }
