@@ -43,7 +43,7 @@ namespace ExpressManager.ViewModel
             var defExpressList = mgr.GetStoreDefExpress();
             // Each converted row looks up its own store name, default courier and enabled list, so
             // cost grows with the number of stores.
-            StoreDefExpressList = defExpressList.ToList();
+            StoreDefExpressList = ExpressManager.Model.ListHelper.ToList(defExpressList);
         }
         
         /// <summary>
