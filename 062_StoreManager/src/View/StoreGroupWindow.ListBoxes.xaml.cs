@@ -9,12 +9,5 @@ namespace StoreManager.View
     /// </summary>
     public partial class StoreGroupWindow : DevExpress.Xpf.Core.DXWindow
     {
-        /// <summary>
-        /// Code-behind only loads the markup holding the two side-by-side list boxes.
-        /// </summary>
-        public StoreGroupWindow()
-        {
-            InitializeComponent();
-        }
     }
 }
