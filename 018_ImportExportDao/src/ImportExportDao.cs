@@ -97,8 +97,7 @@ namespace ImportExportDao
 
         /// <summary>
         /// Saves all mappings in one transaction. A null or empty list does nothing. Any failure
-        /// rolls back every row and returns quietly, so the caller cannot tell a failed save from a
-        /// successful one.
+        /// rolls back every row and is thrown on to the caller.
         /// </summary>
         public void SaveImportConfigInfo(List<ImportConfigInfo> infos, string oldPlatName, string newPlatName)
         {
@@ -147,7 +146,7 @@ namespace ImportExportDao
                         catch
                         {
                             transaction.Rollback();
-                            return;
+                            throw;
                         }
                     }
                 }
