@@ -662,7 +662,9 @@ namespace ExpressServiceS
                     var condOrderID = new SQLCondEQ("ID", OrderId);
                     orderAnd.Add(condOrderID);
                     var orderlist = iCommonDao.Get<TradeOperationInfo>(orderAnd);
-                    if (orderlist != null)
+                    // A failed update (null) or an empty result leaves the order as it is and
+                    // returns false.
+                    if (orderlist != null && taobaoUpdateE != null && taobaoUpdateE.Count > 0)
                     {
                         foreach (var order in orderlist)
                         {
