@@ -276,10 +276,27 @@ namespace TradeDao
             {
                 cmdText.Append("select * from TradeInfo where BossID=@BossID ");
                 DBExt.AddParameter(command, "BossID", ServiceUtil.Instance.BossID);
-                cmdText.Append(" AND LastOperateTime>=");
-                cmdText.Append(ServiceUtil.ParameterFlag + "LastOperateTime");
-                // Only the first LastOperateTime is used here, whatever the number of stores.
-                DBExt.AddParameter(command, "LastOperateTime", request.LastOperateTimeList[0]);
+                // Each store is read from its own LastOperateTime. As in QueryTradeByIncrement, a
+                // store ID of 0 or less leaves out the StoreID filter.
+                cmdText.Append(" AND (");
+                for (int i = 0; i < request.StoreIdList.Count; i++)
+                {
+                    if (i > 0)
+                    {
+                        cmdText.Append(" OR ");
+                    }
+                    cmdText.Append("(LastOperateTime>=");
+                    cmdText.Append(ServiceUtil.ParameterFlag + "LastOperateTime" + i);
+                    DBExt.AddParameter(command, "LastOperateTime" + i, request.LastOperateTimeList[i]);
+                    if (request.StoreIdList[i] > 0)
+                    {
+                        cmdText.Append(" AND StoreID=");
+                        cmdText.Append(ServiceUtil.ParameterFlag + "StoreID" + i);
+                        DBExt.AddParameter(command, "StoreID" + i, request.StoreIdList[i]);
+                    }
+                    cmdText.Append(")");
+                }
+                cmdText.Append(")");
                 cmdText.Append(" ORDER BY LastOperateTime ASC ");
             }
             else if (request.DownloadType == EnumTradeDownloadType.根据订单号下载)//订单号下載
@@ -309,9 +326,17 @@ namespace TradeDao
                 DBExt.AddParameter(command, "BossID", ServiceUtil.Instance.BossID);
                 if (request.StoreIdList != null && request.StoreIdList.Count > 0)
                 {
-                    cmdText.Append(" AND StoreID=");
-                    cmdText.Append(ServiceUtil.ParameterFlag + "StoreID");
-                    DBExt.AddParameter(command, "StoreID", request.StoreIdList[0]);
+                    cmdText.Append(" AND StoreID in (");
+                    for (int i = 0; i < request.StoreIdList.Count; i++)
+                    {
+                        if (i > 0)
+                        {
+                            cmdText.Append(",");
+                        }
+                        cmdText.Append(ServiceUtil.ParameterFlag + "StoreID" + i);
+                        DBExt.AddParameter(command, "StoreID" + i, request.StoreIdList[i]);
+                    }
+                    cmdText.Append(")");
                 }
                 cmdText.Append(" AND CreateTime >= " + ServiceUtil.ParameterFlag + "StartTime AND CreateTime <= " + ServiceUtil.ParameterFlag + "EndTime  ORDER BY CreateTime ASC ");
                 DBExt.AddParameter(command, "StartTime", request.StartTime);
