@@ -85,6 +85,12 @@ namespace TradeService
                     request.LastOperateTimeList.Add(beginTime);
                 }
             }
+            else
+            {
+                // Without stores the server reads them all as the one store -1, which takes
+                // this single entry.
+                request.LastOperateTimeList = new List<DateTime> { beginTime };
+            }
             Log.TradeDownload.D("{0} OrderDownloadByTimeSpan storeIdList:{1}; beginTime:{2}; endTime:{3}", TAG, Tools.ToString(request.StoreIdList), request.StartTime, request.EndTime);
             return TradeDownload(request, false, out clientResult);
         }

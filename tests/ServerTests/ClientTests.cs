@@ -213,6 +213,8 @@ namespace ServerTests
             // A trade downloaded again is updated, not stored twice.
             Assert.Equal("更新", download.OrderDownloadByTimeSpan(new List<long> { Client.Store }, DateTime.Now.AddDays(-1), DateTime.Now.AddMinutes(1), out result).Single(t => t.TradeID == trade).OperateResult);
             Assert.Equal(1, Dao.GetCount<TradeInfo>(new SQLCondEQ("OriginalTradeID", "dl" + Tag)));
+            // Without a store list the time span covers every store.
+            Assert.Contains(download.OrderDownloadByTimeSpan(new List<long>(), DateTime.Now.AddDays(-1), DateTime.Now.AddMinutes(1), out result), t => t.TradeID == trade);
 
             ITradeHandleService handle = Svc<ITradeHandleService>("ITradeHandleService");
             Assert.Equal(1, handle.ExpressBatchMarkPrinted(new List<long> { trade, trade }).ModifiedList.Single().ExpressPrintCount);
