@@ -278,25 +278,18 @@ namespace TradeDao
                 DBExt.AddParameter(command, "BossID", ServiceUtil.Instance.BossID);
                 // Each store is read from its own LastOperateTime. As in QueryTradeByIncrement, a
                 // store ID of 0 or less leaves out the StoreID filter.
-                cmdText.Append(" AND (");
+                var storeCond = new SQLCondOR();
                 for (int i = 0; i < request.StoreIdList.Count; i++)
                 {
-                    if (i > 0)
-                    {
-                        cmdText.Append(" OR ");
-                    }
-                    cmdText.Append("(LastOperateTime>=");
-                    cmdText.Append(ServiceUtil.ParameterFlag + "LastOperateTime" + i);
-                    DBExt.AddParameter(command, "LastOperateTime" + i, request.LastOperateTimeList[i]);
+                    var cond = new SQLCondAND(new SQLCondGTE("LastOperateTime", request.LastOperateTimeList[i]));
                     if (request.StoreIdList[i] > 0)
                     {
-                        cmdText.Append(" AND StoreID=");
-                        cmdText.Append(ServiceUtil.ParameterFlag + "StoreID" + i);
-                        DBExt.AddParameter(command, "StoreID" + i, request.StoreIdList[i]);
+                        cond.Add(new SQLCondEQ("StoreID", request.StoreIdList[i]));
                     }
-                    cmdText.Append(")");
+                    storeCond.Add(cond);
                 }
-                cmdText.Append(")");
+                cmdText.Append(" AND (" + storeCond + ")");
+                command.BindSQLCond(storeCond);
                 cmdText.Append(" ORDER BY LastOperateTime ASC ");
             }
             else if (request.DownloadType == EnumTradeDownloadType.根据订单号下载)//订单号下載
@@ -326,17 +319,9 @@ namespace TradeDao
                 DBExt.AddParameter(command, "BossID", ServiceUtil.Instance.BossID);
                 if (request.StoreIdList != null && request.StoreIdList.Count > 0)
                 {
-                    cmdText.Append(" AND StoreID in (");
-                    for (int i = 0; i < request.StoreIdList.Count; i++)
-                    {
-                        if (i > 0)
-                        {
-                            cmdText.Append(",");
-                        }
-                        cmdText.Append(ServiceUtil.ParameterFlag + "StoreID" + i);
-                        DBExt.AddParameter(command, "StoreID" + i, request.StoreIdList[i]);
-                    }
-                    cmdText.Append(")");
+                    var storeIn = new SQLCondIN("StoreID", request.StoreIdList);
+                    cmdText.Append(" AND " + storeIn);
+                    command.BindSQLCond(storeIn);
                 }
                 cmdText.Append(" AND CreateTime >= " + ServiceUtil.ParameterFlag + "StartTime AND CreateTime <= " + ServiceUtil.ParameterFlag + "EndTime  ORDER BY CreateTime ASC ");
                 DBExt.AddParameter(command, "StartTime", request.StartTime);
